@@ -14,39 +14,6 @@ namespace VelsaRa.CapaGestion
 {
     public partial class frmFormulario : Form
     {
-        private System.Windows.Forms.ComboBox comboN;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label lFormularios;
-        private System.Windows.Forms.ComboBox comboF;
-        private System.Windows.Forms.DataGridView dtPartes;
-        private System.Windows.Forms.SplitContainer splitContainer1;
-        private System.Windows.Forms.ToolStrip toolSalir;
-        private System.Windows.Forms.ToolStripButton Confirmar;
-        private System.Windows.Forms.ToolStripButton Imprimir;
-        private System.Windows.Forms.ToolStripButton Salir;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn SELECCION;
-        private System.Windows.Forms.DataGridViewTextBoxColumn TIPO;
-        private System.Windows.Forms.DataGridViewTextBoxColumn PARTE;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CANTIDAD;
-        private System.Windows.Forms.DataGridViewTextBoxColumn C_PARTE;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ID_PARTE;
-        private System.Windows.Forms.ToolStripDropDownButton Herramientas;
-        private System.Windows.Forms.ToolStripMenuItem Modificacion;
-        private System.Windows.Forms.ToolStripButton GenerarWord;
-        private System.Windows.Forms.DataGridView dgInmueble;
-        private System.Windows.Forms.DataGridView dtGestores;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn SEL_GESTOR;
-        private System.Windows.Forms.DataGridViewTextBoxColumn C_CLIENTE;
-        private System.Windows.Forms.DataGridViewTextBoxColumn GESTOR;
-        private System.Windows.Forms.DataGridViewTextBoxColumn APELLIDONOMBRES;
-        private System.Windows.Forms.DataGridViewTextBoxColumn DNI;
-        private System.Windows.Forms.DataGridViewTextBoxColumn C_INMUEBLE;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn SEL_INMUEBLE;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CALLE_N_DEP;
-        private System.Windows.Forms.DataGridViewTextBoxColumn LOCALIDAD;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Partido;
-        private System.Windows.Forms.DataGridViewTextBoxColumn NOMENCLATURA;
-        private System.Windows.Forms.DataGridViewTextBoxColumn PARTIDA;
         private System.ComponentModel.IContainer components = null;
 
         private int WC_Asunto = 0;

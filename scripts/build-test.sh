@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Builds VelsaRa and runs its tests under Mono; installs Debian's packages that are missing.
+set -e
+cd "$(dirname "$0")/.."
+need=""
+for p in mono-complete xvfb libgdiplus; do
+  dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
+done
+if [ -n "$need" ]; then
+  apt-get update
+  DEBIAN_FRONTEND=noninteractive apt-get install -y $need
+fi
+if [ -z "$DISPLAY" ]; then
+  Xvfb :98 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+  trap 'kill $! 2>/dev/null' EXIT
+  export DISPLAY=:98
+fi
+if [ -d stubs/SqlServer ]; then dotnet build stubs/SqlServer -nologo -v q; fi
+dotnet test tests/VelsaRa.Tests -nologo

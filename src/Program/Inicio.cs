@@ -1,0 +1,46 @@
+using System;
+using System.Configuration;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace VelsaRa.Program
+{
+    // Arranque del programa: cultura es-AR, App.config en Variables, usuario y licencia.
+    static class Inicio
+    {
+        [STAThread]
+        static void Main()
+        {
+            Cultura();
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            CargoConfiguracion();
+        }
+
+        public static void Cultura()
+        {
+            CultureInfo WCultura = new CultureInfo("es-AR");
+            Thread.CurrentThread.CurrentCulture = WCultura;
+            Thread.CurrentThread.CurrentUICulture = WCultura;
+            CultureInfo.DefaultThreadCurrentCulture = WCultura;
+            CultureInfo.DefaultThreadCurrentUICulture = WCultura;
+        }
+
+        public static void CargoConfiguracion()
+        {
+            string WCarpeta = Application.StartupPath;
+            Variables.WBaseMG = ConfigurationManager.ConnectionStrings["VelsaRa"].ConnectionString;
+            Variables.WC_Usuario = Convert.ToInt32(ConfigurationManager.AppSettings["Usuario"]);
+            Variables.WDOC = Path.Combine(WCarpeta, ConfigurationManager.AppSettings["CarpetaDOC"]);
+            Variables.WPDF = Path.Combine(WCarpeta, ConfigurationManager.AppSettings["CarpetaPDF"]);
+            Variables.WDocAsuntos = Path.Combine(WCarpeta, ConfigurationManager.AppSettings["CarpetaDocAsuntos"]);
+            Variables.WDocMG = Path.Combine(WCarpeta, ConfigurationManager.AppSettings["CarpetaDocMG"]);
+            // Instalación sin licencia: rigen los límites de prueba del código.
+            Variables.WHabilitaGestion = false;
+            Variables.WHabilitaFacturacion = false;
+            Variables.WMaquinas = 1;
+        }
+    }
+}
