@@ -449,7 +449,7 @@ namespace VelsaRa.CapaGestion
             else
                 Buscar = "UPDATE USUARIOS SET USUARIO_W = '' WHERE USUARIO_W = @USUARIO_W";
             SqlCommand comm = new SqlCommand(Buscar, cnn);
-            comm.Parameters.AddWithValue("@USUARIO_W", identity.User.Value);
+            comm.Parameters.AddWithValue("@USUARIO_W", identity.Name);
             comm.Parameters.AddWithValue("@C_USUARIO", Program.Variables.WC_Usuario);
             cnn.Open();
             comm.ExecuteNonQuery();
@@ -472,7 +472,7 @@ namespace VelsaRa.CapaGestion
                             "El programa no se podrá ejecutar.", "Cantidad de Licencias");
                         Buscar = "UPDATE USUARIOS SET USUARIO_W = '' WHERE USUARIO_W = @USUARIO_W";
                         cmd1 = new SqlCommand(Buscar, cnn);
-                        cmd1.Parameters.AddWithValue("@USUARIO_W", identity.User.Value);
+                        cmd1.Parameters.AddWithValue("@USUARIO_W", identity.Name);
                         cnn.Open();
                         cmd1.ExecuteNonQuery();
                         cnn.Close();

@@ -460,7 +460,7 @@ namespace VelsaRa.CapaGestion
                                                 break;
                                         }
                                         SelectElement cd = new SelectElement(driver.FindElement(By.Name("tramiteCCDTO.subtramites.subtramite.parcelaOrigen.partidaOrigen.contribuyenteRegistrado.datosFisico.tipoCuit")));
-                                        cd.SelectByText(WocI, false);
+                                        cd.SelectByText(WocI);
 
                                         if (objDR1["DESCRIPCION"].ToString().Trim() != "")
                                         {
@@ -516,7 +516,7 @@ namespace VelsaRa.CapaGestion
                                                 break;
                                         }
                                         SelectElement cd = new SelectElement(driver.FindElement(By.Name("tramiteCCDTO.subtramites.subtramite.parcelaOrigen.partidaOrigen.contribuyenteRegistrado.datosFisico.tipoDocumento")));
-                                        cd.SelectByText(WocI, false);
+                                        cd.SelectByText(WocI);
 
                                         if (objDR1["DESCRIPCION"].ToString().Trim() != "")
                                         {
@@ -551,7 +551,7 @@ namespace VelsaRa.CapaGestion
                                         break;
                                 }
                                 SelectElement selectElementP1T = new SelectElement(driver.FindElement(By.Name("tramiteCCDTO.subtramites.subtramite.parcelaOrigen.partidaOrigen.contribuyenteRegistrado.datosJuridico.tipoSociedad")));
-                                selectElementP1T.SelectByText(Wtipo, false);
+                                selectElementP1T.SelectByText(Wtipo);
                             }
 
                             // matricula
@@ -592,7 +592,7 @@ namespace VelsaRa.CapaGestion
                         SqlCnn1.Close();
 
                         SelectElement selectElementPR = new SelectElement(driver.FindElement(By.Name("tramiteCCDTO.responsable.tipoProfesional")));
-                        selectElementPR.SelectByText("Escribano", false);
+                        selectElementPR.SelectByText("Escribano");
 
                         driver.FindElement(By.Name("tramiteCCDTO.subtramites.subtramite.notasProfesional.textoProfesional")).SendKeys("");
                         driver.FindElement(By.Name("tramiteCCDTO.subtramites.subtramite.parcelaOrigen.nomenclatura.partido")).SendKeys(dgEsc.CurrentRow.Cells["C_PARTIDO"].Value.ToString());
@@ -619,7 +619,7 @@ namespace VelsaRa.CapaGestion
                             driver.FindElement(By.XPath("//*[@id='eUfUc']/td[1]/input[2]")).Click();
 
                         SelectElement selectElementPE = new SelectElement(driver.FindElement(By.Name("tramiteCCDTO.subtramites.subtramite.parcelaOrigen.partidaOrigen.estado")));
-                        selectElementPE.SelectByText(dgEsc.CurrentRow.Cells["ESTADOARBA"].Value.ToString(), false);
+                        selectElementPE.SelectByText(dgEsc.CurrentRow.Cells["ESTADOARBA"].Value.ToString());
 
                         // Segun 
                         if (dgEsc.CurrentRow.Cells["SEGUN"].Value.ToString() == "Según Título")
@@ -636,7 +636,7 @@ namespace VelsaRa.CapaGestion
 
                         // Inscripcion de Dominio
                         SelectElement selectElementIA = new SelectElement(driver.FindElement(By.Name("tramiteCCDTO.subtramites.subtramite.parcelaOrigen.partidaOrigen.identificacion.inscripcionDominio[0].tipo")));
-                        selectElementIA.SelectByText(dgEsc.CurrentRow.Cells["TIPOIO"].Value.ToString(), false);
+                        selectElementIA.SelectByText(dgEsc.CurrentRow.Cells["TIPOIO"].Value.ToString());
 
                         switch (dgEsc.CurrentRow.Cells["TIPOIO"].Value.ToString())
                         {
@@ -658,7 +658,7 @@ namespace VelsaRa.CapaGestion
 
 
                         SelectElement selectElementD = new SelectElement(driver.FindElement(By.Name("tipoDestinoTra")));
-                        selectElementD.SelectByText(dgEsc.CurrentRow.Cells["DESTINO"].Value.ToString(), false);
+                        selectElementD.SelectByText(dgEsc.CurrentRow.Cells["DESTINO"].Value.ToString());
 
                         SqlCnn1.Close();
                     }

@@ -248,7 +248,7 @@ namespace VelsaRa.Clases
         {
             WindowsIdentity UsuarioActual = WindowsIdentity.GetCurrent();
             SqlConnection oConnection = new System.Data.SqlClient.SqlConnection(Program.Variables.WBaseMG);
-            String WSqlTexto = "SELECT * FROM USUARIOS WHERE C_USUARIO = " + Program.Variables.WC_Usuario + " AND USUARIO_W = '" + UsuarioActual.User.Value.Replace("'", "''") + "'";
+            String WSqlTexto = "SELECT * FROM USUARIOS WHERE C_USUARIO = " + Program.Variables.WC_Usuario + " AND USUARIO_W = '" + UsuarioActual.Name.Replace("'", "''") + "'";
             SqlCommand cmd = new SqlCommand(WSqlTexto, oConnection);
             SqlDataReader oDataReader = null;
             oConnection.Open();
