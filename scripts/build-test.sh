@@ -12,7 +12,8 @@ if [ -n "$need" ]; then
 fi
 if [ -z "$DISPLAY" ]; then
   Xvfb :98 -screen 0 1280x1024x24 >/dev/null 2>&1 &
-  trap 'kill $! 2>/dev/null' EXIT
+  xvfb=$!
+  trap 'kill $xvfb 2>/dev/null || true' EXIT
   export DISPLAY=:98
 fi
 if [ -d stubs/SqlServer ]; then dotnet build stubs/SqlServer -nologo -v q; fi
