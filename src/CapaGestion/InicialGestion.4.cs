@@ -294,7 +294,7 @@ namespace VelsaRa.CapaGestion
             }
             string StingPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\TWEBIAN.txt";
             if (File.Exists(StingPath)) { File.Delete(StingPath); }
-            string Usuario = Program.Variables.WC_Usuario;
+            string Usuario = Program.Variables.WC_Usuario.ToString();
             string WFecha = DateTime.Now.ToString();
             string EncUsuario = EncMG.Encriptar(Usuario + "|" + WFecha);
             using (StreamWriter writer = File.CreateText(StingPath))
@@ -318,7 +318,7 @@ namespace VelsaRa.CapaGestion
             }
             string StingPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\TWEBIAN.txt";
             if (File.Exists(StingPath)) { File.Delete(StingPath); }
-            string Usuario = Program.Variables.WC_Usuario;
+            string Usuario = Program.Variables.WC_Usuario.ToString();
             string WFecha = DateTime.Now.ToString();
             string EncUsuario = EncMG.Encriptar(Usuario + "|" + WFecha);
             using (StreamWriter writer = File.CreateText(StingPath))
