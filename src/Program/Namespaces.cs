@@ -5,10 +5,8 @@ namespace DPUruNet { }
 namespace AxWMPLib { }
 namespace VelsaRa.CapaProtocolo { }
 namespace VelsaRa.CapaCalendario { }
-namespace VelsaRa.CapaGoogle { }
 namespace VelsaRa.Principal.Documentos { }
 namespace VelsaRa.Reportes { }
 namespace VelsaRa.CapaDatos { }
 namespace VelsaRa.CapaModelo { }
 namespace VelsaRa.CapaGestion.Entidades { }
-namespace VelsaRa.CapaCertificacion { }
