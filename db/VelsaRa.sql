@@ -564,3 +564,25 @@ INSERT INTO DICCIONARIO (CLAVE, PALABRA, NUMERO, ENTEROS, DECIMALES) VALUES ('NÂ
 INSERT INTO DATOS_FACTURACION (C_DATOS_FACTURACION, RAZON_SOCIAL, C_DOCUMENTO, CUIT, DIRECCION, LOCALIDAD, PARTIDO, C_PROVINCIA, C_POSTAL, TELEFONOS, IIBB, C_CONDICION_DGI, C_CONCEPTO_AFIP, PUNTO_VENTA, TIPO_DOCUMENTO, FECHA_INICIO, FECHA_VENCIMIENTO, CODIGO, UNIDAD_MEDIDA, CANTIDAD, BONIFICACION, DEFAULT_UNIDAD_MEDIDA, DEFAULT_CANTIDAD, COPIAS_COMPROBANTE, PIDE_CAE, PFX, LICENCIA, CLAVE) VALUES (1, 'PEREZ JUAN CARLOS', 80, '20123456786', 'Calle 7 NÂ° 1234', 'LA PLATA', 'LA PLATA', 1, '1900', '', '', 6, 2, 1, 'F', '2020-01-01', '2030-12-31', 1, 0, 1, 0, 7, 1, 0, 1, 'PRUEBA', 'PRUEBA.lic', '');
 INSERT INTO DATOS_FACTURACION_USUARIOS (C_DATOS_FACTURACION, C_USUARIO) VALUES (1, 1);
 GO
+-- Issue 8: its tables, procedures and seeds below this line
+GO
+-- Issue 9: its tables, procedures and seeds below this line
+GO
+-- Issue 10: its tables, procedures and seeds below this line
+GO
+-- Issue 11: its tables, procedures and seeds below this line
+GO
+-- Issue 12: its tables, procedures and seeds below this line
+GO
+-- Issue 13: its tables, procedures and seeds below this line
+GO
+-- Issue 14: its tables, procedures and seeds below this line
+GO
+-- Issue 15: its tables, procedures and seeds below this line
+GO
+-- Issue 16: its tables, procedures and seeds below this line
+GO
+-- Issue 17: its tables, procedures and seeds below this line
+GO
+-- Issue 18: its tables, procedures and seeds below this line
+GO
