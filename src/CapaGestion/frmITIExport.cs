@@ -149,7 +149,7 @@ namespace VelsaRa.CapaGestion
                         dgPartes.Rows[i].Cells["PROVINCIA"].Value = registro_cliente["DESCRIPCION"].ToString().Trim();
                         dgPartes.Rows[i].Cells["C_POSTAL"].Value = registro_cliente["C_POSTAL"].ToString().Trim();
                         dgPartes.Rows[i].Cells["C_PROVINCIA"].Value = registro_cliente["C_PROVINCIA"].ToString().Trim();
-                        while (registro_cliente.Read())
+                        while (Convert.ToInt32(registro_cliente["C_DIRECCION"].ToString()) != 4 && registro_cliente.Read())
                         {
                             dgPartes.Rows[i].Cells["DOMICILIO"].Value = registro_cliente["CALLE_N_DEP"].ToString().Trim();
                             dgPartes.Rows[i].Cells["LOCALIDAD"].Value = registro_cliente["LOCALIDAD"].ToString().Trim();
@@ -238,11 +238,11 @@ namespace VelsaRa.CapaGestion
                 Regismon_partes = Fila.Cells["DOCUMENTO"].Value.ToString().Replace("-", "").PadLeft(11);//cuit del sujeto
                 string WSoloNumeros;
                 WSoloNumeros = Clases.Varias.SoloNumerosLetras(Fila.Cells["RAZON_SOCIAL"].Value.ToString().Trim());
-                Regismon_partes = Regismon_partes + WSoloNumeros.PadRight(20).ToUpper().Replace("Á","A").Replace("É", "E").Replace("Í", "I").Replace("Ó", "O").Replace("Ú", "U").Replace("Ñ", "N");// apellido y nombres /razon social
+                Regismon_partes = Regismon_partes + WSoloNumeros.PadRight(20).Substring(0, 20).ToUpper().Replace("Á","A").Replace("É", "E").Replace("Í", "I").Replace("Ó", "O").Replace("Ú", "U").Replace("Ñ", "N");// apellido y nombres /razon social
                 WSoloNumeros = Clases.Varias.SoloNumerosLetras(Fila.Cells["DOMICILIO"].Value.ToString().Trim());
-                Regismon_partes = Regismon_partes + WSoloNumeros.PadRight(20).ToUpper().Replace("Á", "A").Replace("É", "E").Replace("Í", "I").Replace("Ó", "O").Replace("Ú", "U").Replace("Ñ", "N"); // domicilio
+                Regismon_partes = Regismon_partes + WSoloNumeros.PadRight(20).Substring(0, 20).ToUpper().Replace("Á", "A").Replace("É", "E").Replace("Í", "I").Replace("Ó", "O").Replace("Ú", "U").Replace("Ñ", "N"); // domicilio
                 WSoloNumeros = Clases.Varias.SoloNumerosLetras(Fila.Cells["LOCALIDAD"].Value.ToString().Trim());
-                Regismon_partes = Regismon_partes + WSoloNumeros.PadRight(20).ToUpper().Replace("Á", "A").Replace("É", "E").Replace("Í", "I").Replace("Ó", "O").Replace("Ú", "U").Replace("Ñ", "N");  // localidad
+                Regismon_partes = Regismon_partes + WSoloNumeros.PadRight(20).Substring(0, 20).ToUpper().Replace("Á", "A").Replace("É", "E").Replace("Í", "I").Replace("Ó", "O").Replace("Ú", "U").Replace("Ñ", "N");  // localidad
                 Regismon_partes = Regismon_partes + Convert.ToInt32(Fila.Cells["C_PROVINCIA"].Value).ToString("00"); //Código de provincia
                 WSoloNumeros = Clases.Varias.SoloNumerosLetras(Fila.Cells["C_POSTAL"].Value.ToString().Trim());
                 Regismon_partes = Regismon_partes + Fila.Cells["C_POSTAL"].Value.ToString().Trim().PadRight(8); // código postal
@@ -255,6 +255,36 @@ namespace VelsaRa.CapaGestion
              MessageBox.Show("Datos Exportados correctamente con los siguientes nombres"+Environment.NewLine+
                 Path.GetDirectoryName(Application.ExecutablePath) + @"\AFIP_PRESENTACIONES\EXPORTACIONES_A_SICORE\" + WEXPORT + WFecha.Year + WFecha.Month + ".txt"+Environment.NewLine +
                 Path.GetDirectoryName(Application.ExecutablePath) + @"\AFIP_PRESENTACIONES\EXPORTACIONES_A_SICORE\" + WEXPORT + "_PARTES" + WFecha.Year+ WFecha.Month  + ".txt");
+        }
+
+        private void ImpExcel_Click(object sender, EventArgs e)
+        {
+            string Directorio = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\AFIP_PRESENTACIONES\EXPORTACIONES_A_SICORE";
+            if (!Directory.Exists(Directorio))
+            {
+                MessageBox.Show("No existe el directorio'" + Environment.NewLine + Directorio +
+                Environment.NewLine + @"NO SE PODRÁ EXPORTAR GENERE EL DIRECTORIO '\AFIP_PRESENTACIONES\EXPORTACIONES_A_SICORE'", "Directorio inexistente");
+                return;
+            }
+
+            // Las mismas filas que la exportación a TXT, una columna por cada columna de la grilla
+            System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>> Filas = new System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, object>>();
+            PB.Visible = true;
+            PB.Maximum = dgPartes.Rows.Count + 1;
+            PB.Value = 0;
+            foreach (DataGridViewRow Fila in dgPartes.Rows)
+            {
+                System.Collections.Generic.Dictionary<string, object> WFila = new System.Collections.Generic.Dictionary<string, object>();
+                foreach (DataGridViewColumn Columna in dgPartes.Columns)
+                    WFila[Columna.HeaderText] = Convert.ToString(Fila.Cells[Columna.Index].Value).Trim();
+                Filas.Add(WFila);
+                PB.Value += 1;
+            }
+
+            string Archivo = Directorio + @"\" + WEXPORT + WFecha.Year + WFecha.Month + ".xlsx";
+            MiniExcelLibs.MiniExcel.SaveAs(Archivo, Filas, true, WEXPORT.Length > 31 ? WEXPORT.Substring(0, 31) : WEXPORT, MiniExcelLibs.ExcelType.XLSX, null, true);
+            PB.Visible = false;
+            MessageBox.Show("Datos Exportados correctamente con el siguiente nombre" + Environment.NewLine + Archivo);
         }
     }
 }

@@ -154,7 +154,7 @@ namespace VelsaRa.CapaGestion
 			//Inserto o Actualizo el impuesto general del asunto
 			SqlConnection conexion1 = new SqlConnection(Program.Variables.WBaseMG);
 
-			consulta = "SELECT *  FROM ASUNTOS_IMPUESTOS WHERE C_ASUNTO = " + WC_Asunto;
+			consulta = "SELECT *  FROM ASUNTOS_IMPUESTOS WHERE C_ASUNTO = " + WC_Asunto + " AND C_IMPUESTO = " + WCODIGO;
 			SqlCommand comando1 = new SqlCommand(consulta, conexion1);
 			conexion1.Open();
 
@@ -166,7 +166,7 @@ namespace VelsaRa.CapaGestion
 				conexion1.Close();
 
 				conexion1.Close();
-				consulta = "UPDATE ASUNTOS_IMPUESTOS SET C_IMPUESTO = " + WCODIGO + ", MONTO_OPERACION = @MONTO_OPERACION, PORCENTAJE = @PORCENTAJE, IMPORTE = @IMPORTE ,NUMERO = '' WHERE C_ASUNTO = " + WC_Asunto;
+				consulta = "UPDATE ASUNTOS_IMPUESTOS SET C_IMPUESTO = " + WCODIGO + ", MONTO_OPERACION = @MONTO_OPERACION, PORCENTAJE = @PORCENTAJE, IMPORTE = @IMPORTE ,NUMERO = '' WHERE C_ASUNTO = " + WC_Asunto + " AND C_IMPUESTO = " + WCODIGO;
 
 				conexion1.Open();
 
@@ -195,7 +195,7 @@ namespace VelsaRa.CapaGestion
 			}
 
 			// Limpia las Partes a las que se le impuso el impuesto anterior
-			comando1 = new SqlCommand("DELETE FROM ASUNTOS_IMPUESTOS_PARTES WHERE C_ASUNTO = " + WC_Asunto, conexion1);
+			comando1 = new SqlCommand("DELETE FROM ASUNTOS_IMPUESTOS_PARTES WHERE C_ASUNTO = " + WC_Asunto + " AND C_IMPUESTO = " + WCODIGO, conexion1);
 			conexion1.Open();
 
 			comando1.ExecuteNonQuery();
@@ -626,7 +626,7 @@ namespace VelsaRa.CapaGestion
 								dgPartes.Rows[row].Cells["PROVINCIA"].Value = registro2["DESCRIPCION"].ToString().Trim();
 								dgPartes.Rows[row].Cells["C_POSTAL"].Value = registro2["C_POSTAL"].ToString().Trim();
 
-								while (registro2.Read())
+								while (Convert.ToInt32(registro2["C_DIRECCION"].ToString()) != 4 && registro2.Read())
 								{
 									dgPartes.Rows[row].Cells["DOMICILIO"].Value = registro2["CALLE_N_DEP"].ToString().Trim();
 									dgPartes.Rows[row].Cells["LOCALIDAD"].Value = registro2["LOCALIDAD"].ToString().Trim();
