@@ -577,6 +577,9 @@ GO
 -- Issue 13: its tables, procedures and seeds below this line
 GO
 -- Issue 14: its tables, procedures and seeds below this line
+CREATE TABLE PARAMETROS_COTI (FECHA_VIGENCIA datetime, MONTO_MINIMO money)
+GO
+INSERT INTO VALORES_IMPUESTOS_SELLOS (C_JURISDICCION, FECHA, VALOR_TOPE, VALOR_MINIMO, VALOR_MAXIMO, PORCENTAJE_VU, PORCENTAJE) VALUES (1, '2026-01-01', 165000000, 0, 0, 2, 2);
 GO
 -- Issue 15: its tables, procedures and seeds below this line
 GO
