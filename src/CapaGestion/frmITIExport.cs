@@ -73,7 +73,7 @@ namespace VelsaRa.CapaGestion
                 {
                     i = dgPartes.Rows.Add();
                     dgPartes.Rows[i].Cells["CODIGO"].Value = "09";
-                    dgPartes.Rows[i].Cells["FECHA"].Value = Convert.ToDateTime(Registro["FECHA"].ToString()).ToShortDateString();
+                    dgPartes.Rows[i].Cells["FECHA"].Value = Convert.ToDateTime(Registro["FECHA"].ToString()).ToString("dd/MM/yyyy");
                     dgPartes.Rows[i].Cells["NUMERO"].Value = Registro["NUMERO"].ToString();
                     dgPartes.Rows[i].Cells["IMPORTE_ESCRITURA"].Value = Convert.ToDecimal(Registro["MONTO_OPERACION"].ToString()).ToString("N2");
                     dgPartes.Rows[i].Cells["IMPORTE_RET"].Value = Convert.ToDecimal(registro_partes["IMPORTE_IMPUESTO"].ToString()).ToString("N2");
@@ -81,7 +81,7 @@ namespace VelsaRa.CapaGestion
                     dgPartes.Rows[i].Cells["CODIGO_REGIMEN"].Value = WCODIGO_REGIMEN;
                     dgPartes.Rows[i].Cells["CODIGO_OPERACION"].Value = "1";//Siempre es uno por que es un testimonio de preexistente;
                     dgPartes.Rows[i].Cells["BASE"].Value = Convert.ToDecimal(Registro["IMPORTE"].ToString()).ToString("N2");
-                    dgPartes.Rows[i].Cells["FECHA_EMISION"].Value = Convert.ToDateTime(Registro["FECHA"].ToString()).ToShortDateString();
+                    dgPartes.Rows[i].Cells["FECHA_EMISION"].Value = Convert.ToDateTime(Registro["FECHA"].ToString()).ToString("dd/MM/yyyy");
                     dgPartes.Rows[i].Cells["RETENCION_P"].Value = "0";
                     dgPartes.Rows[i].Cells["PORCENTAJE_EXCLUSION"].Value = Convert.ToDecimal("0").ToString("N2");
                     dgPartes.Rows[i].Cells["FECHA_BOLETIN"].Value = "";
