@@ -36,7 +36,7 @@ namespace VelsaRa.CapaGestion
             this.Salir});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
-            this.toolStrip1.Size = new System.Drawing.Size(460, 25);
+            this.toolStrip1.Size = new System.Drawing.Size(560, 25);
             this.toolStrip1.TabIndex = 0;
             // 
             // Confirmar
@@ -85,13 +85,13 @@ namespace VelsaRa.CapaGestion
             // 
             this.LAviso.Location = new System.Drawing.Point(12, 104);
             this.LAviso.Name = "LAviso";
-            this.LAviso.Size = new System.Drawing.Size(436, 36);
+            this.LAviso.Size = new System.Drawing.Size(536, 36);
             // 
             // frmImpuestosReemplazo
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(460, 150);
+            this.ClientSize = new System.Drawing.Size(560, 150);
             this.Controls.Add(this.LAviso);
             this.Controls.Add(this.textCertificado);
             this.Controls.Add(this.label2);

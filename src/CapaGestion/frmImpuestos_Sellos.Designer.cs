@@ -44,7 +44,7 @@ namespace VelsaRa.CapaGestion
             this.Salir});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
-            this.toolStrip1.Size = new System.Drawing.Size(520, 25);
+            this.toolStrip1.Size = new System.Drawing.Size(600, 25);
             this.toolStrip1.TabIndex = 0;
             // 
             // Calcular
@@ -154,13 +154,13 @@ namespace VelsaRa.CapaGestion
             // 
             this.LValores.Location = new System.Drawing.Point(12, 250);
             this.LValores.Name = "LValores";
-            this.LValores.Size = new System.Drawing.Size(496, 45);
+            this.LValores.Size = new System.Drawing.Size(576, 45);
             // 
             // frmImpuestos_Sellos
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(520, 305);
+            this.ClientSize = new System.Drawing.Size(600, 305);
             this.Controls.Add(this.LValores);
             this.Controls.Add(this.textMitad);
             this.Controls.Add(this.label5);
