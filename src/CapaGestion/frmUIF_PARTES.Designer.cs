@@ -61,6 +61,7 @@ namespace VelsaRa.CapaGestion
             this.DESCRIPCION,
             this.UIF});
             this.dgPartes.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgPartes.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.dgPartes.Name = "dgPartes";
             this.dgPartes.RowHeadersVisible = false;
             this.dgPartes.TabIndex = 1;
