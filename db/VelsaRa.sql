@@ -581,6 +581,13 @@ GO
 -- Issue 15: its tables, procedures and seeds below this line
 GO
 -- Issue 16: its tables, procedures and seeds below this line
+INSERT INTO NOTARIOS_CLAVES_WEB (C_NOTARIO, C_CLAVE_WEB, USUARIO, CLAVE) VALUES (1, 'ARBA', '20123456786', 'arba1234'), (1, 'AFIP', '20123456786', 'afip1234'), (1, 'CEPBA', 'jcperez', 'cepba1234'), (1, 'SROUIF', 'jcperez', 'uif1234');
+INSERT INTO T_ESTADOS_ARBA (C_ESTADO_ARBA, DESCRIPCION) SELECT 1, 'CONSTRUIDA' WHERE NOT EXISTS (SELECT 1 FROM T_ESTADOS_ARBA WHERE C_ESTADO_ARBA = 1);
+INSERT INTO T_ESTADOS_ARBA (C_ESTADO_ARBA, DESCRIPCION) SELECT 2, 'BALDÍA' WHERE NOT EXISTS (SELECT 1 FROM T_ESTADOS_ARBA WHERE C_ESTADO_ARBA = 2);
+INSERT INTO T_ESTADOS_ARBA (C_ESTADO_ARBA, DESCRIPCION) SELECT 3, 'EN CONSTRUCCION' WHERE NOT EXISTS (SELECT 1 FROM T_ESTADOS_ARBA WHERE C_ESTADO_ARBA = 3);
+INSERT INTO T_ESTADOS_ARBA (C_ESTADO_ARBA, DESCRIPCION) SELECT 4, 'CONSTRUIDA Y EN CONSTRUCCION' WHERE NOT EXISTS (SELECT 1 FROM T_ESTADOS_ARBA WHERE C_ESTADO_ARBA = 4);
+INSERT INTO T_ESTADOS_ARBA (C_ESTADO_ARBA, DESCRIPCION) SELECT 5, 'A CONSTRUIR' WHERE NOT EXISTS (SELECT 1 FROM T_ESTADOS_ARBA WHERE C_ESTADO_ARBA = 5);
+INSERT INTO VINCULOS (C_USUARIO, DESCRIPCION, VINCULO) VALUES (1, 'ARBA', 'https://sso.arba.gov.ar/Login/login?service=http%3A%2F%2Fwww2.arba.gov.ar%2FSIESBA'), (1, 'AFIP constancia de inscripción', 'https://seti.afip.gob.ar/padron-puc-constancia-internet/ConsultaConstanciaAction.do'), (1, 'Colegio de Escribanos - firma digital', 'https://www.colescba.org.ar/gestionFirmaDigital/index/index.htm');
 GO
 -- Issue 17: its tables, procedures and seeds below this line
 GO

@@ -563,7 +563,7 @@ namespace VelsaRa.CapaGestion
                     if (reader1.HasRows)
                     {
                         reader1.Read();
-                        if (reader1["C_T_INMUEBLE"].ToString().Trim() == "2")
+                        if (reader["C_T_INMUEBLE"].ToString().Trim() == "2")
                         {
                             if (Convert.ToInt32(reader1["C_UF_UC"]) > 2)
                                 UF_UC = "Unidad Funcional";
@@ -784,7 +784,7 @@ namespace VelsaRa.CapaGestion
             string NroTramite = "";
             NroTramite = dtCert.CurrentRow.Cells["NRO_TRAMITE"].Value.ToString();
 
-            string Wnme = path + @"\" + NroTramite + "25.ZIP";
+            string Wnme = Path.Combine(path, NroTramite + "25.ZIP");
 
             if (File.Exists(Wnme))
                 File.Delete(Wnme);
@@ -981,7 +981,7 @@ namespace VelsaRa.CapaGestion
                             {
                                 foreach (ZipArchiveEntry entry in archive.Entries)
                                 {
-                                    Nme_Archivo = path + @"\" + entry.FullName;
+                                    Nme_Archivo = Path.Combine(path, entry.FullName);
                                 }
                             }
 

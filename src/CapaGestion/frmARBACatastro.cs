@@ -355,7 +355,7 @@ namespace VelsaRa.CapaGestion
                 string Wusuario = "";
                 string strSelect;
 
-                strSelect = "SELECT USUARIO, CLAVE from NOTARIOS_CLAVES_WEB, ASUNTOS WHERE NOTARIOS_CLAVES_WEB.C_NOTARIO = ASUNTOS.C_NOTARIO AND C_CLAVE_WEB = 'ARBA'";
+                strSelect = "SELECT USUARIO, CLAVE from NOTARIOS_CLAVES_WEB, ASUNTOS WHERE NOTARIOS_CLAVES_WEB.C_NOTARIO = ASUNTOS.C_NOTARIO AND C_CLAVE_WEB = 'ARBA' AND C_ASUNTO = " + WC_Asunto;
                 SqlConnection SqlCnn1 = new SqlConnection(Program.Variables.WBaseMG);
                 SqlCommand objCmd = new SqlCommand(strSelect, SqlCnn1);
                 SqlDataReader objDR = null;

@@ -113,12 +113,12 @@ namespace VelsaRa.CapaGestion
                     {
                         if (Convert.ToInt32(reader2["C_PARTE"].ToString()) == 2)
                         {
-                            dtPartes.Rows[I].Cells["T_PARTE"].Value = "Vendedor Persona Jurídica";
+                            dtPartes.Rows[I].Cells["T_PARTE"].Value = "Adquiriente Persona Jurídica";
                             dtPartes.Rows[I].Cells["CODIGO"].Value = "2";
                         }
                         else
                         {
-                            dtPartes.Rows[I].Cells["T_PARTE"].Value = "Adquiriente Persona Jurídica";
+                            dtPartes.Rows[I].Cells["T_PARTE"].Value = "Vendedor Persona Jurídica";
                             dtPartes.Rows[I].Cells["CODIGO"].Value = "2";
                         }
                     }
@@ -226,7 +226,7 @@ namespace VelsaRa.CapaGestion
             String Clave = "";
             String Usuario = "";
 
-            string SQL = "SELECT USUARIO, CLAVE from NOTARIOS_CLAVES_WEB, ASUNTOS WHERE NOTARIOS_CLAVES_WEB.C_NOTARIO = ASUNTOS.C_NOTARIO AND C_CLAVE_WEB = " + "'SROUIF'";
+            string SQL = "SELECT USUARIO, CLAVE from NOTARIOS_CLAVES_WEB, ASUNTOS WHERE NOTARIOS_CLAVES_WEB.C_NOTARIO = ASUNTOS.C_NOTARIO AND C_CLAVE_WEB = " + "'SROUIF' AND C_ASUNTO = " + WC_Asunto;
             SqlConnection MiConexion = new SqlConnection(Program.Variables.WBaseMG);
             SqlCommand Mycomando = new SqlCommand(SQL, MiConexion);
             SqlDataReader RegistroV = null;
