@@ -10,11 +10,15 @@ if [ -n "$need" ]; then
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y $need
 fi
+bash scripts/chromium-portales.sh
 if [ -z "$DISPLAY" ]; then
   Xvfb :98 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   xvfb=$!
-  trap 'kill $xvfb 2>/dev/null || true' EXIT
   export DISPLAY=:98
+  sleep 1
+  openbox >/dev/null 2>&1 &
+  wm=$!
+  trap 'kill $wm $xvfb 2>/dev/null || true' EXIT
 fi
 if [ -d stubs/SqlServer ]; then dotnet build stubs/SqlServer -nologo -v q; fi
 dotnet test tests/VelsaRa.Tests -nologo

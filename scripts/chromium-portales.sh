@@ -4,10 +4,12 @@
 # directly, so that binary is diverted (dpkg-divert --local --rename) to chromium.real and replaced
 # by a wrapper adding --no-sandbox (root), every host name resolved to 127.0.0.1 (the stand-in
 # pages of stubs/Sitios) and --ignore-certificate-errors (their self-signed certificate).
+# openbox: the code maximizes Chrome's window, which chromedriver can't do on a display without a
+# window manager; the scripts run openbox on the Xvfb display they start.
 # Idempotent.
 set -e
 need=""
-for p in chromium chromium-driver openssl; do
+for p in chromium chromium-driver openssl openbox; do
   dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then

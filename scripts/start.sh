@@ -11,9 +11,15 @@ if [ -d stubs/SqlServer ] && ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; th
   for i in $(seq 1 60); do grep -q ready "$log" && break; sleep 1; done
   grep -q ready "$log" || { cat "$log"; exit 1; }
 fi
+bash scripts/chromium-portales.sh
+if ! (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null; then
+  python3 stubs/Sitios/sitios.py >/dev/null 2>&1 &
+fi
+mkdir -p "src/bin/Debug/net48\\Arba\\Certificados de Catastro" "src/bin/Debug/net48\\Arba\\R-551A-Aviso de Deudas"
 if [ -z "$DISPLAY" ]; then
   Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   export DISPLAY=:99
   sleep 1
+  openbox >/dev/null 2>&1 &
 fi
 exec mono src/bin/Debug/net48/VelsaRa.exe

@@ -1,0 +1,77 @@
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using OpenQA.Selenium;
+using OpenQA.Selenium.Chrome;
+using VelsaRa.CapaGestion;
+using Xunit;
+
+namespace VelsaRa.Tests
+{
+    // frmARBA llena la solicitud de certificado catastral de ARBA con Chrome contra las páginas
+    // sustitutas de stubs/Sitios (puertos 80 y 443), que la prueba levanta y baja.
+    [Collection("Base")]
+    public class PortalesTests
+    {
+        public PortalesTests(BaseDatos baseDatos)
+        {
+            BaseDatos.Cultura();
+        }
+
+        [SkippableFact]
+        public void frmARBA_SolicitudCatastral_LlenaElFormularioConElInmuebleYLaParte()
+        {
+            Skip.IfNot(File.Exists("/usr/bin/chromedriver"), "Falta Chromium (chromium-driver)");
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, ENCAB, C_NOTARIO, C_JURISDICCION, C_MOTIVO_ARBA_CATASTRO) VALUES (9601, 'Prueba ARBA', 1, 1, 28)");
+            BaseDatos.Ejecutar("INSERT INTO CLIENTES (C_CLIENTE, APELLIDO, NOMBRES) VALUES (9601, 'GOMEZ', 'MARIA ELENA')");
+            BaseDatos.Ejecutar("INSERT INTO CLIENTES_DOCUMENTOS (C_CLIENTE, C_DOCUMENTO, DESCRIPCION) VALUES (9601, 86, '27-23456789-4'), (9601, 96, '23.456.789')");
+            BaseDatos.Ejecutar("INSERT INTO PARTES (C_ASUNTO, C_PARTE, C_CLIENTE, APELLIDO, NOMBRES, PERSONA_FISICA) VALUES (9601, 2, 0, 'LOPEZ', 'PEDRO', 1), (9601, 1, 9601, 'GOMEZ', 'MARIA ELENA', 1)");
+            BaseDatos.Ejecutar("INSERT INTO INMPBA (C_INMUEBLE, C_ASUNTO, CALLE, NRO, LOCALIDAD, PARTIDO, CODIGO, CCIRC, CSECC, CMANZ, CPARC, C_T_INMUEBLE, C_ESTADO_ARBA, C_SEGUN, MANZANA, LOTE, MEDLIN, SUPERFICIE, C_INSCRIPCION, INSCRIPCION) " +
+                "VALUES (9601, 9601, 'Calle 7', '1234', 'La Plata', 'La Plata', '55', 'IV', 'B', '45a', '12', 1, 1, 1, '45', '12', '10 m al NE', 300.5, 1, '45678')");
+            BaseDatos.Ejecutar("INSERT INTO INMPBA_PARTIDAS (C_INMUEBLE, C_PARTIDA, DESCRIPCION) VALUES (9601, 1, '123456')");
+
+            string raiz = System.AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(raiz, "stubs", "Sitios", "sitios.py"))) raiz = Path.GetDirectoryName(raiz);
+            Process sitios = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(raiz, "stubs", "Sitios", "sitios.py") + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            try
+            {
+                Assert.Contains("ready", sitios.StandardOutput.ReadLine() ?? "");
+                using (frmARBA form = new frmARBA(9601))
+                using (Dialogos dialogos = new Dialogos(form))
+                {
+                    form.Show();
+                    DataGridView dtCert = (DataGridView)form.Controls.Find("dtCert", true)[0];
+                    typeof(frmARBA).GetMethod("dtCert_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { dtCert, new DataGridViewCellEventArgs(dtCert.Columns["SCC"].Index, 0) });
+                    ChromeDriver driver = (ChromeDriver)typeof(frmARBA).GetField("driver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    driver.FindElement(By.Id("confirmar")).Click();
+                    var posted = driver.FindElements(By.CssSelector("#datosPostados td.valor")).ToDictionary(c => c.GetAttribute("data-campo"), c => c.Text);
+                    string P = "tramiteCCDTO.subtramites.subtramite.parcelaOrigen.";
+                    Assert.Equal("055", posted[P + "nomenclatura.partido"]);
+                    Assert.Equal("123456", posted[P + "partidaOrigen.partida"]);
+                    Assert.Equal("4", posted[P + "nomenclatura.circunscripcion"]);
+                    Assert.Equal("B", posted[P + "nomenclatura.seccion"]);
+                    Assert.Equal("45", posted[P + "nomenclatura.manzanaN"]);
+                    Assert.Equal("a", posted[P + "nomenclatura.manzanaL"]);
+                    Assert.Equal("12", posted[P + "nomenclatura.parcelaN"]);
+                    Assert.Equal("GOMEZ", posted[P + "partidaOrigen.contribuyenteRegistrado.datosFisico.apellido"]);
+                    Assert.Equal("23456789", posted[P + "partidaOrigen.contribuyenteRegistrado.datosFisico.documento"]);
+                    Assert.Equal("27", posted["textCuitContribuyenteRegistrado.prefijoCUIT"]);
+                    Assert.Equal("28", posted["motivo"]);
+                    Assert.Equal("CONSTRUIDA", posted[P + "partidaOrigen.estado"]);
+                    Assert.Equal("300.5000", posted[P + "partidaOrigen.descripcionDominial.superficie"]);
+                    Assert.Equal("Matrícula", posted[P + "partidaOrigen.identificacion.inscripcionDominio[0].tipo"]);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                sitios.Kill();
+                sitios.WaitForExit();
+            }
+        }
+    }
+}
