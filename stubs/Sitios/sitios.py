@@ -428,7 +428,7 @@ class Sitios(BaseHTTPRequestHandler):
             direccion = q.get("q", "")
             return self.responder(pagina("Mapa", (
                 "<h3 id='direccion'>%s</h3><div style='width:600px;height:400px;border:1px solid #888;background:#e8efe0;position:relative'>"
-                "<div style='position:absolute;left:290px;top:180px;color:red;font-size:30px'>&#x1F4CD;</div>"
+                "<div id='marca' style='position:absolute;left:292px;top:192px;width:16px;height:16px;border-radius:8px;background:red'></div>"
                 "<div style='position:absolute;left:10px;bottom:10px'>Mapa no disponible en este sustituto: se muestra la dirección pedida.</div></div>")
                 % e(direccion)))
 
