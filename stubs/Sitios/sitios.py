@@ -126,7 +126,7 @@ def formulario_scc():
         "<div id='c6'><table><tbody><tr><td colspan='2'><b>Descripción dominial</b></td></tr>"
         "<tr><td>Medidas y linderos</td><td><textarea name='" + PO + "descripcionDominial.lado.linderos'></textarea></td></tr>"
         "<tr><td></td><td></td></tr>"
-        "<tr><td>Superficie</td><td><input type='text' name='" + PO + "descripcionDominial.superficie' value='0'></td></tr></tbody></table></div>"
+        "<tr><td>Superficie</td><td><input type='text' name='" + PO + "descripcionDominial.superficie'></td></tr></tbody></table></div>"
         "<fieldset><legend>Inscripción de dominio</legend>Tipo " + opciones(PO + "identificacion.inscripcionDominio[0].tipo", ["", "Matrícula", "Folio", "Legajo PH", "DH"]) +
         " Partido " + texto(PO + "identificacion.inscripcionDominio[0].partido", 3) + " Número " + texto(PO + "identificacion.inscripcionDominio[0].numero", 8) +
         " Folio " + texto(PO + "identificacion.inscripcionDominio[0].folio", 6) + " Año " + texto(PO + "identificacion.inscripcionDominio[0].anio", 4) +
