@@ -69,7 +69,7 @@ namespace VelsaRa.CapaFacturación
                 dtDesc.Rows[newRows].Cells["DESCRIPCION"].Value = row["DESCRIPCION"].ToString();
                 dtDesc.Rows[newRows].Cells["IVA"].Value = Convert.ToInt32(row["C_CONDICION_AFIP"].ToString());
                 dtDesc.Rows[newRows].Cells["FACTURA"].Value = Convert.ToBoolean(row["FACTURA"].ToString());
-                dtDesc.Rows[newRows].Cells["BORRADO"].Value = Convert.ToBoolean(row["BORRAR"].ToString());
+                dtDesc.Rows[newRows].Cells["BORRADO"].Value = Convert.ToBoolean(row["BORRADO"].ToString());
             }
             conn.Close();
         }

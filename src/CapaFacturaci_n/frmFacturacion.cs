@@ -202,7 +202,6 @@ namespace VelsaRa.CapaFacturación
             foreach (DataGridViewRow row in dtTotales.Rows)
             {
                 row.Cells["BASE_IMPONIBLE"].Value = 0;
-                row.Cells["PORCENTAJE"].Value = 0;
                 row.Cells["TTOTAL"].Value = 0;
             }
 
@@ -549,7 +548,7 @@ namespace VelsaRa.CapaFacturación
 
             Conexion.Close();
 
-            WSQL = "SELECT FACTURAS_DETALLE.*, T_CONCEPTOS_FACTURACION.DESCRIPCION from FACTURAS_DETALLE, T_CONCEPTOS_FACTURACION WHERE FACTURAS_DETALLE.CODIGO = T_CONCEPTOS_FACTURACION.ID_CONCEPTO_FACTURACION AND C_FACTURA = " + WNumero;
+            WSQL = "SELECT FACTURAS_DETALLE.*, T_CONCEPTOS_FACTURACION.DESCRIPCION from FACTURAS_DETALLE, T_CONCEPTOS_FACTURACION WHERE FACTURAS_DETALLE.CODIGO = T_CONCEPTOS_FACTURACION.C_CONCEPTO_FACTURACION AND C_FACTURA = " + WNumero;
             CMD = new SqlCommand(WSQL, Conexion);
             DR = null;
             Conexion.Open();
@@ -1362,7 +1361,7 @@ namespace VelsaRa.CapaFacturación
             {
                 CMD_Enca = new SqlCommand("InsertarFactura_Detalle", Conexion_Enca);
                 CMD_Enca.Parameters.Add("@C_FACTURA", SqlDbType.Int).Value = WID_FACTURA;
-                CMD_Enca.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = WC_NOTARIO;
+                CMD_Enca.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = row_Linea.Cells["CODIGO"].Value.ToString();
                 CMD_Enca.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = row_Linea.Cells["DESCRIPCION"].Value.ToString().Replace("'", "''");
                 CMD_Enca.Parameters.Add("@C_UNIDAD_MEDIDA", SqlDbType.Int).Value = row_Linea.Cells["C_UNIDAD_MEDIDA"].Value.ToString();
                 CMD_Enca.Parameters.Add("@CANTIDAD", SqlDbType.Float).Value = row_Linea.Cells["CANTIDAD"].Value;

@@ -229,7 +229,7 @@ namespace VelsaRa.CapaFacturación
 
             queryString = "SELECT FACTURAS_DETALLE_C.*, T_CONCEPTOS_FACTURACION.DESCRIPCION " +
             "from FACTURAS_DETALLE_C, T_CONCEPTOS_FACTURACION " +
-            "WHERE FACTURAS_DETALLE_C.CODIGO = T_CONCEPTOS_FACTURACION.ID_CONCEPTO_FACTURACION AND C_FACTURA = " + WNumero;
+            "WHERE FACTURAS_DETALLE_C.CODIGO = T_CONCEPTOS_FACTURACION.C_CONCEPTO_FACTURACION AND C_FACTURA = " + WNumero;
             cmm = new SqlCommand(queryString, cnn);
             dr = null;
 
@@ -1437,12 +1437,6 @@ namespace VelsaRa.CapaFacturación
                 cmmx.ExecuteNonQuery();
                 cnnx.Close();
 
-                queryStringx = "DELETE FROM FACTURAS_C WHERE ID_FACTURA = " + WID_FACTURA;
-                cmmx = new SqlCommand(queryStringx, cnnx);
-                cnnx.Open();
-                cmmx.ExecuteNonQuery();
-                cnnx.Close();
-
                 queryStringx = "DELETE FROM FACTURAS_ALICUOTA_C WHERE C_FACTURA = " + WID_FACTURA;
                 cmmx = new SqlCommand(queryStringx, cnnx);
                 cnnx.Open();
@@ -1477,7 +1471,7 @@ namespace VelsaRa.CapaFacturación
                 {
                     cmm = new SqlCommand("InsertarFactura_DetalleC", cnn);
                     cmm.Parameters.Add("@C_FACTURA", SqlDbType.Int).Value = WID_FACTURA;
-                    cmm.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = WC_NOTARIO;
+                    cmm.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = row.Cells["CODIGO"].Value.ToString();
                     cmm.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = row.Cells["DESCRIPCION"].Value.ToString().Replace("'", "''");
                     cmm.Parameters.Add("@C_UNIDAD_MEDIDA", SqlDbType.Int).Value = row.Cells["C_UNIDAD_MEDIDA"].Value.ToString();
                     cmm.Parameters.Add("@CANTIDAD", SqlDbType.Float).Value = row.Cells["CANTIDAD"].Value;

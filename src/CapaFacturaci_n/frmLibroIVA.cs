@@ -236,7 +236,7 @@ namespace VelsaRa.CapaFacturación
 
             SqlConnection ConexionSQL2 = new SqlConnection(Program.Variables.WBaseMG);
 
-            string WSQL = "SELECT * FROM FACTURAS WHERE YEAR(FECHA) = " + WFecha.Year + " AND MONTH(FECHA) = " + WFecha.Month + " AND CAE = ''";
+            string WSQL = "SELECT * FROM FACTURAS WHERE YEAR(FECHA) = " + WFecha.Year + " AND MONTH(FECHA) = " + WFecha.Month + " AND CAE = '' AND C_DATOS_FACTURACION = " + WC_DATOS_FACTURACION;
 
             SqlCommand Comando2 = new SqlCommand(WSQL, ConexionSQL2);
             SqlDataReader Registro2 = null;
@@ -260,7 +260,7 @@ namespace VelsaRa.CapaFacturación
 
             SqlConnection ConexionSQLt = new SqlConnection(Program.Variables.WBaseMG);
 
-            WSQL = "SELECT * FROM FACTURAS WHERE YEAR(FECHA) = " + WFecha.Year + " AND MONTH(FECHA) = " + WFecha.Month;
+            WSQL = "SELECT * FROM FACTURAS WHERE YEAR(FECHA) = " + WFecha.Year + " AND MONTH(FECHA) = " + WFecha.Month + " AND C_DATOS_FACTURACION = " + WC_DATOS_FACTURACION + " ORDER BY FECHA, NRO_COMPROBANTE";
 
             SqlCommand Comando = new SqlCommand(WSQL, ConexionSQL2);
             SqlDataReader Registro = null;
@@ -277,26 +277,26 @@ namespace VelsaRa.CapaFacturación
                 WSQL = "SELECT * FROM FACTURAS_OTROS_TRIBUTOS WHERE C_FACTURA = @C_FACTURA";
 
                 SqlCommand ComandoT = new SqlCommand(WSQL, ConexionSQLt);
-                ComandoT.Parameters.AddWithValue("@C_FACTURA", Registro["C_FACTURA"]);
+                ComandoT.Parameters.AddWithValue("@C_FACTURA", Registro["ID_FACTURA"]);
                 SqlDataReader RegistroT = null;
                 ConexionSQLt.Open();
                 RegistroT = ComandoT.ExecuteReader();
 
                 while (RegistroT.Read())
                 {
-                    switch (Convert.ToInt32(RegistroT["C_TIPO_AFIP"].ToString()))
+                    switch (Convert.ToInt32(RegistroT["C_TRIBUTO_AFIP"].ToString()))
                     {
                         case 1:
-                            WIVAEXENTO += Convert.ToDecimal(Registro["IMPORTE"].ToString());
+                            WIVAEXENTO += Convert.ToDecimal(RegistroT["IMPORTE"].ToString());
                             break;
                         case 2:
-                            WIVANETO += Convert.ToDecimal(Registro["IMPORTE"].ToString());
+                            WIVANETO += Convert.ToDecimal(RegistroT["IMPORTE"].ToString());
                             break;
                         case 3:
-                            WIVANOGRAVADO += Convert.ToDecimal(Registro["IMPORTE"].ToString());
+                            WIVANOGRAVADO += Convert.ToDecimal(RegistroT["IMPORTE"].ToString());
                             break;
                         case 99:
-                            WCONTRIBUCION += Convert.ToDecimal(Registro["IMPORTE"].ToString());
+                            WCONTRIBUCION += Convert.ToDecimal(RegistroT["IMPORTE"].ToString());
                             break;
                     }
                 }
@@ -307,44 +307,44 @@ namespace VelsaRa.CapaFacturación
                 DateTime wCAE = Convert.ToDateTime(Registro["FECHA"].ToString());
                 WTexto = wCAE.Year.ToString("0000") + wCAE.Month.ToString("00") + wCAE.Day.ToString("00");
                 WTexto += Convert.ToInt32(Registro["C_TIPO_AFIP"]).ToString("000");//tipo comprobante
-                WTexto += Convert.ToInt32(Registro["C_PUNTO_VENTA"]).ToString("00000"); //Punto de Venta
+                WTexto += Convert.ToInt32(Registro["PUNTO_VENTA"]).ToString("00000"); //Punto de Venta
                 WTexto += Convert.ToInt32(Registro["NRO_COMPROBANTE"]).ToString("00000000000000000000"); //NroComp
                 WTexto += Convert.ToInt32(Registro["NRO_COMPROBANTE"]).ToString("00000000000000000000"); //NroComp Hasta
-                WTexto += Registro["C_DOCUMENTO"].ToString();  //Codigo Doc
-                WTexto += Registro["NRO_DOCUMENTO"].ToString().PadLeft(20);  //Nro de Documento
-                WTexto += Registro["RAZON_SOCIAL"].ToString().PadLeft(30);  //Razon Social
+                WTexto += Convert.ToInt32(Registro["C_DOCUMENTO"]).ToString("00");  //Codigo Doc
+                WTexto += Registro["NRO_DOCUMENTO"].ToString().PadLeft(20, '0');  //Nro de Documento
+                WTexto += Registro["RAZON_SOCIAL"].ToString().PadRight(30).Substring(0, 30);  //Razon Social
                 WTexto += Convert.ToInt64(Convert.ToDecimal(Registro["TOTAL"].ToString()) * 100).ToString("000000000000000");  //Total
-                WTexto += Convert.ToInt64(Convert.ToDecimal(Registro["NETO_NO_GRABADO"].ToString()) * 100).ToString("000000000000000");  //No Gravado
+                WTexto += Convert.ToInt64(Convert.ToDecimal(Registro["NETO_NO_GRAVADO"].ToString()) * 100).ToString("000000000000000");  //No Gravado
                 WTexto += "000000000000000";  //Percepcion
                 WTexto += Convert.ToInt64(Convert.ToDecimal(Registro["EXENTO"].ToString()) * 100).ToString("000000000000000");  //Excento
-                WTexto += "000000000000000";  //Si Iva 27%
+                WTexto += Convert.ToInt64(WIVAEXENTO * 100).ToString("000000000000000");  //Si Iva 27%
                 WTexto += Convert.ToInt64(WIVANETO * 100).ToString("000000000000000"); //Iva 21%
-                WTexto += "000000000000000";  //Iva 10.5%
-                WTexto += Convert.ToInt64(WIVANOGRAVADO * 100).ToString("000000000000000");  //Iva 5%
+                WTexto += Convert.ToInt64(WIVANOGRAVADO * 100).ToString("000000000000000");  //Iva 10.5%
+                WTexto += "000000000000000";  //Iva 5%
                 WTexto += "PES";  //Moneda
                 WTexto += "0001000000"; //Cotizacion $1
                 WTexto += "1";  //Cantidad Alicuota IVA
                 WTexto += "1";  //Codigo Operacion
-                WTexto += "000000000000000";  //Otros Tributos                 
+                WTexto += Convert.ToInt64(WCONTRIBUCION * 100).ToString("000000000000000");  //Otros Tributos                 
                 WTexto += wFecha.Year.ToString("0000") + wFecha.Month.ToString("00") + wFecha.Day.ToString("00"); ; //Fecha Vencimiento de pago
                 tw.WriteLine(WTexto);
 
-                WSQL = "SELECT * FROM FACTURAS_ACLICUOTAS WHERE C_FACTURA = @C_FACTURA";
+                WSQL = "SELECT * FROM FACTURAS_ALICUOTA WHERE C_FACTURA = @C_FACTURA AND C_CONDICION_AFIP IN (3, 4, 5, 6, 8, 9)";
 
                 SqlCommand Comando1 = new SqlCommand(WSQL, ConexionSQLt);
-                Comando1.Parameters.AddWithValue("@C_FACTURA", Registro["C_FACTURA"]);
+                Comando1.Parameters.AddWithValue("@C_FACTURA", Registro["ID_FACTURA"]);
                 SqlDataReader Registro1 = null;
                 ConexionSQLt.Open();
                 Registro1 = Comando1.ExecuteReader();
 
                 while (Registro1.Read())
                 {
-                    WTextoAL = Convert.ToInt32(Registro1["C_TIPO_AFIP"]).ToString("000"); //tipo comprobante
-                    WTextoAL += Convert.ToInt32(Registro["C_PUNTO_VENTA"]).ToString("00000"); //Punto de Venta
+                    WTextoAL = Convert.ToInt32(Registro["C_TIPO_AFIP"]).ToString("000"); //tipo comprobante
+                    WTextoAL += Convert.ToInt32(Registro["PUNTO_VENTA"]).ToString("00000"); //Punto de Venta
                     WTextoAL += Convert.ToInt32(Registro["NRO_COMPROBANTE"]).ToString("00000000000000000000"); //NroComp                    
-                    WTextoAL += Convert.ToInt64(Convert.ToDecimal(Registro["BASE_IMPONIBLE"].ToString()) * 100).ToString("000000000000000");  //Neto Grabado
-                    WTextoAL += Convert.ToInt64(Registro["C_CONDICION_AFIP"].ToString()).ToString("0000");  //Codigo Alicuota
-                    WTextoAL += Convert.ToInt64(Convert.ToDecimal(Registro["IMPORTE"].ToString()) * 100).ToString("000000000000000");  //Iva 21%
+                    WTextoAL += Convert.ToInt64(Convert.ToDecimal(Registro1["BASE_IMPONIBLE"].ToString()) * 100).ToString("000000000000000");  //Neto Grabado
+                    WTextoAL += Convert.ToInt64(Registro1["C_CONDICION_AFIP"].ToString()).ToString("0000");  //Codigo Alicuota
+                    WTextoAL += Convert.ToInt64(Convert.ToDecimal(Registro1["IMPORTE"].ToString()) * 100).ToString("000000000000000");  //Iva 21%
                     tw1.WriteLine(WTextoAL);
                 }
 

@@ -333,7 +333,7 @@ namespace VelsaRa.CapaFacturación
         {
             string W_Comando;
             SqlConnection W_Conexion = new SqlConnection(Program.Variables.WBaseMG);
-            W_Comando = "SELECT * from PRESUPUESTO WHERE ID_PRESUPUESTO = " + WNumero;
+            W_Comando = "SELECT * from PRESUPUESTOS WHERE ID_PRESUPUESTO = " + WNumero;
             SqlCommand W_SqlCommand = new SqlCommand(W_Comando, W_Conexion);
             SqlDataReader W_Lector = null;
             W_Conexion.Open();
@@ -398,7 +398,7 @@ namespace VelsaRa.CapaFacturación
             }
             W_Conexion.Close();
 
-            W_Comando = "SELECT PRESUPUESTO_DETALLE_C.*, T_CONCEPTOS_FACTURACION.DESCRIPCION from PRESUPUESTOS_DETALLE, T_CONCEPTOS_FACTURACION WHERE PRESUPUESTO_DETALLE_C.CODIGO = T_CONCEPTOS_FACTURACION.ID_CONCEPTO_FACTURACION AND C_PRESUPUESTO = " + WNumero;
+            W_Comando = "SELECT PRESUPUESTOS_DETALLE.*, T_CONCEPTOS_FACTURACION.DESCRIPCION from PRESUPUESTOS_DETALLE, T_CONCEPTOS_FACTURACION WHERE PRESUPUESTOS_DETALLE.CODIGO = T_CONCEPTOS_FACTURACION.C_CONCEPTO_FACTURACION AND C_PRESUPUESTO = " + WNumero;
             W_SqlCommand = new SqlCommand(W_Comando, W_Conexion);
             W_Lector = null;
             W_Conexion.Open();
@@ -1467,11 +1467,6 @@ namespace VelsaRa.CapaFacturación
                         Wcnn.Open();
                         Wcmd.ExecuteNonQuery();
                         Wcnn.Close();
-                        Wcomando = "DELETE FROM PRESUPUESTOS WHERE ID_PRESUPUESTO = " + WID_PRESUPUESTO;
-                        Wcmd = new SqlCommand(Wcomando, Wcnn);
-                        Wcnn.Open();
-                        Wcmd.ExecuteNonQuery();
-                        Wcnn.Close();
                         Wcomando = "DELETE FROM PRESUPUESTOS_ALICUOTA WHERE C_PRESUPUESTO = " + WID_PRESUPUESTO;
                         Wcmd = new SqlCommand(Wcomando, Wcnn);
                         Wcnn.Open();
@@ -1495,7 +1490,7 @@ namespace VelsaRa.CapaFacturación
                             Wcnn = new SqlConnection(Program.Variables.WBaseMG);
                             Wcmd = new SqlCommand("InsertarPresupuesto_Detalle", Wcnn);
                             Wcmd.Parameters.Add("@C_PRESUPUESTO", SqlDbType.Int).Value = WID_PRESUPUESTO;
-                            Wcmd.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = WC_NOTARIO;
+                            Wcmd.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = Wfila.Cells["CODIGO"].Value.ToString();
                             Wcmd.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = Wfila.Cells["DESCRIPCION"].Value.ToString().Replace("'", "''");
                             Wcmd.Parameters.Add("@C_UNIDAD_MEDIDA", SqlDbType.Int).Value = Wfila.Cells["C_UNIDAD_MEDIDA"].Value.ToString(); ;
                             Wcmd.Parameters.Add("@CANTIDAD", SqlDbType.Float).Value = Wfila.Cells["CANTIDAD"].Value;

@@ -114,7 +114,7 @@ namespace VelsaRa.CapaFacturación
         {
             this.Text = "Otros tributos";
             SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
-            string str = "DELETE FROM T_TRIBUTOS";
+            string str = "DELETE FROM T_TRIBUTOS WHERE C_DATOS_FACTURACION = " + WC_DATOS_FACTURACION;
             SqlCommand command = new SqlCommand(str, conn);
             conn.Open();
             command.ExecuteNonQuery();

@@ -85,7 +85,7 @@ namespace VelsaRa.Clases
             ConexionSQL.Close();
 
             int X = objFactura.F1CompTotXRequest();
-            strSQL = "SELECT COUNT(*) AS CANTIDAD From FACTURAS WHERE (CAE = '' OR CAE IS NULL) AND C_DATOS_FACTURACION = " + C_DATOS_FACTURACION;
+            strSQL = "SELECT COUNT(*) AS CANTIDAD, MIN(C_TIPO_AFIP) AS C_TIPO_AFIP From FACTURAS WHERE (CAE = '' OR CAE IS NULL) AND C_DATOS_FACTURACION = " + C_DATOS_FACTURACION + " AND C_TIPO_AFIP = (SELECT MIN(C_TIPO_AFIP) FROM FACTURAS WHERE (CAE = '' OR CAE IS NULL) AND C_DATOS_FACTURACION = " + C_DATOS_FACTURACION + ")";
             cmdSQL = new SqlCommand(strSQL, ConexionSQL);
             ConexionSQL.Open();
             dtrReader = cmdSQL.ExecuteReader();
@@ -97,6 +97,7 @@ namespace VelsaRa.Clases
             else
             {
                 objFactura.F1CabeceraCantReg = Convert.ToInt16(dtrReader["CANTIDAD"].ToString());
+                cbteTipo = Convert.ToInt32(dtrReader["C_TIPO_AFIP"].ToString());
                 ConexionSQL.Close();
                 int i = 0;
                 int ultAutorizado = objFactura.F1CompUltimoAutorizado(intPtoVta, cbteTipo);
@@ -104,7 +105,7 @@ namespace VelsaRa.Clases
                 objFactura.F1CabeceraPtoVta = intPtoVta;
                 objFactura.F1CabeceraCbteTipo = cbteTipo;
 
-                strSQL = "SELECT * From FACTURAS WHERE (CAE = '' OR CAE IS NULL) AND C_DATOS_FACTURACION = " + C_DATOS_FACTURACION + " ORDER BY FECHA";
+                strSQL = "SELECT * From FACTURAS WHERE (CAE = '' OR CAE IS NULL) AND C_DATOS_FACTURACION = " + C_DATOS_FACTURACION + " AND C_TIPO_AFIP = " + cbteTipo + " ORDER BY FECHA";
                 cmdSQL = new SqlCommand(strSQL, ConexionSQL);
                 ConexionSQL.Open();
                 dtrReader = cmdSQL.ExecuteReader();
