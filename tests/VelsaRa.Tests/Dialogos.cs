@@ -16,7 +16,9 @@ namespace VelsaRa.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !propios.Contains(f)).ToList())
                 {
-                    Textos.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + f.Text);
+                    // Mono's MessageBox draws its text: it is kept in the private field msgbox_text.
+                    object texto = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(f);
+                    Textos.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + f.Text + (texto == null ? "" : " " + texto));
                     f.Close();
                 }
             };
