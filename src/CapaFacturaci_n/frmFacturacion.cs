@@ -478,7 +478,7 @@ namespace VelsaRa.CapaFacturación
             {
                 FComprobante.MinDate = Convert.ToDateTime(DR["FECHA"].ToString());
                 WC_DATOS_FACTURACION = Convert.ToInt32(DR["C_DATOS_FACTURACION"].ToString());
-                FComprobante.Text = DR["FECHA"].ToString();
+                FComprobante.Value = Convert.ToDateTime(DR["FECHA"].ToString());
 
                 WC_NOTARIO = Convert.ToInt32(DR["C_NOTARIO"].ToString());
                 WTipoComprobante = Convert.ToInt32(DR["C_TIPO_AFIP"].ToString());

@@ -40,6 +40,7 @@ namespace VelsaRa.CapaFacturación
 
             comboPcia.SelectedValue = 1;
             comboCondicionDGI.SelectedValue = 5;
+            comboCondicionDGI_SelectedIndexChanged(comboCondicionDGI, EventArgs.Empty);
             lTotal.Text = "Subtotal";
 
             string queryString;
@@ -170,7 +171,7 @@ namespace VelsaRa.CapaFacturación
             {
                 FComprobante.MinDate = Convert.ToDateTime(dr["FECHA"].ToString());
                 WC_DATOS_FACTURACION = Convert.ToInt32(dr["C_DATOS_FACTURACION"].ToString());
-                FComprobante.Text = dr["FECHA"].ToString();
+                FComprobante.Value = Convert.ToDateTime(dr["FECHA"].ToString());
                 WC_NOTARIO = Convert.ToInt32(dr["C_NOTARIO"].ToString());
                 WTipoComprobante = Convert.ToInt32(dr["C_TIPO_AFIP"].ToString());
                 WC_CONCEPTO_AFIP = Convert.ToInt32(dr["C_CONCEPTO_AFIP"].ToString());
@@ -180,9 +181,10 @@ namespace VelsaRa.CapaFacturación
                 textDIRECCION.Text = dr["DIRECCION"].ToString();
                 textLOCALIDAD.Text = dr["LOCALIDAD"].ToString();
                 comboPcia.SelectedValue = Convert.ToInt32(dr["C_PROVINCIA"].ToString());
+                comboCondicionDGI.SelectedValue = Convert.ToInt32(dr["C_CONDICION_DGI"].ToString());
+                comboCondicionDGI_SelectedIndexChanged(comboCondicionDGI, EventArgs.Empty);
                 comboDocumento.SelectedValue = Convert.ToInt32(dr["C_DOCUMENTO"].ToString());
                 textDOCUMENTO.Text = dr["NRO_DOCUMENTO"].ToString();
-                comboCondicionDGI.SelectedValue = Convert.ToInt32(dr["C_CONDICION_DGI"].ToString());
                 if (dr["CAE"].ToString() != "")
                 {
                     panel1.Enabled = false;

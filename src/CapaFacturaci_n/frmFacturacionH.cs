@@ -470,7 +470,7 @@ namespace VelsaRa.CapaFacturación
                 textPFX.Text = myReader["PFX"].ToString();
                 comboUNIDAD.SelectedValue = Convert.ToInt32(myReader["DEFAULT_UNIDAD_MEDIDA"].ToString());
                 comboDocumento.SelectedValue = Convert.ToInt32(myReader["C_DOCUMENTO"].ToString());
-                textFECHA_VTO.Text = myReader["FECHA_VENCIMIENTO"].ToString();
+                textFECHA_VTO.Value = Convert.ToDateTime(myReader["FECHA_VENCIMIENTO"].ToString());
                 if (myReader["CUIT"].ToString()!="")
                 {
                     Int64 WNumero = Convert.ToInt64(myReader["CUIT"].ToString());

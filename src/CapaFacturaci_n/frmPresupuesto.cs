@@ -155,6 +155,7 @@ namespace VelsaRa.CapaFacturación
             dtMov.Columns["DESCRIPCION"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
             comboPcia.SelectedValue = 1;
             comboCondicionDGI.SelectedValue = 5;
+            comboCondicionDGI_SelectedIndexChanged(comboCondicionDGI, EventArgs.Empty);
             lTotal.Text="Subtotal" ;
 
             string W_Comando;
@@ -342,7 +343,7 @@ namespace VelsaRa.CapaFacturación
             {
                 FComprobante.MinDate = Convert.ToDateTime(W_Lector["FECHA"].ToString());
                 WC_DATOS_FACTURACION = Convert.ToInt32(W_Lector["C_DATOS_FACTURACION"].ToString());
-                FComprobante.Text = W_Lector["FECHA"].ToString();
+                FComprobante.Value = Convert.ToDateTime(W_Lector["FECHA"].ToString());
                 WC_NOTARIO = Convert.ToInt32(W_Lector["C_NOTARIO"].ToString());
                 WTipoComprobante = Convert.ToInt32(W_Lector["C_TIPO_AFIP"].ToString());
                 WC_CONCEPTO_AFIP = Convert.ToInt32(W_Lector["C_CONCEPTO_AFIP"].ToString());
