@@ -15,7 +15,7 @@ namespace VelsaRa.CapaFacturacion
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.Imprimir = new System.Windows.Forms.ToolStripButton();
             this.Salir = new System.Windows.Forms.ToolStripButton();
-            this.Vista = new System.Windows.Forms.PrintPreviewControl();
+            this.Vista = new System.Windows.Forms.Panel();
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
             this.toolStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -43,7 +43,8 @@ namespace VelsaRa.CapaFacturacion
             // 
             this.Vista.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Vista.Name = "Vista";
-            this.Vista.Zoom = 0.9D;
+            this.Vista.AutoScroll = true;
+            this.Vista.BackColor = System.Drawing.Color.Gray;
             // 
             // printDocument1
             // 
@@ -58,6 +59,7 @@ namespace VelsaRa.CapaFacturacion
             this.Name = "frmImpresion";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Impresión";
+            this.Load += new System.EventHandler(this.frmImpresion_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.ResumeLayout(false);
@@ -67,7 +69,7 @@ namespace VelsaRa.CapaFacturacion
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton Imprimir;
         private System.Windows.Forms.ToolStripButton Salir;
-        private System.Windows.Forms.PrintPreviewControl Vista;
+        private System.Windows.Forms.Panel Vista;
         private System.Drawing.Printing.PrintDocument printDocument1;
     }
 }

@@ -25,9 +25,27 @@ namespace VelsaRa.CapaFacturacion
             WTitulo = Titulo;
             Text = Titulo;
             WColumnas = Datos.Columns.Cast<DataColumn>().Where(c => !c.ColumnName.StartsWith("ID_")).ToList();
-            printDocument1.DefaultPageSettings.Landscape = true;
             printDocument1.DocumentName = Titulo;
-            Vista.Document = printDocument1;
+        }
+
+        // Vista previa: cada hoja se dibuja con la misma rutina de impresión sobre una imagen A4 apaisada.
+        private void frmImpresion_Load(object sender, EventArgs e)
+        {
+            PrintPageEventArgs WHoja;
+            printDocument1_BeginPrint(this, new PrintEventArgs());
+            int y = 10;
+            do
+            {
+                Bitmap WImagen = new Bitmap(1169, 827);
+                using (Graphics g = Graphics.FromImage(WImagen))
+                {
+                    g.Clear(Color.White);
+                    WHoja = new PrintPageEventArgs(g, new Rectangle(60, 60, 1049, 707), new Rectangle(0, 0, 1169, 827), null);
+                    printDocument1_PrintPage(this, WHoja);
+                }
+                Vista.Controls.Add(new PictureBox { Image = WImagen, Size = WImagen.Size, Location = new Point(10, y), BorderStyle = BorderStyle.FixedSingle });
+                y += WImagen.Height + 10;
+            } while (WHoja.HasMorePages);
         }
 
         private void printDocument1_BeginPrint(object sender, PrintEventArgs e)
@@ -97,6 +115,7 @@ namespace VelsaRa.CapaFacturacion
 
         private void Imprimir_Click(object sender, EventArgs e)
         {
+            printDocument1.DefaultPageSettings.Landscape = true;
             PrintDialog WDialogo = new PrintDialog { Document = printDocument1 };
             if (WDialogo.ShowDialog() == DialogResult.OK)
                 printDocument1.Print();
