@@ -11,6 +11,16 @@ if [ -d stubs/SqlServer ] && ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; th
   for i in $(seq 1 60); do grep -q ready "$log" && break; sleep 1; done
   grep -q ready "$log" || { cat "$log"; exit 1; }
 fi
+# Billing: the seed points of sale's AFIP certificate and the invoice folders (names as the code
+# builds them, with backslashes, beside the program).
+bin=src/bin/Debug/net48
+if [ ! -s "$bin\\AFIP_PFX\\PRUEBA.pfx" ]; then
+  tmp=$(mktemp -d)
+  openssl req -x509 -newkey rsa:2048 -nodes -keyout "$tmp/k.pem" -out "$tmp/c.pem" -days 3650 -subj "/CN=PRUEBA" 2>/dev/null
+  openssl pkcs12 -export -inkey "$tmp/k.pem" -in "$tmp/c.pem" -out "$bin\\AFIP_PFX\\PRUEBA.pfx" -passout pass:
+  rm -rf "$tmp"
+fi
+mkdir -p "$bin\\Facturas" "$bin\\Presupuestos"
 if [ -z "$DISPLAY" ]; then
   Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   export DISPLAY=:99
