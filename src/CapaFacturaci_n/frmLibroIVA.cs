@@ -323,7 +323,10 @@ namespace VelsaRa.CapaFacturación
                 WTexto += "000000000000000";  //Iva 5%
                 WTexto += "PES";  //Moneda
                 WTexto += "0001000000"; //Cotizacion $1
-                WTexto += "1";  //Cantidad Alicuota IVA
+                SqlCommand ComandoC = new SqlCommand("SELECT COUNT(*) FROM FACTURAS_ALICUOTA WHERE C_CONDICION_AFIP IN (3, 4, 5, 6, 8, 9) AND C_FACTURA = " + Registro["ID_FACTURA"], ConexionSQLt);
+                ConexionSQLt.Open();
+                WTexto += Convert.ToInt32(ComandoC.ExecuteScalar()).ToString();  //Cantidad Alicuota IVA
+                ConexionSQLt.Close();
                 WTexto += "1";  //Codigo Operacion
                 WTexto += Convert.ToInt64(WCONTRIBUCION * 100).ToString("000000000000000");  //Otros Tributos                 
                 WTexto += wFecha.Year.ToString("0000") + wFecha.Month.ToString("00") + wFecha.Day.ToString("00"); ; //Fecha Vencimiento de pago

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using VelsaRa.CapaFacturación;
@@ -109,9 +110,9 @@ namespace VelsaRa.Tests
         public void LibroIVA_TXTConElDisenoDeAFIP()
         {
             BaseDatos.Ejecutar("INSERT INTO FACTURAS (C_DATOS_FACTURACION, FECHA, C_NOTARIO, C_TIPO_AFIP, C_CONCEPTO_AFIP, PUNTO_VENTA, NRO_COMPROBANTE, RAZON_SOCIAL, C_DOCUMENTO, NRO_DOCUMENTO, C_CONDICION_DGI, " +
-                "NETO_NO_GRAVADO, EXENTO, NETO_GRAVADO, IVA, TRIBUTOS, TOTAL, CAE) VALUES (2, '20250317', 1, 1, 2, 2, 7, 'INMOBILIARIA DEL SUR SA', 80, '20123456786', 1, 100, 0, 1000, 210, 35, 1345, '75123456789012')");
+                "NETO_NO_GRAVADO, EXENTO, NETO_GRAVADO, IVA, TRIBUTOS, TOTAL, CAE) VALUES (2, '20250317', 1, 1, 2, 2, 7, 'INMOBILIARIA DEL SUR SA', 80, '20123456786', 1, 100, 0, 1200, 231, 35, 1566, '75123456789012')");
             int id = Convert.ToInt32(BaseDatos.Valor("SELECT MAX(ID_FACTURA) FROM FACTURAS WHERE NRO_COMPROBANTE = 7 AND PUNTO_VENTA = 2"));
-            BaseDatos.Ejecutar("INSERT INTO FACTURAS_ALICUOTA (C_FACTURA, C_CONDICION_AFIP, PORCENTAJE, BASE_IMPONIBLE, IMPORTE) VALUES (" + id + ", 7, 0, 0, 1000), (" + id + ", 1, 0, 100, 100), (" + id + ", 5, 21, 1000, 210)");
+            BaseDatos.Ejecutar("INSERT INTO FACTURAS_ALICUOTA (C_FACTURA, C_CONDICION_AFIP, PORCENTAJE, BASE_IMPONIBLE, IMPORTE) VALUES (" + id + ", 7, 0, 0, 1200), (" + id + ", 1, 0, 100, 100), (" + id + ", 5, 21, 1000, 210), (" + id + ", 4, 10.5, 200, 21)");
             BaseDatos.Ejecutar("INSERT INTO FACTURAS_OTROS_TRIBUTOS (C_FACTURA, C_TRIBUTO_AFIP, C_TRIBUTO, DETALLE, ALICUOTA, BASE_IMPONIBLE, IMPORTE) VALUES (" + id + ", 2, 2, 'Ingresos Brutos', 3.5, 1000, 35)");
 
             using (frmLibroIVA form = new frmLibroIVA(2))
@@ -136,11 +137,11 @@ namespace VelsaRa.Tests
             Assert.Equal("80", v.Substring(56, 2));
             Assert.Equal("00000000020123456786", v.Substring(58, 20));
             Assert.Equal("INMOBILIARIA DEL SUR SA       ", v.Substring(78, 30));
-            Assert.Equal("000000000134500", v.Substring(108, 15));
+            Assert.Equal("000000000156600", v.Substring(108, 15));
             Assert.Equal("000000000010000", v.Substring(123, 15));
             Assert.Equal("000000000003500", v.Substring(183, 15));
-            Assert.Equal("PES0001000000", v.Substring(228, 13));
-            Assert.Equal(new[] { "00100002000000000000000000070000000001000000005000000000021000" }, alicuotas);
+            Assert.Equal("PES00010000002", v.Substring(228, 14));
+            Assert.Equal(new[] { "00100002000000000000000000070000000001000000005000000000021000", "00100002000000000000000000070000000000200000004000000000002100" }, alicuotas.OrderByDescending(l => l.Substring(43, 4)));
         }
     }
 }
