@@ -41,7 +41,7 @@ namespace VelsaRa.CapaFacturación
             dr = cmd.ExecuteReader();
             while (dr.Read())
             {
-                ComboActos.ComboBox.SelectedValue = (dr["C_ACTO"].ToString());
+                ComboActos.ComboBox.SelectedValue = Convert.ToInt32(dr["C_ACTO"].ToString());
             }
             cnn.Close();
 
@@ -392,7 +392,7 @@ namespace VelsaRa.CapaFacturación
         }
         private void Cargo_Grilla_Sin_Datos()
         {
-            if (ComboActos.ComboBox.SelectedValue.ToString() == "System.Data.DataRowView") return; // Esto es para que no cargue datos al principio.
+            if (ComboActos.ComboBox.SelectedValue == null || ComboActos.ComboBox.SelectedValue.ToString() == "System.Data.DataRowView") return; // Esto es para que no cargue datos al principio.
             dtDescF.Rows.Clear();
             string SQL = "";                      //En T_FACTURAS_ACTOS estan vinculado los actos con las descripciones que forman el importe a facturar
             // Una descripcion -> se mira en T_CONCEPTOS_FACTURACION y se ve el C_CONCEPTO_FACTURACION que es una descripcion de AFIP
