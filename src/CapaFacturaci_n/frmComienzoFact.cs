@@ -71,7 +71,7 @@ namespace VelsaRa.CapaFacturación
                 rdr.Read();
 
                 LPuntoVenta.Text = rdr["RAZON_SOCIAL"].ToString();
-                comboConceptos.SelectedValue = rdr["C_CONCEPTO_AFIP"].ToString();
+                comboConceptos.SelectedValue = Convert.ToInt32(rdr["C_CONCEPTO_AFIP"].ToString());
 
                 WC_CONDICION_DGI_TITULAR = Convert.ToInt32(rdr["C_CONDICION_DGI"].ToString());
                 WTIPO_DOCUMENTO = rdr["TIPO_DOCUMENTO"].ToString();

@@ -562,7 +562,7 @@ namespace VelsaRa.CapaFacturación
                 textPRECIO_UNITARIO.Text = Convert.ToDecimal(DR["PRECIO_UNITARIO"].ToString()).ToString("N2");
                 textBONIFICACION.Text = Convert.ToDecimal(DR["BONIFICACION"].ToString()).ToString("N2");
                 textIMPORTE_BONIFICACION.Text = Convert.ToDecimal(DR["IMPORTE_BONIFICACION"].ToString()).ToString("N2");
-                comboIVA.SelectedValue = Convert.ToDecimal(DR["C_CONDICION_AFIP"].ToString());
+                comboIVA.SelectedValue = Convert.ToInt32(DR["C_CONDICION_AFIP"].ToString());
                 textSUBTOTAL_IVA.Text = "0";
 
                 Control_Linea();
@@ -608,7 +608,7 @@ namespace VelsaRa.CapaFacturación
                         this.textRAZON_SOCIAL.Text = DR.GetString(DR.GetOrdinal("PREFIJO")).ToString();
 
                         if (WTipoComprobante <= 3)
-                            comboCondicionDGI.SelectedValue = DR.GetInt32(DR.GetOrdinal("C_CONDICION_DGI")).ToString();
+                            comboCondicionDGI.SelectedValue = DR.GetInt32(DR.GetOrdinal("C_CONDICION_DGI"));
                     }
                     DR.Close();
                 }
@@ -1833,7 +1833,7 @@ namespace VelsaRa.CapaFacturación
             textPRECIO_UNITARIO_SIVA.Text = dtMov.Rows[WRenglon_Index].Cells["PRECIO_UNITARIO_SIVA"].Value.ToString();
             textBONIFICACION.Text = dtMov.Rows[WRenglon_Index].Cells["BONIFICACION"].Value.ToString();
             textIMPORTE_BONIFICACION.Text = dtMov.Rows[WRenglon_Index].Cells["IMPORTE_BONIFICACION"].Value.ToString();
-            comboIVA.SelectedValue = dtMov.Rows[WRenglon_Index].Cells["C_CONDICION_AFIP"].Value.ToString();
+            comboIVA.SelectedValue = Convert.ToInt32(dtMov.Rows[WRenglon_Index].Cells["C_CONDICION_AFIP"].Value.ToString());
             textIMPORTE_IVA.Text = dtMov.Rows[WRenglon_Index].Cells["IMPORTE_IVA"].Value.ToString();
             textSUBTOTAL_IVA.Text = dtMov.Rows[WRenglon_Index].Cells["SUBTOTAL_IVA"].Value.ToString();
 
