@@ -202,7 +202,6 @@ namespace VelsaRa.CapaFacturación
             foreach (DataGridViewRow row in dtTotales.Rows)
             {
                 row.Cells["BASE_IMPONIBLE"].Value = 0;
-                row.Cells["PORCENTAJE"].Value = 0;
                 row.Cells["TTOTAL"].Value = 0;
             }
 
@@ -479,7 +478,7 @@ namespace VelsaRa.CapaFacturación
             {
                 FComprobante.MinDate = Convert.ToDateTime(DR["FECHA"].ToString());
                 WC_DATOS_FACTURACION = Convert.ToInt32(DR["C_DATOS_FACTURACION"].ToString());
-                FComprobante.Text = DR["FECHA"].ToString();
+                FComprobante.Value = Convert.ToDateTime(DR["FECHA"].ToString());
 
                 WC_NOTARIO = Convert.ToInt32(DR["C_NOTARIO"].ToString());
                 WTipoComprobante = Convert.ToInt32(DR["C_TIPO_AFIP"].ToString());
@@ -549,7 +548,7 @@ namespace VelsaRa.CapaFacturación
 
             Conexion.Close();
 
-            WSQL = "SELECT FACTURAS_DETALLE.*, T_CONCEPTOS_FACTURACION.DESCRIPCION from FACTURAS_DETALLE, T_CONCEPTOS_FACTURACION WHERE FACTURAS_DETALLE.CODIGO = T_CONCEPTOS_FACTURACION.ID_CONCEPTO_FACTURACION AND C_FACTURA = " + WNumero;
+            WSQL = "SELECT FACTURAS_DETALLE.*, T_CONCEPTOS_FACTURACION.DESCRIPCION from FACTURAS_DETALLE, T_CONCEPTOS_FACTURACION WHERE FACTURAS_DETALLE.CODIGO = T_CONCEPTOS_FACTURACION.C_CONCEPTO_FACTURACION AND C_FACTURA = " + WNumero;
             CMD = new SqlCommand(WSQL, Conexion);
             DR = null;
             Conexion.Open();
@@ -563,7 +562,7 @@ namespace VelsaRa.CapaFacturación
                 textPRECIO_UNITARIO.Text = Convert.ToDecimal(DR["PRECIO_UNITARIO"].ToString()).ToString("N2");
                 textBONIFICACION.Text = Convert.ToDecimal(DR["BONIFICACION"].ToString()).ToString("N2");
                 textIMPORTE_BONIFICACION.Text = Convert.ToDecimal(DR["IMPORTE_BONIFICACION"].ToString()).ToString("N2");
-                comboIVA.SelectedValue = Convert.ToDecimal(DR["C_CONDICION_AFIP"].ToString());
+                comboIVA.SelectedValue = Convert.ToInt32(DR["C_CONDICION_AFIP"].ToString());
                 textSUBTOTAL_IVA.Text = "0";
 
                 Control_Linea();
@@ -609,7 +608,7 @@ namespace VelsaRa.CapaFacturación
                         this.textRAZON_SOCIAL.Text = DR.GetString(DR.GetOrdinal("PREFIJO")).ToString();
 
                         if (WTipoComprobante <= 3)
-                            comboCondicionDGI.SelectedValue = DR.GetInt32(DR.GetOrdinal("C_CONDICION_DGI")).ToString();
+                            comboCondicionDGI.SelectedValue = DR.GetInt32(DR.GetOrdinal("C_CONDICION_DGI"));
                     }
                     DR.Close();
                 }
@@ -1362,7 +1361,7 @@ namespace VelsaRa.CapaFacturación
             {
                 CMD_Enca = new SqlCommand("InsertarFactura_Detalle", Conexion_Enca);
                 CMD_Enca.Parameters.Add("@C_FACTURA", SqlDbType.Int).Value = WID_FACTURA;
-                CMD_Enca.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = WC_NOTARIO;
+                CMD_Enca.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = row_Linea.Cells["CODIGO"].Value.ToString();
                 CMD_Enca.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = row_Linea.Cells["DESCRIPCION"].Value.ToString().Replace("'", "''");
                 CMD_Enca.Parameters.Add("@C_UNIDAD_MEDIDA", SqlDbType.Int).Value = row_Linea.Cells["C_UNIDAD_MEDIDA"].Value.ToString();
                 CMD_Enca.Parameters.Add("@CANTIDAD", SqlDbType.Float).Value = row_Linea.Cells["CANTIDAD"].Value;
@@ -1834,7 +1833,7 @@ namespace VelsaRa.CapaFacturación
             textPRECIO_UNITARIO_SIVA.Text = dtMov.Rows[WRenglon_Index].Cells["PRECIO_UNITARIO_SIVA"].Value.ToString();
             textBONIFICACION.Text = dtMov.Rows[WRenglon_Index].Cells["BONIFICACION"].Value.ToString();
             textIMPORTE_BONIFICACION.Text = dtMov.Rows[WRenglon_Index].Cells["IMPORTE_BONIFICACION"].Value.ToString();
-            comboIVA.SelectedValue = dtMov.Rows[WRenglon_Index].Cells["C_CONDICION_AFIP"].Value.ToString();
+            comboIVA.SelectedValue = Convert.ToInt32(dtMov.Rows[WRenglon_Index].Cells["C_CONDICION_AFIP"].Value.ToString());
             textIMPORTE_IVA.Text = dtMov.Rows[WRenglon_Index].Cells["IMPORTE_IVA"].Value.ToString();
             textSUBTOTAL_IVA.Text = dtMov.Rows[WRenglon_Index].Cells["SUBTOTAL_IVA"].Value.ToString();
 

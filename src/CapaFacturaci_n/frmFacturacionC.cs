@@ -40,6 +40,7 @@ namespace VelsaRa.CapaFacturación
 
             comboPcia.SelectedValue = 1;
             comboCondicionDGI.SelectedValue = 5;
+            comboCondicionDGI_SelectedIndexChanged(comboCondicionDGI, EventArgs.Empty);
             lTotal.Text = "Subtotal";
 
             string queryString;
@@ -170,7 +171,7 @@ namespace VelsaRa.CapaFacturación
             {
                 FComprobante.MinDate = Convert.ToDateTime(dr["FECHA"].ToString());
                 WC_DATOS_FACTURACION = Convert.ToInt32(dr["C_DATOS_FACTURACION"].ToString());
-                FComprobante.Text = dr["FECHA"].ToString();
+                FComprobante.Value = Convert.ToDateTime(dr["FECHA"].ToString());
                 WC_NOTARIO = Convert.ToInt32(dr["C_NOTARIO"].ToString());
                 WTipoComprobante = Convert.ToInt32(dr["C_TIPO_AFIP"].ToString());
                 WC_CONCEPTO_AFIP = Convert.ToInt32(dr["C_CONCEPTO_AFIP"].ToString());
@@ -180,9 +181,10 @@ namespace VelsaRa.CapaFacturación
                 textDIRECCION.Text = dr["DIRECCION"].ToString();
                 textLOCALIDAD.Text = dr["LOCALIDAD"].ToString();
                 comboPcia.SelectedValue = Convert.ToInt32(dr["C_PROVINCIA"].ToString());
+                comboCondicionDGI.SelectedValue = Convert.ToInt32(dr["C_CONDICION_DGI"].ToString());
+                comboCondicionDGI_SelectedIndexChanged(comboCondicionDGI, EventArgs.Empty);
                 comboDocumento.SelectedValue = Convert.ToInt32(dr["C_DOCUMENTO"].ToString());
                 textDOCUMENTO.Text = dr["NRO_DOCUMENTO"].ToString();
-                comboCondicionDGI.SelectedValue = Convert.ToInt32(dr["C_CONDICION_DGI"].ToString());
                 if (dr["CAE"].ToString() != "")
                 {
                     panel1.Enabled = false;
@@ -229,7 +231,7 @@ namespace VelsaRa.CapaFacturación
 
             queryString = "SELECT FACTURAS_DETALLE_C.*, T_CONCEPTOS_FACTURACION.DESCRIPCION " +
             "from FACTURAS_DETALLE_C, T_CONCEPTOS_FACTURACION " +
-            "WHERE FACTURAS_DETALLE_C.CODIGO = T_CONCEPTOS_FACTURACION.ID_CONCEPTO_FACTURACION AND C_FACTURA = " + WNumero;
+            "WHERE FACTURAS_DETALLE_C.CODIGO = T_CONCEPTOS_FACTURACION.C_CONCEPTO_FACTURACION AND C_FACTURA = " + WNumero;
             cmm = new SqlCommand(queryString, cnn);
             dr = null;
 
@@ -1437,12 +1439,6 @@ namespace VelsaRa.CapaFacturación
                 cmmx.ExecuteNonQuery();
                 cnnx.Close();
 
-                queryStringx = "DELETE FROM FACTURAS_C WHERE ID_FACTURA = " + WID_FACTURA;
-                cmmx = new SqlCommand(queryStringx, cnnx);
-                cnnx.Open();
-                cmmx.ExecuteNonQuery();
-                cnnx.Close();
-
                 queryStringx = "DELETE FROM FACTURAS_ALICUOTA_C WHERE C_FACTURA = " + WID_FACTURA;
                 cmmx = new SqlCommand(queryStringx, cnnx);
                 cnnx.Open();
@@ -1477,7 +1473,7 @@ namespace VelsaRa.CapaFacturación
                 {
                     cmm = new SqlCommand("InsertarFactura_DetalleC", cnn);
                     cmm.Parameters.Add("@C_FACTURA", SqlDbType.Int).Value = WID_FACTURA;
-                    cmm.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = WC_NOTARIO;
+                    cmm.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = row.Cells["CODIGO"].Value.ToString();
                     cmm.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = row.Cells["DESCRIPCION"].Value.ToString().Replace("'", "''");
                     cmm.Parameters.Add("@C_UNIDAD_MEDIDA", SqlDbType.Int).Value = row.Cells["C_UNIDAD_MEDIDA"].Value.ToString();
                     cmm.Parameters.Add("@CANTIDAD", SqlDbType.Float).Value = row.Cells["CANTIDAD"].Value;
