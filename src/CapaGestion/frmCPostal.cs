@@ -81,7 +81,7 @@ namespace VelsaRa.CapaGestion
                 switch (Registro)
                 {
                     case 0: 
-                        comboProvincia.SelectedValue = Variable_J;
+                        comboProvincia.SelectedValue = Convert.ToInt32(Variable_J);
                         break;
 
                     case 1:

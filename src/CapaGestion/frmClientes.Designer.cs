@@ -313,7 +313,7 @@ namespace VelsaRa.CapaGestion
             // 
             this.textNotas.Location = new System.Drawing.Point(140, 357);
             this.textNotas.Name = "textNotas";
-            this.textNotas.Size = new System.Drawing.Size(250, 50);
+            this.textNotas.Size = new System.Drawing.Size(250, 40);
             this.textNotas.Multiline = true;
             this.textNotas.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             // 
