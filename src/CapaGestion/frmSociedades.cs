@@ -492,8 +492,8 @@ namespace VelsaRa.CapaGestion
                     {
                         textBox1.Text = registro.GetString(registro.GetOrdinal("PREFIJO")).ToString();
                         textBox3.Text = registro.GetString(registro.GetOrdinal("EMPRESA")).ToString();
-                        comboInscripcion.SelectedValue = (registro.GetInt32(registro.GetOrdinal("C_CONDICION_DGI"))).ToString();
-                        comboNacionalidad.SelectedValue = (registro.GetInt32(registro.GetOrdinal("C_NACIONALIDAD"))).ToString();
+                        comboInscripcion.SelectedValue = registro.GetInt32(registro.GetOrdinal("C_CONDICION_DGI"));
+                        comboNacionalidad.SelectedValue = registro.GetInt32(registro.GetOrdinal("C_NACIONALIDAD"));
                         if (registro.GetBoolean(registro.GetOrdinal("BAJA")) == false)
                         {
                             //Borrar
@@ -862,7 +862,7 @@ namespace VelsaRa.CapaGestion
                 Insertar_Categoria();
 
                 //Cargo Sociedad                    
-                comando = new SqlCommand("INSERT INTO CLIENTES_SOCIEDAD (C_CLIENTE, C_T_SOCIEDAD, NOMBRE_FANTASIA, INICIO_ACTIVIDAD, C_PROVINCIA_INSCRIPCION, INSCRIPCION) VALUES (@C_CLIENTE, @C_T_SOCIEDAD, @NOMBRE_FANTASIA, @INICIO_ACTIVIDAD, @C_PROVINCIA_INSCRIPCION, @INSCRIPCION)", conector);
+                comando = new SqlCommand("INSERT INTO CLIENTES_SOCIEDAD (C_CLIENTE, C_T_SOCIEDAD, NOMBRE_FANTASIA, INICIO_ACTIVIDAD, C_PROVINCIA_INSCRIPCION, INSCRIPCION, C_SOCIEDAD_RPI) VALUES (@C_CLIENTE, @C_T_SOCIEDAD, @NOMBRE_FANTASIA, @INICIO_ACTIVIDAD, @C_PROVINCIA_INSCRIPCION, @INSCRIPCION, @C_SOCIEDAD_RPI)", conector);
                 comando.Parameters.Add("@C_CLIENTE", SqlDbType.Int);
                 comando.Parameters.Add("@C_T_SOCIEDAD", SqlDbType.Int);
                 comando.Parameters.Add("@NOMBRE_FANTASIA", SqlDbType.NVarChar);
@@ -877,6 +877,7 @@ namespace VelsaRa.CapaGestion
                 comando.Parameters["@INICIO_ACTIVIDAD"].Value = Fec;
                 comando.Parameters["@C_PROVINCIA_INSCRIPCION"].Value = Convert.ToInt32(comboIncripcion.SelectedValue);
                 comando.Parameters["@INSCRIPCION"].Value = textBox2.Text.Trim().Replace("'", "''");
+                comando.Parameters.Add("@C_SOCIEDAD_RPI", SqlDbType.Int).Value = Convert.ToInt32(comboRPI.SelectedValue);
 
                 conector.Close();
                 conector.Open();
