@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Starts VelsaRa: the SQL Server stand-in on localhost:1433 (data in db/VelsaRa.db), Xvfb when
-# there is no DISPLAY, then the program under Mono.
+# Starts VelsaRa: the SQL Server stand-in on localhost:1433 (data in db/VelsaRa.db), the SMTP sink on
+# 127.0.0.1:2525, Xvfb when there is no DISPLAY, then the program under Mono.
 set -e
 cd "$(dirname "$0")/.."
 dotnet build src/VelsaRa.csproj -nologo -v q
@@ -10,6 +10,13 @@ if [ -d stubs/SqlServer ] && ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; th
   dotnet run --no-build --project stubs/SqlServer -- --port 1433 --schema db/VelsaRa.sql --data db/VelsaRa.db >"$log" 2>&1 &
   for i in $(seq 1 60); do grep -q ready "$log" && break; sleep 1; done
   grep -q ready "$log" || { cat "$log"; exit 1; }
+fi
+# local SMTP sink for e-mail (account row of SERVER_INTERNET: 127.0.0.1:2525); messages land in $correo/new
+correo="${TMPDIR:-/tmp}/velsara-correo"
+if ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then
+  dpkg -s python3-aiosmtpd >/dev/null 2>&1 || { apt-get update; DEBIAN_FRONTEND=noninteractive apt-get install -y python3-aiosmtpd; }
+  mkdir -p "$correo/tmp" "$correo/new" "$correo/cur"
+  /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$correo" >/dev/null 2>&1 &
 fi
 if [ -z "$DISPLAY" ]; then
   Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
