@@ -72,7 +72,7 @@ namespace VelsaRa.CapaGestion
             this.label1.Location = new System.Drawing.Point(12, 43);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(110, 20);
-            this.label1.Text = "Nombre de la cuenta";
+            this.label1.Text = "Nombre";
             // 
             // textNombre
             // 
