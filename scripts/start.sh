@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Starts VelsaRa: the SQL Server stand-in on localhost:1433 (data in db/VelsaRa.db), Xvfb when
-# there is no DISPLAY, then the program under Mono.
+# Starts VelsaRa: the SQL Server stand-in on localhost:1433 (data in db/VelsaRa.db), the SMTP sink on
+# 127.0.0.1:2525, Xvfb when there is no DISPLAY, then the program under Mono.
 set -e
 cd "$(dirname "$0")/.."
 dotnet build src/VelsaRa.csproj -nologo -v q
@@ -26,6 +26,13 @@ if [ ! -s "$bin\\AFIP_PFX\\PRUEBA.pfx" ]; then
   rm -rf "$tmp"
 fi
 mkdir -p "$bin\\Facturas" "$bin\\Presupuestos"
+# local SMTP sink for e-mail (account row of SERVER_INTERNET: 127.0.0.1:2525); messages land in $correo/new
+correo="${TMPDIR:-/tmp}/velsara-correo"
+if ! (exec 3<>/dev/tcp/127.0.0.1/2525) 2>/dev/null; then
+  dpkg -s python3-aiosmtpd >/dev/null 2>&1 || { apt-get update; DEBIAN_FRONTEND=noninteractive apt-get install -y python3-aiosmtpd; }
+  mkdir -p "$correo/tmp" "$correo/new" "$correo/cur"
+  /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox "$correo" >/dev/null 2>&1 &
+fi
 if [ -z "$DISPLAY" ]; then
   Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
   export DISPLAY=:99
