@@ -808,7 +808,7 @@ namespace VelsaRa.Clases
             }
             if (Escritura > 0 && Folio > 0)
             {
-                WSqlTexto = "SELECT * FROM ASUNTOS WHERE YEAR(FECHA) = " + Fecha_Escritura.Year + " AND NRO = " + Escritura + " AND FOLIO = " + Folio;
+                WSqlTexto = "SELECT * FROM ASUNTOS WHERE YEAR(FECHA) = " + Fecha_Escritura.Year + " AND NUMERO = " + Escritura + " AND FOLIO = " + Folio;
                 cmd = new SqlCommand(WSqlTexto, oConnection);
                 oDataReader = null;
                 oConnection.Open();
