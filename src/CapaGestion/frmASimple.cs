@@ -345,8 +345,8 @@ namespace VelsaRa.CapaGestion
                     Comando1 = new SqlCommand("InsertarPartes", Conexion);
                     Comando1.Parameters.Add("@ID_PARTE", SqlDbType.Int).Direction = ParameterDirection.Output;
                     Comando1.Parameters.Add("@C_ASUNTO", SqlDbType.Int).Value = WC_ASUNTO;
-                    Comando1.Parameters.Add("@APELLIDO", SqlDbType.NVarChar).Value = rows.Cells["APELLIDO"].Value.ToString().Replace("'", "''''");
-                    Comando1.Parameters.Add("@NOMBRES", SqlDbType.NVarChar).Value = rows.Cells["NOMBRE"].Value.ToString().Replace("'", "''''");
+                    Comando1.Parameters.Add("@APELLIDO", SqlDbType.NVarChar).Value = rows.Cells["APELLIDO"].Value.ToString();
+                    Comando1.Parameters.Add("@NOMBRES", SqlDbType.NVarChar).Value = rows.Cells["NOMBRE"].Value.ToString();
                     Comando1.Parameters.Add("@C_PARTE", SqlDbType.Int).Value = rows.Cells["C_PARTE"].Value;
                     Comando1.Parameters.Add("@C_CLIENTE", SqlDbType.Int).Value = rows.Cells["C_CLIENTE"].Value;
                     Comando1.Parameters.Add("@PORCENTAJE", SqlDbType.Decimal).Value = Convert.ToDecimal(rows.Cells["PORCENTAJE"].Value);

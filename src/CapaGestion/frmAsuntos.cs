@@ -73,6 +73,7 @@ namespace VelsaRa.CapaGestion
                     WC_Asunto;
                 cn.Open();
                 dr = cmd.ExecuteReader();
+                dgDesc.Rows.Clear();
                 if (dr.HasRows)
                 {
                     while (dr.Read())
@@ -113,7 +114,7 @@ namespace VelsaRa.CapaGestion
                                 break;
 
                             case "0":  //Reemplazo
-                                MenuReemplazo.Visible = false;
+                                MenuReemplazo.Visible = true;
                                 break;
                         }
 

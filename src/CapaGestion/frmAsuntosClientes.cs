@@ -76,8 +76,8 @@ namespace VelsaRa.CapaGestion
                 DataTValor.Rows.Add(new Object[]{
                         Lector["C_ASUNTO"].ToString().Trim(),
                         Lector["CARPETA"].ToString().Trim(),
-                        Lector["ENCAB"].ToString().Trim().Replace("'","''"),
-                        Lector["ACTO"].ToString().Replace("'","''"),
+                        Lector["ENCAB"].ToString().Trim(),
+                        Lector["ACTO"].ToString(),
                         Convert.ToDateTime(Lector["FECHA"].ToString()).ToShortDateString(),
                         Lector["NUMERO"].ToString(),
                         Lector["FOLIO"].ToString(),

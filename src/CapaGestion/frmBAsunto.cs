@@ -347,11 +347,11 @@ namespace VelsaRa.CapaGestion
                 {
                     WC_Asunto = Convert.ToInt32(Registro["C_ASUNTO"].ToString());
                     if (Registro.GetDateTime(Registro.GetOrdinal("FECHA")).Year > 1900)
-                        DataTEncabezamiento.Rows.Add(Registro["C_ASUNTO"].ToString().Trim(), Registro["CARPETA"].ToString().Trim(), Registro["ENCAB"].ToString().Trim().Replace("'", "''"),
-                            Registro["ACTO"].ToString().Replace("'", "''"), Registro.GetDateTime(Registro.GetOrdinal("FECHA")).ToString("dd/MM/yyyy"), Registro["NUMERO"].ToString(), Registro["FOLIO"].ToString(), Registro["C_REGISTRO"].ToString());
+                        DataTEncabezamiento.Rows.Add(Registro["C_ASUNTO"].ToString().Trim(), Registro["CARPETA"].ToString().Trim(), Registro["ENCAB"].ToString().Trim(),
+                            Registro["ACTO"].ToString(), Registro.GetDateTime(Registro.GetOrdinal("FECHA")).ToString("dd/MM/yyyy"), Registro["NUMERO"].ToString(), Registro["FOLIO"].ToString(), Registro["C_REGISTRO"].ToString());
                     else
-                        DataTEncabezamiento.Rows.Add(Registro["C_ASUNTO"].ToString().Trim(), Registro["CARPETA"].ToString().Trim(), Registro["ENCAB"].ToString().Trim().Replace("'", "''"),
-                            Registro["ACTO"].ToString().Replace("'", "''"), "", Registro["NUMERO"].ToString(), Registro["FOLIO"].ToString(), Registro["C_REGISTRO"].ToString());
+                        DataTEncabezamiento.Rows.Add(Registro["C_ASUNTO"].ToString().Trim(), Registro["CARPETA"].ToString().Trim(), Registro["ENCAB"].ToString().Trim(),
+                            Registro["ACTO"].ToString(), "", Registro["NUMERO"].ToString(), Registro["FOLIO"].ToString(), Registro["C_REGISTRO"].ToString());
                     Contador += 1;
                 }
             }
@@ -855,7 +855,7 @@ namespace VelsaRa.CapaGestion
                 string NomFormExiste;
                 NomFormExiste = Application.OpenForms[i].Name;
                 Num = NomFormExiste.IndexOf(NomForm);
-                if (Num >= 0)
+                if (Num >= 0 && NomFormExiste == NomForm)
                 {
                     NomFormExiste = Application.OpenForms[i].Name;
                     Form CambiarForm = Application.OpenForms.OfType<Form>().SingleOrDefault(pre => pre.Name == NomFormExiste);

@@ -58,7 +58,7 @@ namespace VelsaRa.CapaGestion
 
         public void Actualizar()
         {
-            Clases.Varias.Cargo_Combo(comboIntermediario, "select CLIENTES.C_CLIENTE AS C_ID, LTRIM(RTRIM(PREFIJO)) AS DESCRIPCION from CLIENTES WHERE AND PERSONA_FISICA = 0", "INTERMEDIARIOS");
+            Clases.Varias.Cargo_Combo(comboIntermediario, "select CLIENTES.C_CLIENTE AS C_ID, LTRIM(RTRIM(PREFIJO)) AS DESCRIPCION from CLIENTES WHERE PERSONA_FISICA = 0", "INTERMEDIARIOS");
           
         }
 
@@ -227,8 +227,8 @@ namespace VelsaRa.CapaGestion
             SqlDataReader oDr2 = null;
             string WSQL2 = "SELECT * FROM ACTOS WHERE ACTO = @ACTO AND RESUMIDO = @RESUMIDO";
             SqlCommand oSql2 = new SqlCommand(WSQL2, cnn);
-            oSql2.Parameters.Add("@ACTO", SqlDbType.NVarChar).Value = comboActo.Text.Replace("'", "''");
-            oSql2.Parameters.Add("@RESUMIDO", SqlDbType.NVarChar).Value = comboResumido.Text.Replace("'", "''");
+            oSql2.Parameters.Add("@ACTO", SqlDbType.NVarChar).Value = comboActo.Text;
+            oSql2.Parameters.Add("@RESUMIDO", SqlDbType.NVarChar).Value = comboResumido.Text;
             cnn.Open();
             oDr2 = oSql2.ExecuteReader();
             if (oDr2.HasRows == true)
@@ -247,7 +247,7 @@ namespace VelsaRa.CapaGestion
             
                 oSql = new SqlCommand("UpdateEncabezamiento", oCnn);
                 oSql.Parameters.Add("@C_ASUNTO", SqlDbType.Int).Value = WC_Asunto;
-                oSql.Parameters.Add("@ENCAB", SqlDbType.NVarChar).Value = textBox1.Text.Trim().Replace("'", "''''");
+                oSql.Parameters.Add("@ENCAB", SqlDbType.NVarChar).Value = textBox1.Text.Trim();
                 oSql.Parameters.Add("@FEC_ING_E", SqlDbType.NVarChar).Value = Convert.ToDateTime(this.txtFecha_Ingreso.Value);
                 oSql.Parameters.Add("@C_OPERADOR", SqlDbType.Int).Value = comboOperador.SelectedValue;
                 oSql.Parameters.Add("@C_NOTARIO", SqlDbType.Int).Value = comboNotario.SelectedValue;
@@ -262,7 +262,7 @@ namespace VelsaRa.CapaGestion
                     oSql.Parameters.Add("@C_CLIENTE", SqlDbType.Int).Value = 0;
                 }
                 oSql.Parameters.Add("@C_ACTO", SqlDbType.Int).Value = WC_Acto;
-                oSql.Parameters.Add("@ACTO", SqlDbType.NVarChar).Value = WACTO.Replace("'", "''''");
+                oSql.Parameters.Add("@ACTO", SqlDbType.NVarChar).Value = WACTO;
 
                 if (checkActosArba.Checked)
                 {
@@ -345,7 +345,7 @@ namespace VelsaRa.CapaGestion
 
         private void comboActo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Clases.Varias.Cargo_Combo(comboResumido, "select 0 AS C_ID, RESUMIDO as DESCRIPCION from ACTOS WHERE ACTO = '"+ comboActo.Text.Replace("'", "''''") + "' ORDER BY RESUMIDO", "ACTOS");
+            Clases.Varias.Cargo_Combo(comboResumido, "select 0 AS C_ID, RESUMIDO as DESCRIPCION from ACTOS WHERE ACTO = '"+ comboActo.Text.Replace("'", "''") + "' ORDER BY RESUMIDO", "ACTOS");
         }
 
         private void pictureBox1_Click(object sender, EventArgs e)

@@ -128,8 +128,8 @@ namespace VelsaRa.CapaGestion
                 if (Varias.EsFecha(Fecha)) FeFecInscri = Fecha.Trim();
                 DataTEncabezamiento.Rows.Add(new object[]
                 {
-                    Registro["C_ASUNTO"].ToString().Trim(), Registro["ENCAB"].ToString().Trim().Replace("'", "''"),
-                    Registro["ACTO"].ToString().Replace("'", "''"), FeFecha, Registro["NUMERO"].ToString(),
+                    Registro["C_ASUNTO"].ToString().Trim(), Registro["ENCAB"].ToString().Trim(),
+                    Registro["ACTO"].ToString(), FeFecha, Registro["NUMERO"].ToString(),
                     Registro["FOLIO"].ToString(), FeIngrReg, FeFecInscri, Registro["CARPETA"].ToString(),
                     Registro["C_REGISTRO"].ToString()
                 });

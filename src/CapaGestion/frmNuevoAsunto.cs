@@ -129,8 +129,8 @@ namespace VelsaRa.CapaGestion
             SqlDataReader WRegisL = null;
             string WSql3 = "SELECT * FROM ACTOS WHERE ACTO = @ACTO AND RESUMIDO = @RESUMIDO";
             SqlCommand comando2 = new SqlCommand(WSql3, conexion2);
-            comando2.Parameters.Add("@ACTO", SqlDbType.NVarChar).Value = comboActo.Text.Replace("'", "''");
-            comando2.Parameters.Add("@RESUMIDO", SqlDbType.NVarChar).Value = comboResumido.Text.Replace("'", "''");
+            comando2.Parameters.Add("@ACTO", SqlDbType.NVarChar).Value = comboActo.Text;
+            comando2.Parameters.Add("@RESUMIDO", SqlDbType.NVarChar).Value = comboResumido.Text;
             conexion2.Open();
             WRegisL = comando2.ExecuteReader();
             if (WRegisL.HasRows == true)
@@ -307,7 +307,7 @@ namespace VelsaRa.CapaGestion
 
         private void comboActo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Varias.Cargo_Combo(comboResumido, "select 0 AS C_ID, RESUMIDO as DESCRIPCION from ACTOS WHERE ACTO = '" + comboActo.Text.Replace("'", "''''") + "' ORDER BY RESUMIDO", "ACTOS");
+            Varias.Cargo_Combo(comboResumido, "select 0 AS C_ID, RESUMIDO as DESCRIPCION from ACTOS WHERE ACTO = '" + comboActo.Text.Replace("'", "''") + "' ORDER BY RESUMIDO", "ACTOS");
         }
 
         private void comboActo_Enter(object sender, EventArgs e)
