@@ -31,6 +31,7 @@ namespace VelsaRa.CapaGestion
             Clases.Varias.Cargo_Combo(comboActo, "select 0 AS C_ID, ACTO as DESCRIPCION from ACTOS GROUP BY ACTO ORDER BY DESCRIPCION", "ACTOS");
          
             comboNotario.SelectedIndex = 0;
+            Traer_Notario(); // Mono no avisa SelectedValueChanged al fijar ValueMember
 
             //CAMBIOS FORMATO DE FECHA
             FECHA.Format = DateTimePickerFormat.Custom;

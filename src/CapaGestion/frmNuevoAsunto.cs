@@ -25,6 +25,7 @@ namespace VelsaRa.CapaGestion
 
             Varias.Cargo_Combo(comboNotario, "select C_NOTARIO AS C_ID, APELLIDO + SPACE(1) + NOMBRES AS DESCRIPCION from NOTARIOS WHERE BAJA = 0 ORDER BY DESCRIPCION", "Notarios");
             comboNotario.SelectedValue = 1; //C_NOTARIO
+            Traer_Notario(); // Mono no avisa SelectedValueChanged al fijar ValueMember
             Varias.Cargo_Combo(comboOperador, "select C_USUARIO AS C_ID, APYNOM AS DESCRIPCION from USUARIOS ORDER BY DESCRIPCION", "Operadores");
             comboOperador.SelectedValue = Program.Variables.WC_Usuario;
 
