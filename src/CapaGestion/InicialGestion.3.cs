@@ -491,7 +491,7 @@ namespace VelsaRa.CapaGestion
         private void mAsuntosNuevo_Click(object sender, EventArgs e)
         {
             #region PermisoGestion
-            if (Program.Variables.WHabilitaGestion)
+            if (!Program.Variables.WHabilitaGestion)
             {
                 string query = "SELECT COUNT(C_ASUNTO) AS ASUNTOS FROM ASUNTOS";
                 SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
@@ -502,7 +502,7 @@ namespace VelsaRa.CapaGestion
                 if (reader.HasRows)
                 {
                     reader.Read();
-                    if (Convert.ToInt32(reader["ASUNTOS"].ToString()) > 10)
+                    if (Convert.ToInt32(reader["ASUNTOS"].ToString()) >= 10)
                     {
                         MessageBox.Show("Sistema habilitado para 10 asuntos");
                         return;
@@ -539,7 +539,7 @@ namespace VelsaRa.CapaGestion
         private void mAsuntosSimple_Click(object sender, EventArgs e)
         {
             #region PermisoGestion
-            if (Program.Variables.WHabilitaGestion)
+            if (!Program.Variables.WHabilitaGestion)
             {
                 string query = "SELECT COUNT(C_ASUNTO) AS ASUNTOS FROM ASUNTOS";
                 SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
@@ -550,7 +550,7 @@ namespace VelsaRa.CapaGestion
                 if (reader.HasRows)
                 {
                     reader.Read();
-                    if (Convert.ToInt32(reader["ASUNTOS"].ToString()) > 10)
+                    if (Convert.ToInt32(reader["ASUNTOS"].ToString()) >= 10)
                     {
                         MessageBox.Show("Sistema habilitado para 10 asuntos");
                         return;

@@ -1,0 +1,130 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using VelsaRa.CapaGestion;
+using Xunit;
+
+namespace VelsaRa.Tests
+{
+    // Asuntos: alta con su carpeta, búsqueda, encabezamiento, etiquetas y el límite de prueba de 10 asuntos.
+    [Collection("Base")]
+    public class AsuntosTests
+    {
+        public AsuntosTests(BaseDatos baseDatos)
+        {
+            BaseDatos.Cultura();
+        }
+
+        private static T Campo<T>(object form, string nombre)
+        {
+            return (T)form.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static int Nuevo_Asunto(string encab)
+        {
+            int numero = Convert.ToInt32(BaseDatos.Valor("SELECT ISNULL(MAX(C_ASUNTO), 0) + 1 FROM ASUNTOS"));
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_NOTARIO, C_OPERADOR, ENCAB) VALUES (" + numero + ", 1, 1, '" + encab + "')");
+            return numero;
+        }
+
+        [Fact]
+        public void NuevoAsunto_TomaLaCarpetaSiguienteYLaBusquedaLoEncuentra()
+        {
+            int carpeta = Convert.ToInt32(BaseDatos.Valor("SELECT ISNULL(MAX(CARPETA), 0) + 1 FROM ASUNTOS WHERE C_NOTARIO = 1"));
+            using (frmNuevoAsunto alta = new frmNuevoAsunto())
+            using (Dialogos dialogos = new Dialogos(alta))
+            {
+                alta.Show();
+                Assert.Equal(carpeta.ToString(), Campo<TextBox>(alta, "textBox2").Text);
+                Campo<TextBox>(alta, "textBox1").Text = "PRUEBA ALTA D'ANGELO";
+                Campo<ToolStripMenuItem>(alta, "Confirmar").PerformClick();
+                Assert.Contains(dialogos.Textos, t => t.Contains("Asunto N°"));
+            }
+            int numero = Convert.ToInt32(BaseDatos.Valor("SELECT C_ASUNTO FROM ASUNTOS WHERE ENCAB = 'PRUEBA ALTA D''ANGELO'"));
+            Assert.Equal(carpeta, Convert.ToInt32(BaseDatos.Valor("SELECT CARPETA FROM ASUNTOS WHERE C_ASUNTO = " + numero)));
+
+            using (frmBAsunto busqueda = new frmBAsunto())
+            {
+                busqueda.Show();
+                Campo<ToolStripButton>(busqueda, "Asunto").PerformClick();
+                Campo<TextBox>(busqueda, "TextNro").Text = numero.ToString();
+                Campo<CheckBox>(busqueda, "Coincidir").Checked = true;
+                Campo<Button>(busqueda, "Buscar").PerformClick();
+                Form abierto = Application.OpenForms.Cast<Form>().Single(f => f.Name == "Asunto" + numero);
+                Assert.Equal("Asunto N° " + numero, abierto.Text);
+                abierto.Close();
+            }
+        }
+
+        [Fact]
+        public void Encabezamiento_GuardaElCambio()
+        {
+            int numero = Nuevo_Asunto("PRUEBA ENCABEZADO");
+            using (frmEncabezamiento form = new frmEncabezamiento(numero))
+            using (Dialogos dialogos = new Dialogos(form))
+            {
+                form.Show();
+                Campo<TextBox>(form, "textBox1").Text = "PRUEBA O'BRIEN";
+                Campo<ToolStripButton>(form, "Confirmar").PerformClick();
+                Assert.Empty(dialogos.Textos);
+            }
+            Assert.Equal("PRUEBA O'BRIEN", BaseDatos.Valor("SELECT ENCAB FROM ASUNTOS WHERE C_ASUNTO = " + numero));
+        }
+
+        [Fact]
+        public void Etiqueta_SeAgregaYSeBorra()
+        {
+            int numero = Nuevo_Asunto("PRUEBA ETIQUETA");
+            using (frmEtiqueta alta = new frmEtiqueta(numero, 0, "A"))
+            {
+                alta.Show();
+                alta.Controls.Find("txtEtiqueta", true)[0].Text = "Llaves";
+                alta.Controls.Find("txtContenido", true)[0].Text = "En la caja fuerte";
+                ((Button)alta.Controls.Find("Confirmar", true)[0]).PerformClick();
+            }
+            int id = Convert.ToInt32(BaseDatos.Valor("SELECT ID_ETIQUETA FROM ETIQUETAS WHERE C_ASUNTO = " + numero + " AND ETIQUETA = 'Llaves'"));
+            using (frmEtiqueta baja = new frmEtiqueta(numero, id, "B"))
+            using (Dialogos dialogos = new Dialogos(baja))
+            {
+                baja.Show();
+                Assert.Equal("Llaves", baja.Controls.Find("txtEtiqueta", true)[0].Text);
+                ((Button)baja.Controls.Find("Confirmar", true)[0]).PerformClick();
+                Assert.Contains(dialogos.Textos, t => t.Contains("Baja de etiqueta"));
+            }
+            Assert.Equal(0, Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM ETIQUETAS WHERE C_ASUNTO = " + numero)));
+        }
+
+        [Fact]
+        public void LimiteDePrueba_RechazaElAsuntoOnce()
+        {
+            // InicialGestion: la barra (MAsuntoNuevo) y el menú (mAsuntosNuevo) sin licencia de gestión.
+            BaseDatos.Ejecutar("UPDATE USUARIOS SET USUARIO_W = '" + System.Security.Principal.WindowsIdentity.GetCurrent().Name.Replace("'", "''") + "' WHERE C_USUARIO = 1");
+            int agregados = 0;
+            while (Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM ASUNTOS")) < 10)
+            {
+                Nuevo_Asunto("PRUEBA LIMITE");
+                agregados++;
+            }
+            try
+            {
+                Type inicial = typeof(frmAsuntos).Assembly.GetType("VelsaRa.CapaGestion.InicialGestion", true);
+                object principal = FormatterServices.GetUninitializedObject(inicial);
+                foreach (string menu in new[] { "MAsuntoNuevo_Click", "mAsuntosNuevo_Click" })
+                {
+                    using (Dialogos dialogos = new Dialogos())
+                    {
+                        inicial.GetMethod(menu, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(principal, new object[] { null, EventArgs.Empty });
+                        Assert.Contains(dialogos.Textos, t => t.Contains("10 asuntos"));
+                        Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmNuevoAsunto);
+                    }
+                }
+            }
+            finally
+            {
+                if (agregados > 0) BaseDatos.Ejecutar("DELETE FROM ASUNTOS WHERE ENCAB = 'PRUEBA LIMITE'");
+            }
+        }
+    }
+}
