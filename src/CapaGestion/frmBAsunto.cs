@@ -547,6 +547,7 @@ namespace VelsaRa.CapaGestion
                 comboBusco.Text = "";
                 while (Registro.Read())
                 {
+                    WC_Asunto = Convert.ToInt32(Registro["C_ASUNTO"].ToString());
                     if (Registro.GetDateTime(Registro.GetOrdinal("FECHA")).Year > 1900)
                         DataTEncabezamiento.Rows.Add(Registro["C_ASUNTO"].ToString().Trim(), Registro["CARPETA"].ToString().Trim(), Registro["APYNOM"].ToString().Trim(), Registro["ENCAB"].ToString(),
                             Registro.GetDateTime(Registro.GetOrdinal("FECHA")).ToString("dd/MM/yyyy"), Registro["NUMERO"].ToString(), Registro["FOLIO"].ToString(), Registro["C_REGISTRO"].ToString());
