@@ -26,7 +26,14 @@ namespace VelsaRa.CapaGestion
             this.lPesos = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.dgCOTI = new System.Windows.Forms.DataGridView();
-            this.PARTE = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.C_PARTE = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PARTE = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.comboParte = new System.Windows.Forms.ComboBox();
+            this.txtCOTI = new System.Windows.Forms.TextBox();
+            this.txtDesde = new System.Windows.Forms.TextBox();
+            this.txtHasta = new System.Windows.Forms.TextBox();
+            this.AgregarCOTI = new System.Windows.Forms.Button();
+            this.QuitarCOTI = new System.Windows.Forms.Button();
             this.COTI = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.FECHA_D = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.FECHA_H = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -111,21 +118,56 @@ namespace VelsaRa.CapaGestion
             this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(12, 130);
             this.label5.Name = "label5";
-            this.label5.Text = "COTI de las partes";
+            this.label5.Text = "COTI de las partes (parte, N° COTI, desde, hasta)";
             //
             // dgCOTI
             //
             this.dgCOTI.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgCOTI.AllowUserToAddRows = false;
+            this.dgCOTI.ReadOnly = true;
+            this.dgCOTI.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgCOTI.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.C_PARTE,
             this.PARTE,
             this.COTI,
             this.FECHA_D,
             this.FECHA_H});
-            this.dgCOTI.Location = new System.Drawing.Point(12, 148);
+            this.dgCOTI.Location = new System.Drawing.Point(12, 178);
             this.dgCOTI.Name = "dgCOTI";
             this.dgCOTI.RowHeadersWidth = 25;
-            this.dgCOTI.Size = new System.Drawing.Size(600, 170);
+            this.dgCOTI.Size = new System.Drawing.Size(600, 140);
             this.dgCOTI.TabIndex = 4;
+            //
+            // C_PARTE
+            //
+            this.C_PARTE.Name = "C_PARTE";
+            this.C_PARTE.Visible = false;
+            //
+            // comboParte, txtCOTI, txtDesde, txtHasta, AgregarCOTI, QuitarCOTI
+            //
+            this.comboParte.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboParte.Location = new System.Drawing.Point(12, 148);
+            this.comboParte.Name = "comboParte";
+            this.comboParte.Size = new System.Drawing.Size(220, 21);
+            this.txtCOTI.Location = new System.Drawing.Point(238, 148);
+            this.txtCOTI.Name = "txtCOTI";
+            this.txtCOTI.Size = new System.Drawing.Size(110, 20);
+            this.txtDesde.Location = new System.Drawing.Point(354, 148);
+            this.txtDesde.Name = "txtDesde";
+            this.txtDesde.Size = new System.Drawing.Size(75, 20);
+            this.txtHasta.Location = new System.Drawing.Point(435, 148);
+            this.txtHasta.Name = "txtHasta";
+            this.txtHasta.Size = new System.Drawing.Size(75, 20);
+            this.AgregarCOTI.Location = new System.Drawing.Point(516, 146);
+            this.AgregarCOTI.Name = "AgregarCOTI";
+            this.AgregarCOTI.Size = new System.Drawing.Size(46, 24);
+            this.AgregarCOTI.Text = "+";
+            this.AgregarCOTI.Click += new System.EventHandler(this.AgregarCOTI_Click);
+            this.QuitarCOTI.Location = new System.Drawing.Point(566, 146);
+            this.QuitarCOTI.Name = "QuitarCOTI";
+            this.QuitarCOTI.Size = new System.Drawing.Size(46, 24);
+            this.QuitarCOTI.Text = "-";
+            this.QuitarCOTI.Click += new System.EventHandler(this.QuitarCOTI_Click);
             //
             // PARTE
             //
@@ -182,6 +224,12 @@ namespace VelsaRa.CapaGestion
             this.Controls.Add(this.dtFechaCotizacion);
             this.Controls.Add(this.lPesos);
             this.Controls.Add(this.label5);
+            this.Controls.Add(this.comboParte);
+            this.Controls.Add(this.txtCOTI);
+            this.Controls.Add(this.txtDesde);
+            this.Controls.Add(this.txtHasta);
+            this.Controls.Add(this.AgregarCOTI);
+            this.Controls.Add(this.QuitarCOTI);
             this.Controls.Add(this.dgCOTI);
             this.Controls.Add(this.Confirmar);
             this.Controls.Add(this.Salir);
@@ -207,7 +255,14 @@ namespace VelsaRa.CapaGestion
         private System.Windows.Forms.Label lPesos;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.DataGridView dgCOTI;
-        private System.Windows.Forms.DataGridViewComboBoxColumn PARTE;
+        private System.Windows.Forms.DataGridViewTextBoxColumn C_PARTE;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PARTE;
+        private System.Windows.Forms.ComboBox comboParte;
+        private System.Windows.Forms.TextBox txtCOTI;
+        private System.Windows.Forms.TextBox txtDesde;
+        private System.Windows.Forms.TextBox txtHasta;
+        private System.Windows.Forms.Button AgregarCOTI;
+        private System.Windows.Forms.Button QuitarCOTI;
         private System.Windows.Forms.DataGridViewTextBoxColumn COTI;
         private System.Windows.Forms.DataGridViewTextBoxColumn FECHA_D;
         private System.Windows.Forms.DataGridViewTextBoxColumn FECHA_H;

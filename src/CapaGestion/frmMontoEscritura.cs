@@ -26,10 +26,9 @@ namespace VelsaRa.CapaGestion
             SqlDataAdapter da = new SqlDataAdapter("SELECT PARTES.C_COD_PARTE AS C_ID, ISNULL(T_PARTES.DESCRIPCION, '') + '-' + PARTES.APELLIDO + ' ' + PARTES.NOMBRES AS DESCRIPCION FROM PARTES LEFT JOIN T_PARTES ON T_PARTES.C_PARTE = PARTES.C_PARTE WHERE PARTES.C_ASUNTO = " + WC_Asunto + " ORDER BY PARTES.C_COD_PARTE", oConnection);
             DataTable dtPartes = new DataTable();
             da.Fill(dtPartes);
-            PARTE.DataSource = dtPartes;
-            PARTE.DisplayMember = "DESCRIPCION";
-            PARTE.ValueMember = "C_ID";
-            PARTE.ValueType = typeof(int);
+            comboParte.DataSource = dtPartes;
+            comboParte.DisplayMember = "DESCRIPCION";
+            comboParte.ValueMember = "C_ID";
 
             SqlCommand cmd = new SqlCommand("SELECT MONTOTOTAL, C_MONEDA, COTIZACION, FECHA_COTIZACION FROM ASUNTOS WHERE C_ASUNTO = " + WC_Asunto, oConnection);
             oConnection.Open();
@@ -55,11 +54,10 @@ namespace VelsaRa.CapaGestion
             oDataReader = cmd.ExecuteReader();
             while (oDataReader.Read())
             {
-                int n = dgCOTI.Rows.Add();
-                dgCOTI.Rows[n].Cells["PARTE"].Value = Convert.ToInt32(oDataReader["C_PARTE"].ToString());
-                dgCOTI.Rows[n].Cells["COTI"].Value = oDataReader["COTI"].ToString();
-                dgCOTI.Rows[n].Cells["FECHA_D"].Value = Convert.ToDateTime(oDataReader["FECHA_D"].ToString()).ToShortDateString();
-                dgCOTI.Rows[n].Cells["FECHA_H"].Value = Convert.ToDateTime(oDataReader["FECHA_H"].ToString()).ToShortDateString();
+                int WC_Parte = Convert.ToInt32(oDataReader["C_PARTE"].ToString());
+                DataRow[] WParte = dtPartes.Select("C_ID = " + WC_Parte);
+                dgCOTI.Rows.Add(WC_Parte, WParte.Length > 0 ? WParte[0]["DESCRIPCION"].ToString() : "", oDataReader["COTI"].ToString(),
+                    Convert.ToDateTime(oDataReader["FECHA_D"].ToString()).ToShortDateString(), Convert.ToDateTime(oDataReader["FECHA_H"].ToString()).ToShortDateString());
             }
             oConnection.Close();
             Calculo_Pesos();
@@ -98,19 +96,6 @@ namespace VelsaRa.CapaGestion
                 txtCotizacion.Focus();
                 return;
             }
-            foreach (DataGridViewRow Fila in dgCOTI.Rows)
-            {
-                if (Fila.IsNewRow) continue;
-                if (Fila.Cells["PARTE"].Value == null || Convert.ToString(Fila.Cells["COTI"].Value).Trim() == ""
-                    || !Varias.EsFecha(Convert.ToString(Fila.Cells["FECHA_D"].Value)) || !Varias.EsFecha(Convert.ToString(Fila.Cells["FECHA_H"].Value))
-                    || Convert.ToString(Fila.Cells["FECHA_D"].Value).Trim() == "" || Convert.ToString(Fila.Cells["FECHA_H"].Value).Trim() == "")
-                {
-                    MessageBox.Show("Cada COTI debe tener parte, número y fechas válidas", "Monto de la operación");
-                    dgCOTI.CurrentCell = Fila.Cells["PARTE"];
-                    return;
-                }
-            }
-
             SqlConnection oConnection = new SqlConnection(Program.Variables.WBaseMG);
             SqlCommand cmd = new SqlCommand("UPDATE ASUNTOS SET MONTOTOTAL = @MONTOTOTAL, C_MONEDA = @C_MONEDA, COTIZACION = @COTIZACION, FECHA_COTIZACION = @FECHA_COTIZACION WHERE C_ASUNTO = @C_ASUNTO", oConnection);
             cmd.Parameters.AddWithValue("@MONTOTOTAL", Extranjera ? WImporte * WCotizacion : WImporte);
@@ -128,10 +113,9 @@ namespace VelsaRa.CapaGestion
             oConnection.Close();
             foreach (DataGridViewRow Fila in dgCOTI.Rows)
             {
-                if (Fila.IsNewRow) continue;
                 cmd = new SqlCommand("INSERT INTO ASUNTOS_COTI (C_ASUNTO, C_PARTE, COTI, FECHA_D, FECHA_H) VALUES (@C_ASUNTO, @C_PARTE, @COTI, @FECHA_D, @FECHA_H)", oConnection);
                 cmd.Parameters.AddWithValue("@C_ASUNTO", WC_Asunto);
-                cmd.Parameters.AddWithValue("@C_PARTE", Convert.ToInt32(Fila.Cells["PARTE"].Value));
+                cmd.Parameters.AddWithValue("@C_PARTE", Convert.ToInt32(Fila.Cells["C_PARTE"].Value));
                 cmd.Parameters.AddWithValue("@COTI", Convert.ToString(Fila.Cells["COTI"].Value).Trim());
                 cmd.Parameters.AddWithValue("@FECHA_D", Convert.ToDateTime(Fila.Cells["FECHA_D"].Value));
                 cmd.Parameters.AddWithValue("@FECHA_H", Convert.ToDateTime(Fila.Cells["FECHA_H"].Value));
@@ -140,6 +124,23 @@ namespace VelsaRa.CapaGestion
                 oConnection.Close();
             }
             this.Close();
+        }
+
+        private void AgregarCOTI_Click(object sender, EventArgs e)
+        {
+            if (comboParte.SelectedValue == null || txtCOTI.Text.Trim() == "" || txtDesde.Text.Trim() == "" || txtHasta.Text.Trim() == ""
+                || !Varias.EsFecha(txtDesde.Text.Trim()) || !Varias.EsFecha(txtHasta.Text.Trim()))
+            {
+                MessageBox.Show("El COTI debe tener parte, número y fechas válidas", "Monto de la operación");
+                return;
+            }
+            dgCOTI.Rows.Add(comboParte.SelectedValue, comboParte.Text, txtCOTI.Text.Trim(), Convert.ToDateTime(txtDesde.Text.Trim()).ToShortDateString(), Convert.ToDateTime(txtHasta.Text.Trim()).ToShortDateString());
+            txtCOTI.Text = "";
+        }
+
+        private void QuitarCOTI_Click(object sender, EventArgs e)
+        {
+            if (dgCOTI.CurrentRow != null) dgCOTI.Rows.Remove(dgCOTI.CurrentRow);
         }
 
         private void Salir_Click(object sender, EventArgs e)
