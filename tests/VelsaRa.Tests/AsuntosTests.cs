@@ -116,8 +116,10 @@ namespace VelsaRa.Tests
                     using (Dialogos dialogos = new Dialogos())
                     {
                         inicial.GetMethod(menu, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(principal, new object[] { null, EventArgs.Empty });
-                        Assert.Contains(dialogos.Textos, t => t.Contains("10 asuntos"));
-                        Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmNuevoAsunto);
+                        // un solo aviso, y no el alta (frmNuevoAsunto también se abre modal)
+                        string aviso = Assert.Single(dialogos.Textos);
+                        Assert.DoesNotContain("nuevo asunto", aviso);
+                        if (menu == "MAsuntoNuevo_Click") Assert.Contains("Licencia GESTION DE ASUNTOS", aviso);
                     }
                 }
             }
