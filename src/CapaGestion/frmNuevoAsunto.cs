@@ -25,6 +25,7 @@ namespace VelsaRa.CapaGestion
 
             Varias.Cargo_Combo(comboNotario, "select C_NOTARIO AS C_ID, APELLIDO + SPACE(1) + NOMBRES AS DESCRIPCION from NOTARIOS WHERE BAJA = 0 ORDER BY DESCRIPCION", "Notarios");
             comboNotario.SelectedValue = 1; //C_NOTARIO
+            Traer_Notario(); // Mono no avisa SelectedValueChanged al fijar ValueMember
             Varias.Cargo_Combo(comboOperador, "select C_USUARIO AS C_ID, APYNOM AS DESCRIPCION from USUARIOS ORDER BY DESCRIPCION", "Operadores");
             comboOperador.SelectedValue = Program.Variables.WC_Usuario;
 
@@ -129,8 +130,8 @@ namespace VelsaRa.CapaGestion
             SqlDataReader WRegisL = null;
             string WSql3 = "SELECT * FROM ACTOS WHERE ACTO = @ACTO AND RESUMIDO = @RESUMIDO";
             SqlCommand comando2 = new SqlCommand(WSql3, conexion2);
-            comando2.Parameters.Add("@ACTO", SqlDbType.NVarChar).Value = comboActo.Text.Replace("'", "''");
-            comando2.Parameters.Add("@RESUMIDO", SqlDbType.NVarChar).Value = comboResumido.Text.Replace("'", "''");
+            comando2.Parameters.Add("@ACTO", SqlDbType.NVarChar).Value = comboActo.Text;
+            comando2.Parameters.Add("@RESUMIDO", SqlDbType.NVarChar).Value = comboResumido.Text;
             conexion2.Open();
             WRegisL = comando2.ExecuteReader();
             if (WRegisL.HasRows == true)
@@ -307,7 +308,7 @@ namespace VelsaRa.CapaGestion
 
         private void comboActo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Varias.Cargo_Combo(comboResumido, "select 0 AS C_ID, RESUMIDO as DESCRIPCION from ACTOS WHERE ACTO = '" + comboActo.Text.Replace("'", "''''") + "' ORDER BY RESUMIDO", "ACTOS");
+            Varias.Cargo_Combo(comboResumido, "select 0 AS C_ID, RESUMIDO as DESCRIPCION from ACTOS WHERE ACTO = '" + comboActo.Text.Replace("'", "''") + "' ORDER BY RESUMIDO", "ACTOS");
         }
 
         private void comboActo_Enter(object sender, EventArgs e)
