@@ -586,3 +586,5 @@ GO
 GO
 -- Issue 18: its tables, procedures and seeds below this line
 GO
+CREATE TABLE T_OPCIONES_MENSAJES (C_OPCION_MENSAJE int PRIMARY KEY, DESCRIPCION nvarchar(100))
+GO

@@ -572,7 +572,7 @@ namespace VelsaRa.CapaGestion
                 "SELECT COUNT(C_ASUNTO) as A From ASUNTOS WHERE YEAR(FEC_ING_E) = " + TextAño.Value.Year + " AND YEAR(FECHA) <= 1900 AND (" + WReg + ")"
             };
             int[] Result = new int[4];
-            string[] SLeyenda = new string[4];
+            string[] SLeyenda = { EscrituradosInscriptos.Text, EscrituradosNoInscriptos.Text, EscrituradosNoInscribibles.Text, SinEscriturar.Text };
             for (var i = 0; i <= 3; i++)
             {
                 cnn = new SqlConnection(Program.Variables.WBaseMG);

@@ -218,7 +218,7 @@ namespace VelsaRa.CapaGestion
             String WReg;
 
             WReg = "SELECT FECHA From MENSAJES, MENSAJES_USUARIOS where " +
-                "(MONTH(FECHA) = " + fechatemp.Month + " AND YEAR(FECHA) = " + fechatemp.Year + " AND DAY(FECHA) = " + fechatemp.Day + ") AND " +
+                "(MONTH(FECHA) = " + fechatemp.Month + " AND YEAR(FECHA) = " + fechatemp.Year + ") AND " +
                 "MENSAJES.ID_MENSAJE = MENSAJES_USUARIOS.ID_MENSAJE AND MENSAJES_USUARIOS.C_USUARIO = @usuario";
 
             sqlCmd = new SqlCommand(WReg, sqlCon);
@@ -264,7 +264,7 @@ namespace VelsaRa.CapaGestion
 
 /********* Pongo los feriados********/
 
-            WReg = "SELECT FECHA FROM FERIADOS WHERE MONTH(FECHA) = " + fechatemp.Month + " AND YEAR(FECHA) = " + fechatemp.Year + " AND DAY(FECHA) = " + fechatemp.Day + " ORDER BY FECHA";
+            WReg = "SELECT FECHA FROM FERIADOS WHERE MONTH(FECHA) = " + fechatemp.Month + " AND YEAR(FECHA) = " + fechatemp.Year + " ORDER BY FECHA";
 
             sqlCmd = new SqlCommand(WReg, sqlCon);
 
@@ -395,7 +395,7 @@ namespace VelsaRa.CapaGestion
             try
             {
                 cnn.Open();
-                SqlCommand Comando = new SqlCommand("SELECT YEAR(FECHA) AS YEAR, COUNT(ASUNTO) AS ASUNTO FROM ASUNTOS WHERE FECHA IS NOT NULL " +
+                SqlCommand Comando = new SqlCommand("SELECT YEAR(FECHA) AS YEAR, COUNT(C_ASUNTO) AS ASUNTO FROM ASUNTOS WHERE FECHA IS NOT NULL " +
                     " GROUP BY YEAR(FECHA) ORDER BY YEAR", cnn);
 
                 Comando.ExecuteNonQuery();

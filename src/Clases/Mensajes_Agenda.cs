@@ -83,22 +83,22 @@ namespace VelsaRa.Clases
                     if (Convert.ToBoolean(dtr["EMAIL"].ToString()))
                     {
                         SqlConnection dbcm = new SqlConnection(Program.Variables.WBaseMG);
-                        String sqlm = "SELECT ID_SERVER, NOMBRE FROM SERVER_INTERNET WHERE C_USUARIO = @usuario ORDER BY PRIORITARIO DESC";
+                        String sqlm = "SELECT ID_SERVER, NOMBRE, EMAIL FROM SERVER_INTERNET WHERE C_USUARIO = @usuario ORDER BY PRIORITARIO DESC";
                         SqlCommand sqlm2 = new SqlCommand(sqlm, dbcm);
                         sqlm2.Parameters.AddWithValue("@usuario", Program.Variables.WC_Usuario);
                         SqlDataReader dtr2 = null;
-                        dbc.Open();
-                        dtr2 = sqlc.ExecuteReader();
+                        dbcm.Open();
+                        dtr2 = sqlm2.ExecuteReader();
                         if (dtr2.HasRows)
                         {
                             dtr2.Read();
-                            int id = Convert.ToInt32(dtr["ID_SERVER"].ToString());
-                            EnviarCorreo.Enviar_Mail(id, dtr["EMAIL"].ToString(), "Hoy a las " + Hora_Cadena, dtr2["ACTO"].ToString(), "");
+                            int id = Convert.ToInt32(dtr2["ID_SERVER"].ToString());
+                            EnviarCorreo.Enviar_Mail(id, dtr2["EMAIL"].ToString(), "Hoy a las " + Hora_Cadena, dtr["ACTO"].ToString(), "");
                         }
                         dbcm.Close();
                         sql = "UPDATE MENSAJES_USUARIOS SET EMAIL = @email WHERE ID_MENSAJE = @id_mensaje";
                         sqlm2 = new SqlCommand(sql, dbcm);
-                        sqlm2.Parameters.AddWithValue("@email", Convert.ToByte(dtr["EMAIL"].ToString()));
+                        sqlm2.Parameters.AddWithValue("@email", 0);
                         sqlm2.Parameters.AddWithValue("@id_mensaje", dtr["ID_MENSAJE"]);
                         dbcm.Open();
                         sqlm2.ExecuteNonQuery();
@@ -240,8 +240,8 @@ namespace VelsaRa.Clases
                                 ingresa = 0;
                             }
                         }
-                        dbc.Close();
                     }
+                    dbc.Close();
                     //certificados tramitacion
                     sql = "TraerVencimientosTramites";
                     sqlc = new SqlCommand(sql, dbc);

@@ -474,7 +474,7 @@ namespace VelsaRa.Clases
             try
             {
                 oConnection.Open();
-                SqlCommand cmd = new SqlCommand("SELECT * from T_OPECIONES_MENSAJES WHERE C_OPCION_MENSAJE = " + CODIGO, oConnection);
+                SqlCommand cmd = new SqlCommand("SELECT * from T_OPCIONES_MENSAJES WHERE C_OPCION_MENSAJE = " + CODIGO, oConnection);
                 cmd.ExecuteNonQuery();
 
                 oDataReader = cmd.ExecuteReader();

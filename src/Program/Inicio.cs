@@ -17,6 +17,7 @@ namespace VelsaRa.Program
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             CargoConfiguracion();
+            Application.Run(new CapaMenu.MDIEscribanos());
         }
 
         public static void Cultura()
