@@ -52,13 +52,13 @@ namespace VelsaRa.CapaGestion
                             Missing.Value, Missing.Value, Missing.Value,
                             Missing.Value);
 
-                        document.Protect(Word.WdProtectionType.wdNoProtection, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+                        document.Protect(Microsoft.Office.Interop.Word.WdProtectionType.wdNoProtection, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                         document.ExportAsFixedFormat(outputPath,
-                            Word.WdExportFormat.wdExportFormatPDF, false,
-                            Word.WdExportOptimizeFor.wdExportOptimizeForPrint,
-                            Word.WdExportRange.wdExportAllDocument, 1, 1,
-                            Word.WdExportItem.wdExportDocumentContent, false, true,
-                            Word.WdExportCreateBookmarks.wdExportCreateNoBookmarks, true,
+                            Microsoft.Office.Interop.Word.WdExportFormat.wdExportFormatPDF, false,
+                            Microsoft.Office.Interop.Word.WdExportOptimizeFor.wdExportOptimizeForPrint,
+                            Microsoft.Office.Interop.Word.WdExportRange.wdExportAllDocument, 1, 1,
+                            Microsoft.Office.Interop.Word.WdExportItem.wdExportDocumentContent, false, true,
+                            Microsoft.Office.Interop.Word.WdExportCreateBookmarks.wdExportCreateNoBookmarks, true,
                         true, false, Missing.Value);
                         MessageBox.Show("El archivo " + documentPath + System.Environment.NewLine + " fué convertido en " + outputPath, "Conversión exitosa");
                     }
