@@ -39,7 +39,12 @@ namespace VelsaRa.Tests
             cadena.DataSource = "localhost," + puerto;
             VelsaRa.Program.Variables.WBaseMG = cadena.ConnectionString;
             VelsaRa.Program.Variables.WC_Usuario = 1;
+            VelsaRa.Program.Variables.WMaquinas = 1;
+            if (System.Reflection.Assembly.GetEntryAssembly() == null)
+                AppDomain.CurrentDomain.ExecuteAssembly(typeof(BaseDatos).Assembly.Location);
         }
+
+        public static void Main() { }
 
         public static void Cultura()
         {
