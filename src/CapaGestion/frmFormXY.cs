@@ -101,7 +101,7 @@ namespace VelsaRa.CapaGestion
                     }
                     SqlConnection sqlConnection1 = new SqlConnection(Program.Variables.WBaseMG);
                     sqlConnection1.Open();
-                    SqlCommand sqlCommand1 = new SqlCommand("UPDATE T_FORMULARIOS_PRINT SET X = @X WHERE C_CAMPO = @C_CAMPO", sqlConnection1);
+                    SqlCommand sqlCommand1 = new SqlCommand("UPDATE T_FORMULARIOS_PRINT SET X = @X WHERE C_CAMPO = @C_CAMPO AND C_FORMULARIO = " + (object) this.WC_formulario, sqlConnection1);
                     sqlCommand1.Parameters.AddWithValue("@X", this.dtFormulario.Rows[e.RowIndex].Cells["X"].Value);
                     sqlCommand1.Parameters.AddWithValue("@C_CAMPO", this.dtFormulario.Rows[e.RowIndex].Cells["C_CAMPO"].Value);
                     int num2 = sqlCommand1.ExecuteNonQuery();
@@ -115,7 +115,7 @@ namespace VelsaRa.CapaGestion
                     }
                     SqlConnection sqlConnection2 = new SqlConnection(Program.Variables.WBaseMG);
                     sqlConnection2.Open();
-                    SqlCommand sqlCommand2 = new SqlCommand("UPDATE T_FORMULARIOS_PRINT SET Y = @Y WHERE C_CAMPO = @C_CAMPO", sqlConnection2);
+                    SqlCommand sqlCommand2 = new SqlCommand("UPDATE T_FORMULARIOS_PRINT SET Y = @Y WHERE C_CAMPO = @C_CAMPO AND C_FORMULARIO = " + (object) this.WC_formulario, sqlConnection2);
                     sqlCommand2.Parameters.AddWithValue("@Y", this.dtFormulario.Rows[e.RowIndex].Cells["Y"].Value);
                     sqlCommand2.Parameters.AddWithValue("@C_CAMPO", this.dtFormulario.Rows[e.RowIndex].Cells["C_CAMPO"].Value);
                     int num3 = sqlCommand2.ExecuteNonQuery();

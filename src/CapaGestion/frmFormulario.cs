@@ -469,6 +469,8 @@ namespace VelsaRa.CapaGestion
                 case 42:
                 case 43:
                 case 55:  
+                case 20:
+                case 56:
                     break;
                 default:
                     Certificados();
@@ -502,6 +504,99 @@ namespace VelsaRa.CapaGestion
             con.Open();
             cmd.ExecuteNonQuery();
             con.Close();
+        }
+        private void Cargo_Notario()
+        {
+            var con = new SqlConnection(Program.Variables.WBaseMG);
+            string SQL = "SELECT NOTARIOS.*, NOTARIOS_DIRECCION.DIRECCION, NOTARIOS_DIRECCION.LOCALIDAD, NOTARIOS_DIRECCION.C_POSTAL, PROVINCIAS.DESCRIPCION AS PROVINCIA " +
+                         "FROM NOTARIOS LEFT JOIN NOTARIOS_DIRECCION ON NOTARIOS_DIRECCION.C_NOTARIO = NOTARIOS.C_NOTARIO " +
+                         "LEFT JOIN PROVINCIAS ON PROVINCIAS.C_PROVINCIA = NOTARIOS_DIRECCION.C_PROVINCIA WHERE NOTARIOS.C_NOTARIO = @C_NOTARIO";
+            SqlDataAdapter da = new SqlDataAdapter(SQL, con);
+            da.SelectCommand.Parameters.AddWithValue("@C_NOTARIO", Convert.ToInt32(comboN.SelectedValue));
+            DataTable tabla = new DataTable();
+            da.Fill(tabla);
+            if (tabla.Rows.Count == 0) return;
+            var dr = tabla.Rows[0];
+            string WDireccion = dr["DIRECCION"].ToString().Trim();
+            string WDireccionCompleta = WDireccion;
+            if (dr["LOCALIDAD"].ToString().Trim() != "") WDireccionCompleta = WDireccionCompleta + " - " + dr["LOCALIDAD"].ToString().Trim();
+            if (dr["C_POSTAL"].ToString().Trim() != "") WDireccionCompleta = WDireccionCompleta + " (" + dr["C_POSTAL"].ToString().Trim() + ")";
+            if (dr["PROVINCIA"].ToString().Trim() != "") WDireccionCompleta = WDireccionCompleta + " - " + dr["PROVINCIA"].ToString().Trim();
+
+            SqlCommand cmd = new SqlCommand("INSERT INTO NOTARIOS_PDF (C_USUARIO, SOLICITANTE, DIRECCION, DIRECCION_COMPLETA, LOCALIDAD, REGISTRO, CARNET) " +
+                                            "VALUES (@C_USUARIO, @SOLICITANTE, @DIRECCION, @DIRECCION_COMPLETA, @LOCALIDAD, @REGISTRO, @CARNET)", con);
+            cmd.Parameters.AddWithValue("@C_USUARIO", Program.Variables.WC_Usuario);
+            cmd.Parameters.AddWithValue("@SOLICITANTE", dr["PREFIJO"].ToString().Trim());
+            cmd.Parameters.AddWithValue("@DIRECCION", WDireccion);
+            cmd.Parameters.AddWithValue("@DIRECCION_COMPLETA", WDireccionCompleta);
+            cmd.Parameters.AddWithValue("@LOCALIDAD", dr["LOCALIDAD"].ToString().Trim());
+            cmd.Parameters.AddWithValue("@REGISTRO", dr["C_REGISTRO"].ToString().Trim());
+            cmd.Parameters.AddWithValue("@CARNET", dr["CARNET"].ToString().Trim());
+            con.Open();
+            cmd.ExecuteNonQuery();
+            con.Close();
+        }
+        private void GenerarWord_Click(object sender, EventArgs e)
+        {
+            Cargo_Archivos();
+            Cargo_Gestores();
+
+            string WDir = Application.StartupPath;
+            string WModelo = "";
+            string WArchivoCopia = "";
+            switch (WC_Jurisdiccion)
+            {
+                case 1:
+                    WModelo = WDir + "\\Certificados RPI BsAs\\" + comboF.Text.Trim() + ".doc";
+                    WArchivoCopia = WDir + "\\Certificados RPI BsAs\\Copia_" + Program.Variables.WC_Usuario + ".doc";
+                    break;
+                case 2:
+                    WModelo = WDir + "\\Certificados RPI Capital\\" + comboF.Text.Trim() + ".doc";
+                    WArchivoCopia = WDir + "\\Certificados RPI Capital\\Copia_" + Program.Variables.WC_Usuario + ".doc";
+                    break;
+            }
+            if (!File.Exists(WModelo))
+            {
+                MessageBox.Show("No se encuentra el modelo " + WModelo);
+                return;
+            }
+            try
+            {
+                if (File.Exists(WArchivoCopia)) File.Delete(WArchivoCopia);
+
+                var con = new SqlConnection(Program.Variables.WBaseMG);
+                string SQL = "SELECT * FROM T_FORMULARIOS_CAMPOS WHERE C_FORMULARIO = @C_FORMULARIO ORDER BY TABLA, SECUENCIA";
+                SqlDataAdapter da = new SqlDataAdapter(SQL, con);
+                da.SelectCommand.Parameters.AddWithValue("@C_FORMULARIO", comboF.SelectedValue);
+                DataTable tabla = new DataTable();
+                da.Fill(tabla);
+
+                Microsoft.Office.Interop.Word.Application WApp = new Microsoft.Office.Interop.Word.Application();
+                Microsoft.Office.Interop.Word.Document WDoc = WApp.Documents.Add(WModelo);
+                for (int n = 0; n < tabla.Rows.Count; n++)
+                {
+                    var dr = tabla.Rows[n];
+                    string WTabla = dr["TABLA"].ToString().Trim();
+                    string WCampo = dr["CAMPOS"].ToString().Trim();
+                    string WDato = dr["DESCRIPCION"].ToString().Trim();
+                    if (WTabla != "")
+                    {
+                        WDato = "";
+                        SqlDataAdapter daT = new SqlDataAdapter("SELECT * FROM " + WTabla + " WHERE C_USUARIO = @C_USUARIO", con);
+                        daT.SelectCommand.Parameters.AddWithValue("@C_USUARIO", Program.Variables.WC_Usuario);
+                        DataTable tablaT = new DataTable();
+                        daT.Fill(tablaT);
+                        if (tablaT.Rows.Count > 0) WDato = tablaT.Rows[0][dr["CAMPO"].ToString().Trim()].ToString().Trim();
+                    }
+                    WDoc.Content.Find.Execute(FindText: WCampo, ReplaceWith: WDato, Replace: Microsoft.Office.Interop.Word.WdReplace.wdReplaceAll);
+                }
+                WDoc.SaveAs2(WArchivoCopia);
+                WApp.Visible = true;
+            }
+            catch
+            {
+                MessageBox.Show("Existe un documento abierto, cierrelo y vuelva a intentar");
+            }
         }
     }
 }

@@ -442,6 +442,8 @@ namespace VelsaRa.CapaGestion
                 {
                     if (dtFormulario.Rows[i].Cells["JUSTIFICADO"].Value.ToString() != "False")
                         Justificado = true;
+                    else
+                        Justificado = false;
 
                     Int32 XU = (Convert.ToInt32(dtFormulario.Rows[i].Cells["X"].Value.ToString()) + x);
                     Int32 YU = (Convert.ToInt32(dtFormulario.Rows[i].Cells["Y"].Value.ToString()) + y);
@@ -651,7 +653,7 @@ namespace VelsaRa.CapaGestion
                         
                         con.Open();
                         
-                        var update_query = "UPDATE T_FORMULARIOS_PRINT SET X = @VALOR WHERE C_CAMPO = @C_CAMPO";
+                        var update_query = "UPDATE T_FORMULARIOS_PRINT SET X = @VALOR WHERE C_CAMPO = @C_CAMPO AND C_FORMULARIO = " + WC_formulario;
 
                         SqlCommand cmd = new SqlCommand(update_query, con);
                         cmd.Parameters.AddWithValue("@VALOR", Convert.ToString(dtFormulario.Rows[e.RowIndex].Cells["X"].Value));
@@ -675,7 +677,7 @@ namespace VelsaRa.CapaGestion
 
                         con.Open();
 
-                        var update_query = "UPDATE T_FORMULARIOS_PRINT SET Y = @VALOR WHERE C_CAMPO = @C_CAMPO";
+                        var update_query = "UPDATE T_FORMULARIOS_PRINT SET Y = @VALOR WHERE C_CAMPO = @C_CAMPO AND C_FORMULARIO = " + WC_formulario;
 
                         SqlCommand cmd = new SqlCommand(update_query, con);
                         cmd.Parameters.AddWithValue("@VALOR", Convert.ToString(dtFormulario.Rows[e.RowIndex].Cells["Y"].Value));
@@ -699,7 +701,7 @@ namespace VelsaRa.CapaGestion
 
                         con.Open();
 
-                        var update_query = "UPDATE T_FORMULARIOS_PRINT SET ANCHO1 = @VALOR WHERE C_CAMPO = @C_CAMPO";
+                        var update_query = "UPDATE T_FORMULARIOS_PRINT SET ANCHO1 = @VALOR WHERE C_CAMPO = @C_CAMPO AND C_FORMULARIO = " + WC_formulario;
 
                         SqlCommand cmd = new SqlCommand(update_query, con);
                         cmd.Parameters.AddWithValue("@VALOR", Convert.ToString(dtFormulario.Rows[e.RowIndex].Cells["ANCHO1"].Value));
@@ -722,7 +724,7 @@ namespace VelsaRa.CapaGestion
 
                         con.Open();
 
-                        var update_query = "UPDATE T_FORMULARIOS_PRINT SET ANCHO2 = @VALOR WHERE C_CAMPO = @C_CAMPO";
+                        var update_query = "UPDATE T_FORMULARIOS_PRINT SET ANCHO2 = @VALOR WHERE C_CAMPO = @C_CAMPO AND C_FORMULARIO = " + WC_formulario;
 
                         SqlCommand cmd = new SqlCommand(update_query, con);
                         cmd.Parameters.AddWithValue("@VALOR", Convert.ToString(dtFormulario.Rows[e.RowIndex].Cells["ANCHO2"].Value));
@@ -738,7 +740,7 @@ namespace VelsaRa.CapaGestion
 
                         con.Open();
 
-                        var update_query = "UPDATE T_FORMULARIOS_PRINT SET RELLENO = @VALOR WHERE C_CAMPO = @C_CAMPO";
+                        var update_query = "UPDATE T_FORMULARIOS_PRINT SET RELLENO = @VALOR WHERE C_CAMPO = @C_CAMPO AND C_FORMULARIO = " + WC_formulario;
 
                         SqlCommand cmd = new SqlCommand(update_query, con);
                         cmd.Parameters.AddWithValue("@VALOR", Convert.ToString(dtFormulario.Rows[e.RowIndex].Cells["RELLENO"].Value));

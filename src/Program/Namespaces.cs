@@ -10,3 +10,4 @@ namespace VelsaRa.Reportes { }
 namespace VelsaRa.CapaDatos { }
 namespace VelsaRa.CapaModelo { }
 namespace VelsaRa.CapaGestion.Entidades { }
+namespace Microsoft.Reporting.WinForms { }
