@@ -383,6 +383,7 @@ namespace VelsaRa.CapaGestion
                         break;
                 }
 
+                if (Environment.OSVersion.Platform == PlatformID.Unix) { proceso.StartInfo.Arguments = "\"" + proceso.StartInfo.FileName + "\""; proceso.StartInfo.FileName = "xdg-open"; }
                 proceso.Start();
                 proceso.Close();
             }

@@ -142,6 +142,7 @@ namespace VelsaRa.CapaGestion
                         fileopener.StartInfo.FileName = Path.GetDirectoryName(Application.ExecutablePath) + "\\Certificados RPI Capital\\Copia.pdf";
                         break;
                 }
+                if (Environment.OSVersion.Platform == PlatformID.Unix) { fileopener.StartInfo.Arguments = "\"" + fileopener.StartInfo.FileName + "\""; fileopener.StartInfo.FileName = "xdg-open"; }
                 fileopener.Start();
                 fileopener.Close();
 
