@@ -16,4 +16,13 @@ if [ -z "$DISPLAY" ]; then
   export DISPLAY=:99
   sleep 1
 fi
+# Registry forms: the code reads <program folder>\Certificados RPI BsAs|Capital\<form>.pdf|.doc, which on
+# Linux is one file name with backslashes beside the program folder; print jobs go to the CUPS PDF printer.
+for d in "Certificados RPI BsAs" "Certificados RPI Capital"; do
+  for f in "src/$d"/*; do cp "$f" "src/bin/Debug/net48\\$d\\$(basename "$f")"; done
+done
+if command -v lpadmin >/dev/null; then
+  pgrep -x cupsd >/dev/null || cupsd
+  lpstat -p PDF >/dev/null 2>&1 || { lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd && lpoptions -d PDF >/dev/null; }
+fi
 exec mono src/bin/Debug/net48/VelsaRa.exe

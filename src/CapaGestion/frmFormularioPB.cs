@@ -157,6 +157,7 @@ namespace VelsaRa.CapaGestion
             EsPrimero = true;
             System.Drawing.Printing.PaperSize ps = new System.Drawing.Printing.PaperSize();
             ps.RawKind = 8;
+            ps.Width = 1169; ps.Height = 1654;
             printDialog1.Document.DefaultPageSettings.PaperSize = ps;
             printDialog1.Document = printDocument1;
             if (printDialog1.ShowDialog() == DialogResult.OK)
