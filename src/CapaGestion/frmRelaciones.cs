@@ -637,9 +637,9 @@ namespace VelsaRa.CapaGestion
             {
                 Program.Variables.WArray = "";
                 string Sexo = "M";
-                if (dtPartesC.CurrentRow.Cells["SEXO2"].Value.ToString() == "2") Sexo = "F";
-                string xClaveSeleccionada = Convert.ToString(WC_Asunto) + "|" + dtPartesC.CurrentRow.Cells["ID_PARTE2"].Value.ToString() + "|" + dtPartesC.CurrentRow.Cells["APELLIDO2"].Value.ToString()
-                    + "|" + dtPartesC.CurrentRow.Cells["NOMBRES2"].Value.ToString() + "|" + Sexo;
+                if (dtPartesC.CurrentRow.Cells["SEXO"].Value.ToString() == "2") Sexo = "F";
+                string xClaveSeleccionada = Convert.ToString(WC_Asunto) + "|" + dtPartesC.CurrentRow.Cells["ID_PARTE"].Value.ToString() + "|" + dtPartesC.CurrentRow.Cells["APELLIDO"].Value.ToString()
+                    + "|" + dtPartesC.CurrentRow.Cells["NOMBRES"].Value.ToString() + "|" + Sexo;
                 frmClientes miFormValores = new frmClientes(0, xClaveSeleccionada, 1, "PARTES");
                 miFormValores.ShowDialog();
             }
@@ -921,7 +921,7 @@ namespace VelsaRa.CapaGestion
                                     }
                                 }
                                 TextoT = TextoCompa[0];
-                                TextoAT = TextoCompa[0];
+                                TextoAT = TextoCompaAbrev[0];
                             }
                             string hCUIT = dtPartesC.Rows[Y].Cells["ID_PARTE"].Value.ToString();
                             int hWC_PARTE = Convert.ToInt32(dtPartesC.Rows[Y].Cells["C_PARTE"].Value);
@@ -1559,7 +1559,7 @@ namespace VelsaRa.CapaGestion
                                 break;
                             case "CAMPOS0224":
                                 conecta = new SqlConnection(Program.Variables.WBaseMG);
-                                WSelecT = "SELECT iif(partes.sexo ='F',DESCRIPCIONF,DESCRIPCION) AS CAMPO FROM T_NACIONALIDAD,PARTES,CLIENTES WHERE T_NACIONALIDAD.C_NACIONALIDAD=CLIENTES.C_NACIONALIDAD AND CLIENTES.C_CLIENTE=PARTES.C_CLIENTE AND PARTES.ID_PARTE= " + dtPartesV.Rows[WRow].Cells["ID_PARTE2"].Value.ToString();
+                                WSelecT = "SELECT iif(partes.sexo ='F',DESCRIPCIONF,DESCRIPCION) AS CAMPO FROM T_NACIONALIDAD,PARTES,CLIENTES WHERE T_NACIONALIDAD.C_NACIONALIDAD=CLIENTES.C_NACIONALIDAD AND CLIENTES.C_CLIENTE=PARTES.C_CLIENTE AND PARTES.ID_PARTE= " + dtPartesV.Rows[WRow].Cells["ID_PARTE1"].Value.ToString();
                                 a = new SqlDataAdapter(WSelecT, conecta);
                                 Valores = new DataTable();
                                 a.Fill(Valores);
@@ -1573,7 +1573,7 @@ namespace VelsaRa.CapaGestion
                                 break;
                             case "CAMPOS0224XY":
                                 conecta = new SqlConnection(Program.Variables.WBaseMG);
-                                WSelecT = "SELECT DESCRIPCIONF AS CAMPO FROM T_NACIONALIDAD,PARTES,CLIENTES WHERE T_NACIONALIDAD.C_NACIONALIDAD=CLIENTES.C_NACIONALIDAD AND CLIENTES.C_CLIENTE=PARTES.C_CLIENTE AND PARTES.ID_PARTE= " + dtPartesV.Rows[WRow].Cells["ID_PARTE2"].Value.ToString();
+                                WSelecT = "SELECT DESCRIPCIONF AS CAMPO FROM T_NACIONALIDAD,PARTES,CLIENTES WHERE T_NACIONALIDAD.C_NACIONALIDAD=CLIENTES.C_NACIONALIDAD AND CLIENTES.C_CLIENTE=PARTES.C_CLIENTE AND PARTES.ID_PARTE= " + dtPartesV.Rows[WRow].Cells["ID_PARTE1"].Value.ToString();
                                 a = new SqlDataAdapter(WSelecT, conecta);
                                 Valores = new DataTable();
                                 a.Fill(Valores);
