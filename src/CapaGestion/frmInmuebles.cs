@@ -11,14 +11,15 @@ namespace VelsaRa.CapaGestion
         public int WC_Asunto = 0;
         public int WC_Inmueble = 0;
         int WC_Jurisdiccion = 0;
+        bool WBloqueado = false;
         public frmInmuebles(int C_Asunto, int C_Jurisdiccion)
         {
             WC_Asunto = C_Asunto;
             WC_Jurisdiccion = C_Jurisdiccion;
-            Text = "Inmueble del asunto N° " + WC_Asunto;
             
 
             InitializeComponent();
+            Text = "Inmueble del asunto N° " + WC_Asunto;
             Inmuebles();
 
             if (Clases.Varias.Permiso(Program.Variables.WC_Usuario, 18)) Agregar.Visible = true;
@@ -156,7 +157,7 @@ namespace VelsaRa.CapaGestion
         {
             string Q = "";
             SqlConnection Conn = new SqlConnection(Program.Variables.WBaseMG);
-            Q = "select * from INMPBA WHERE C_INMUEBLE = " + WC_Inmueble;
+            Q = "select * from " + (WC_Jurisdiccion == 2 ? "INMCABA" : "INMPBA") + " WHERE C_INMUEBLE = " + WC_Inmueble;
 
             SqlDataAdapter G = new SqlDataAdapter(Q, Conn);
             DataTable W2 = new DataTable();
@@ -169,8 +170,8 @@ namespace VelsaRa.CapaGestion
             }
             else
             {
-                if (Clases.Varias.Permiso(Program.Variables.WC_Usuario, 20)) Modificar.Visible = true;
-                if (Clases.Varias.Permiso(Program.Variables.WC_Usuario, 19)) Borrar.Visible = true;
+                if (!WBloqueado && Clases.Varias.Permiso(Program.Variables.WC_Usuario, 20)) Modificar.Visible = true;
+                if (!WBloqueado && Clases.Varias.Permiso(Program.Variables.WC_Usuario, 19)) Borrar.Visible = true;
                 if (Clases.Varias.Permiso(Program.Variables.WC_Usuario, 21)) Consulta.Visible = true;
 
                 dSeleccion.Rows.Clear();
@@ -196,6 +197,7 @@ namespace VelsaRa.CapaGestion
 
                 Q = "select INMPBA_PARTIDAS.DESCRIPCION AS PARTIDA, T_PARTIDAS.DESCRIPCION AS DPARTIDA  from INMPBA , iNMPBA_PARTIDAS, T_PARTIDAS WHERE INMPBA.c_inmueble = INMPBA_PARTIDAS.c_inmueble " +
                     " and T_PARTIDAS.C_PARTIDA = INMPBA_PARTIDAS.C_PARTIDA and INMPBA_PARTIDAS.C_INMUEBLE = " + WC_Inmueble;
+                if (WC_Jurisdiccion == 2) Q = Q.Replace("INMPBA", "INMCABA").Replace("iNMPBA", "INMCABA");
 
                 G = new SqlDataAdapter(Q, Conn);
                 W2 = new DataTable();
@@ -307,6 +309,7 @@ namespace VelsaRa.CapaGestion
         {
             if (Clases.Varias.Control_Asunto_Usuario(WC_Asunto) != 0)
             {
+                WBloqueado = true;
                 Agregar.Visible = false;
                 Modificar.Visible = false;
                 Borrar.Visible = false;

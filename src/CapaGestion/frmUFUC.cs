@@ -71,9 +71,9 @@ namespace VelsaRa.CapaGestion
 
                 switch (l_sw)
                 {
-                    case 0: comboUF_UC.SelectedValue = substring.Trim();
+                    case 0: comboUF_UC.SelectedValue = Convert.ToInt32(substring.Trim());
                         break;
-                    case 1: comboTPropiedad.SelectedValue = substring.Trim();
+                    case 1: comboTPropiedad.SelectedValue = Convert.ToInt32(substring.Trim());
                         break;
                     case 2:
                         if (substring.Trim() == "0")
@@ -86,7 +86,7 @@ namespace VelsaRa.CapaGestion
                         }
                         else
                         {
-                            comboTipo.SelectedValue = substring.Trim();
+                            comboTipo.SelectedValue = Varias.EsEntero(substring.Trim()) ? (object)Convert.ToInt32(substring.Trim()) : substring.Trim();
                             
                         }
                         break;

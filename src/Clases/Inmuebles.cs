@@ -102,6 +102,14 @@ namespace VelsaRa.Clases
                 Conexion.Close();
 
 
+                // partidas del inmueble (sin unidad)
+                Sql1 = "INSERT INTO " + Tabla + "_PARTIDAS (C_INMUEBLE, " + (JURISDICCION == 2 ? "C_INMCABA_UF_UC" : "C_INMPBA_UF_UC") + ", C_PARTIDA, DESCRIPCION) SELECT " + Codigo_Nuevo + ", 0, C_PARTIDA, DESCRIPCION FROM " +
+                       Tabla + "_PARTIDAS WHERE C_INMUEBLE = " + C_INMUEBLE + " AND " + (JURISDICCION == 2 ? "C_INMCABA_UF_UC" : "C_INMPBA_UF_UC") + " = 0";
+                CommPS = new SqlCommand(Sql1, Conexion);
+                Conexion.Open();
+                CommPS.ExecuteNonQuery();
+                Conexion.Close();
+
                 // TERCERO UF_UC Y PARTIDAS
                 int Maximo = 0;
                 int UFUC_ANTERIOR = 0;
