@@ -67,7 +67,7 @@ namespace VelsaRa.CapaGestion
             SqlDataAdapter G1 = new SqlDataAdapter(Q1, Conn);
             DataTable W0 = new DataTable();
             G1.Fill(W0);
-            if (W0.Rows.Count == 0) return;
+            if (W0.Rows.Count == 0) { dSeleccion.Rows.Clear(); Modificar.Visible = Borrar.Visible = Consulta.Visible = CopiaMismoInmueble.Visible = false; return; }
 
             int X = 0;
             int Z = 0;
@@ -112,7 +112,7 @@ namespace VelsaRa.CapaGestion
             SqlDataAdapter G1 = new SqlDataAdapter(Q1, Conn);
             DataTable W0 = new DataTable();
             G1.Fill(W0);
-            if (W0.Rows.Count == 0) return;
+            if (W0.Rows.Count == 0) { dSeleccion.Rows.Clear(); Modificar.Visible = Borrar.Visible = Consulta.Visible = CopiaMismoInmueble.Visible = false; return; }
 
             int X = 0;
             int Z = 0;
