@@ -105,9 +105,9 @@ namespace VelsaRa.CapaGestion
             source.Add(new Item("Asiente/Manifiesta", 2));
             source.Add(new Item("Adquiere con su Cónyuge/Transmite con su Cónyuge", 3));
 
-            column = (DataGridViewComboBoxColumn)dtPartesC.Columns["TIPO"];
-            column1 = (DataGridViewComboBoxColumn)dtPartesV.Columns["TIPO1"];
-            column2 = (DataGridViewComboBoxColumn)dtPartesV.Columns["TIPO2"];
+            column = (DataGridViewComboBoxColumn)dtPartesC.Columns["Tipo"];
+            column1 = (DataGridViewComboBoxColumn)dtPartesV.Columns["Tipo1"];
+            column2 = (DataGridViewComboBoxColumn)dtPartesV.Columns["Tipo2"];
             column.DataSource = null;
             column.Items.Clear();
             column.DisplayMember = "Name";
