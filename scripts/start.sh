@@ -4,6 +4,8 @@
 set -e
 cd "$(dirname "$0")/.."
 dotnet build src/VelsaRa.csproj -nologo -v q
+# frmComparecencia reads <exe folder>\DocMG\Comparecencia.txt (a Windows path: on Linux one file name)
+cp src/DocMG/Comparecencia.txt 'src/bin/Debug/net48\DocMG\Comparecencia.txt'
 if [ -d stubs/SqlServer ] && ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
   dotnet build stubs/SqlServer -nologo -v q
   log=$(mktemp)
