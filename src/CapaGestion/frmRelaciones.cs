@@ -1056,7 +1056,7 @@ namespace VelsaRa.CapaGestion
                                 conecta.Close();
                                 break;
                             case "CAMPOS0023":
-                                DocRtf = DocRtf.Replace("[CAMPOS0023]", dtPartesC.Rows[WRow].Cells["NUPCIAS"].FormattedValue.ToString());
+                                DocRtf = DocRtf.Replace("[CAMPOS0023]", TextoCombo(dtPartesC.Rows[WRow].Cells["NUPCIAS"]));
                                 break;
                             case "CAMPOS0024":
                                 DocRtf = DocRtf.Replace("[CAMPOS0025] [CAMPOS0024]", dtPartesC.Rows[WRow].Cells["CASADO_CON"].Value.ToString());
@@ -1282,6 +1282,15 @@ namespace VelsaRa.CapaGestion
             if (Convert.ToString(dtPartesC.Rows[WRow].Cells["SEXO"].Value.ToString()) == "2") CompaX = CompaX.Replace("PARTESX", "a"); else CompaX = CompaX.Replace("PARTESX", "o");
         }
 
+        // en Mono FormattedValue de una celda combo con DataSource devuelve el valor, no su descripción
+        private string TextoCombo(DataGridViewCell Celda)
+        {
+            DataTable Tabla = ((DataGridViewComboBoxColumn)Celda.OwningColumn).DataSource as DataTable;
+            if (Tabla == null || Celda.Value == null) return Celda.FormattedValue.ToString();
+            DataRow[] Filas = Tabla.Select("C_ID = " + Convert.ToInt32(Celda.Value));
+            return Filas.Length > 0 ? Filas[0]["DESCRIPCION"].ToString().Trim() : Celda.FormattedValue.ToString();
+        }
+
         private void Tomar_CamposComparecenciaY(string DocRtf, int WRow)
         {
             int j = 0;
@@ -1420,10 +1429,10 @@ namespace VelsaRa.CapaGestion
                                 conecta.Close();
                                 break;
                             case "CAMPOS0023":
-                                DocRtf = DocRtf.Replace("[CAMPOS0023]", dtPartesV.Rows[WRow].Cells["NUPCIAS1"].FormattedValue.ToString());
+                                DocRtf = DocRtf.Replace("[CAMPOS0023]", TextoCombo(dtPartesV.Rows[WRow].Cells["NUPCIAS1"]));
                                 break;
                             case "CAMPOS0023Y":
-                                DocRtf = DocRtf.Replace("[CAMPOS0023Y]", dtPartesV.Rows[WRow].Cells["NUPCIAS2"].FormattedValue.ToString());
+                                DocRtf = DocRtf.Replace("[CAMPOS0023Y]", TextoCombo(dtPartesV.Rows[WRow].Cells["NUPCIAS2"]));
                                 break;
                             case "CAMPOS0024":
                                 DocRtf = DocRtf.Replace("[CAMPOS0025] [CAMPOS0024]", dtPartesV.Rows[WRow].Cells["CASADO_CON1"].Value.ToString());

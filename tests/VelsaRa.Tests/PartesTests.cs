@@ -95,6 +95,7 @@ namespace VelsaRa.Tests
                 Assert.Contains("PEDRO SOSA, argentino", texto);
                 Assert.Contains("número 11111111", texto);
                 Assert.Contains("ELSA VERA, uruguaya", texto);
+                Assert.Contains("cónyuges en primeras nupcias", texto);
                 Assert.Contains("número 22222222", texto);
                 Assert.Contains("SOSA PEDRO, DNI N° 11111111", compa.Rows[0].Cells["CompaAbreviada"].Value.ToString());
             }
