@@ -105,9 +105,9 @@ namespace VelsaRa.CapaGestion
             source.Add(new Item("Asiente/Manifiesta", 2));
             source.Add(new Item("Adquiere con su Cónyuge/Transmite con su Cónyuge", 3));
 
-            column = (DataGridViewComboBoxColumn)dtPartesC.Columns["TIPO"];
-            column1 = (DataGridViewComboBoxColumn)dtPartesV.Columns["TIPO1"];
-            column2 = (DataGridViewComboBoxColumn)dtPartesV.Columns["TIPO2"];
+            column = (DataGridViewComboBoxColumn)dtPartesC.Columns["Tipo"];
+            column1 = (DataGridViewComboBoxColumn)dtPartesV.Columns["Tipo1"];
+            column2 = (DataGridViewComboBoxColumn)dtPartesV.Columns["Tipo2"];
             column.DataSource = null;
             column.Items.Clear();
             column.DisplayMember = "Name";
@@ -637,9 +637,9 @@ namespace VelsaRa.CapaGestion
             {
                 Program.Variables.WArray = "";
                 string Sexo = "M";
-                if (dtPartesC.CurrentRow.Cells["SEXO2"].Value.ToString() == "2") Sexo = "F";
-                string xClaveSeleccionada = Convert.ToString(WC_Asunto) + "|" + dtPartesC.CurrentRow.Cells["ID_PARTE2"].Value.ToString() + "|" + dtPartesC.CurrentRow.Cells["APELLIDO2"].Value.ToString()
-                    + "|" + dtPartesC.CurrentRow.Cells["NOMBRES2"].Value.ToString() + "|" + Sexo;
+                if (dtPartesC.CurrentRow.Cells["SEXO"].Value.ToString() == "2") Sexo = "F";
+                string xClaveSeleccionada = Convert.ToString(WC_Asunto) + "|" + dtPartesC.CurrentRow.Cells["ID_PARTE"].Value.ToString() + "|" + dtPartesC.CurrentRow.Cells["APELLIDO"].Value.ToString()
+                    + "|" + dtPartesC.CurrentRow.Cells["NOMBRES"].Value.ToString() + "|" + Sexo;
                 frmClientes miFormValores = new frmClientes(0, xClaveSeleccionada, 1, "PARTES");
                 miFormValores.ShowDialog();
             }
@@ -921,7 +921,7 @@ namespace VelsaRa.CapaGestion
                                     }
                                 }
                                 TextoT = TextoCompa[0];
-                                TextoAT = TextoCompa[0];
+                                TextoAT = TextoCompaAbrev[0];
                             }
                             string hCUIT = dtPartesC.Rows[Y].Cells["ID_PARTE"].Value.ToString();
                             int hWC_PARTE = Convert.ToInt32(dtPartesC.Rows[Y].Cells["C_PARTE"].Value);
@@ -1056,7 +1056,7 @@ namespace VelsaRa.CapaGestion
                                 conecta.Close();
                                 break;
                             case "CAMPOS0023":
-                                DocRtf = DocRtf.Replace("[CAMPOS0023]", dtPartesC.Rows[WRow].Cells["NUPCIAS"].FormattedValue.ToString());
+                                DocRtf = DocRtf.Replace("[CAMPOS0023]", TextoCombo(dtPartesC.Rows[WRow].Cells["NUPCIAS"]));
                                 break;
                             case "CAMPOS0024":
                                 DocRtf = DocRtf.Replace("[CAMPOS0025] [CAMPOS0024]", dtPartesC.Rows[WRow].Cells["CASADO_CON"].Value.ToString());
@@ -1282,6 +1282,15 @@ namespace VelsaRa.CapaGestion
             if (Convert.ToString(dtPartesC.Rows[WRow].Cells["SEXO"].Value.ToString()) == "2") CompaX = CompaX.Replace("PARTESX", "a"); else CompaX = CompaX.Replace("PARTESX", "o");
         }
 
+        // en Mono FormattedValue de una celda combo con DataSource devuelve el valor, no su descripción
+        private string TextoCombo(DataGridViewCell Celda)
+        {
+            DataTable Tabla = ((DataGridViewComboBoxColumn)Celda.OwningColumn).DataSource as DataTable;
+            if (Tabla == null || Celda.Value == null) return Celda.FormattedValue.ToString();
+            DataRow[] Filas = Tabla.Select("C_ID = " + Convert.ToInt32(Celda.Value));
+            return Filas.Length > 0 ? Filas[0]["DESCRIPCION"].ToString().Trim() : Celda.FormattedValue.ToString();
+        }
+
         private void Tomar_CamposComparecenciaY(string DocRtf, int WRow)
         {
             int j = 0;
@@ -1420,10 +1429,10 @@ namespace VelsaRa.CapaGestion
                                 conecta.Close();
                                 break;
                             case "CAMPOS0023":
-                                DocRtf = DocRtf.Replace("[CAMPOS0023]", dtPartesV.Rows[WRow].Cells["NUPCIAS1"].FormattedValue.ToString());
+                                DocRtf = DocRtf.Replace("[CAMPOS0023]", TextoCombo(dtPartesV.Rows[WRow].Cells["NUPCIAS1"]));
                                 break;
                             case "CAMPOS0023Y":
-                                DocRtf = DocRtf.Replace("[CAMPOS0023Y]", dtPartesV.Rows[WRow].Cells["NUPCIAS2"].FormattedValue.ToString());
+                                DocRtf = DocRtf.Replace("[CAMPOS0023Y]", TextoCombo(dtPartesV.Rows[WRow].Cells["NUPCIAS2"]));
                                 break;
                             case "CAMPOS0024":
                                 DocRtf = DocRtf.Replace("[CAMPOS0025] [CAMPOS0024]", dtPartesV.Rows[WRow].Cells["CASADO_CON1"].Value.ToString());
@@ -1559,7 +1568,7 @@ namespace VelsaRa.CapaGestion
                                 break;
                             case "CAMPOS0224":
                                 conecta = new SqlConnection(Program.Variables.WBaseMG);
-                                WSelecT = "SELECT iif(partes.sexo ='F',DESCRIPCIONF,DESCRIPCION) AS CAMPO FROM T_NACIONALIDAD,PARTES,CLIENTES WHERE T_NACIONALIDAD.C_NACIONALIDAD=CLIENTES.C_NACIONALIDAD AND CLIENTES.C_CLIENTE=PARTES.C_CLIENTE AND PARTES.ID_PARTE= " + dtPartesV.Rows[WRow].Cells["ID_PARTE2"].Value.ToString();
+                                WSelecT = "SELECT iif(partes.sexo ='F',DESCRIPCIONF,DESCRIPCION) AS CAMPO FROM T_NACIONALIDAD,PARTES,CLIENTES WHERE T_NACIONALIDAD.C_NACIONALIDAD=CLIENTES.C_NACIONALIDAD AND CLIENTES.C_CLIENTE=PARTES.C_CLIENTE AND PARTES.ID_PARTE= " + dtPartesV.Rows[WRow].Cells["ID_PARTE1"].Value.ToString();
                                 a = new SqlDataAdapter(WSelecT, conecta);
                                 Valores = new DataTable();
                                 a.Fill(Valores);
@@ -1573,7 +1582,7 @@ namespace VelsaRa.CapaGestion
                                 break;
                             case "CAMPOS0224XY":
                                 conecta = new SqlConnection(Program.Variables.WBaseMG);
-                                WSelecT = "SELECT DESCRIPCIONF AS CAMPO FROM T_NACIONALIDAD,PARTES,CLIENTES WHERE T_NACIONALIDAD.C_NACIONALIDAD=CLIENTES.C_NACIONALIDAD AND CLIENTES.C_CLIENTE=PARTES.C_CLIENTE AND PARTES.ID_PARTE= " + dtPartesV.Rows[WRow].Cells["ID_PARTE2"].Value.ToString();
+                                WSelecT = "SELECT DESCRIPCIONF AS CAMPO FROM T_NACIONALIDAD,PARTES,CLIENTES WHERE T_NACIONALIDAD.C_NACIONALIDAD=CLIENTES.C_NACIONALIDAD AND CLIENTES.C_CLIENTE=PARTES.C_CLIENTE AND PARTES.ID_PARTE= " + dtPartesV.Rows[WRow].Cells["ID_PARTE1"].Value.ToString();
                                 a = new SqlDataAdapter(WSelecT, conecta);
                                 Valores = new DataTable();
                                 a.Fill(Valores);
