@@ -31,9 +31,9 @@ namespace VelsaRa.Tests
             File.Copy(Path.Combine(raiz, "src", "Certificados RPI BsAs", "Certificado de dominio PBA.pdf"),
                       Application.StartupPath + "\\Certificados RPI BsAs\\Certificado de dominio PBA.pdf", true);
             BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_ACTO, ACTO, C_JURISDICCION, C_NOTARIO) VALUES (9300, 1, 'COMPRAVENTA', 1, 1)");
-            BaseDatos.Ejecutar("INSERT INTO CLIENTES (C_CLIENTE, APELLIDO, NOMBRES, SEXO) VALUES (9301, 'GOMEZ', 'ANA', 'F')");
-            BaseDatos.Ejecutar("INSERT INTO CLIENTES_DOCUMENTOS (C_CLIENTE, C_DOCUMENTO, DESCRIPCION) VALUES (9301, 96, '20111222')");
-            BaseDatos.Ejecutar("INSERT INTO PARTES (C_ASUNTO, C_PARTE, C_CLIENTE, APELLIDO, NOMBRES, SEXO) VALUES (9300, 1, 9301, 'GOMEZ', 'ANA', 'F')");
+            BaseDatos.Ejecutar("INSERT INTO CLIENTES (C_CLIENTE, APELLIDO, NOMBRES, SEXO) VALUES (9351, 'GOMEZ', 'ANA', 'F')");
+            BaseDatos.Ejecutar("INSERT INTO CLIENTES_DOCUMENTOS (C_CLIENTE, C_DOCUMENTO, DESCRIPCION) VALUES (9351, 96, '20111222')");
+            BaseDatos.Ejecutar("INSERT INTO PARTES (C_ASUNTO, C_PARTE, C_CLIENTE, APELLIDO, NOMBRES, SEXO) VALUES (9300, 1, 9351, 'GOMEZ', 'ANA', 'F')");
             BaseDatos.Ejecutar("INSERT INTO INMPBA (C_INMUEBLE, C_ASUNTO, CALLE, NRO, LOCALIDAD, PARTIDO, CODIGO, CCIRC, CSECC, CMANZ, CPARC, INSCRIPCION, C_INSCRIPCION) " +
                                "VALUES (9350, 9300, 'Calle 12', '345', 'CITY BELL', 'LA PLATA', '055', 'II', 'B', '45', '12', '55-123', 1)");
 
