@@ -40,7 +40,7 @@ namespace VelsaRa.CapaGestion
                         if (MessageBox.Show("El archivo " + documentPath.Substring(0, documentPath.IndexOf(".")) + ".pdf" + " EXISTE?" + System.Environment.NewLine + "¿Desea reemplazarlo?", "Control Archivo PDF", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             System.IO.File.Delete(outputPath);
                     }
-                    else
+                    if (!System.IO.File.Exists(outputPath))
                     {
                         Word.Application wordApp = new Word.Application();
                         Word.Documents docs = wordApp.Documents;
@@ -52,13 +52,13 @@ namespace VelsaRa.CapaGestion
                             Missing.Value, Missing.Value, Missing.Value,
                             Missing.Value);
 
-                        document.Protect(Word.WdProtectionType.wdNoProtection, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+                        document.Protect(Word::WdProtectionType.wdNoProtection, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                         document.ExportAsFixedFormat(outputPath,
-                            Word.WdExportFormat.wdExportFormatPDF, false,
-                            Word.WdExportOptimizeFor.wdExportOptimizeForPrint,
-                            Word.WdExportRange.wdExportAllDocument, 1, 1,
-                            Word.WdExportItem.wdExportDocumentContent, false, true,
-                            Word.WdExportCreateBookmarks.wdExportCreateNoBookmarks, true,
+                            Word::WdExportFormat.wdExportFormatPDF, false,
+                            Word::WdExportOptimizeFor.wdExportOptimizeForPrint,
+                            Word::WdExportRange.wdExportAllDocument, 1, 1,
+                            Word::WdExportItem.wdExportDocumentContent, false, true,
+                            Word::WdExportCreateBookmarks.wdExportCreateNoBookmarks, true,
                         true, false, Missing.Value);
                         MessageBox.Show("El archivo " + documentPath + System.Environment.NewLine + " fué convertido en " + outputPath, "Conversión exitosa");
                     }

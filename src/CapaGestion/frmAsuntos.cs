@@ -423,7 +423,7 @@ namespace VelsaRa.CapaGestion
                 int WIndice = 1;
                 while (File.Exists(@Program.Variables.WDocAsuntos + @"\A" + WC_Asunto.ToString("00000") + WIndice.ToString("000") + ".DOC")) { WIndice += 1; }
                 string Nor = Path.Combine(Program.Variables.WDocMG, "NORMAL.DOC");
-                string NorAsunto = Path.Combine(Program.Variables.WDocAsuntos, "A" + WC_Asunto.ToString("00000") + WIndice.ToString("000") + ".DOC");
+                string NorAsunto = @Program.Variables.WDocAsuntos + @"\A" + WC_Asunto.ToString("00000") + WIndice.ToString("000") + ".DOC";
                 File.Copy(Nor, NorAsunto, true);
 
                 this.WindowState = FormWindowState.Minimized;
@@ -434,7 +434,7 @@ namespace VelsaRa.CapaGestion
                 string sql = "INSERT INTO DOCUMENTOS (DESCRIPCION, C_ASUNTO, NOMBRE) VALUES (@DESCRIPCION, '" + WC_Asunto + "', @NOMBRE)";
                 SqlCommand cmd = new SqlCommand(sql, cn);
                 cmd.Parameters.AddWithValue("@DESCRIPCION", respuesta);
-                cmd.Parameters.AddWithValue("@NOMBRE", NorAsunto);
+                cmd.Parameters.AddWithValue("@NOMBRE", "A" + WC_Asunto.ToString("00000") + WIndice.ToString("000") + ".DOC");
                 cn.Open();
                 cmd.ExecuteNonQuery();
                 cn.Close();
@@ -457,7 +457,7 @@ namespace VelsaRa.CapaGestion
                 int WIndice = 1;
                 while (File.Exists(@Program.Variables.WDocAsuntos + @"\A" + WC_Asunto.ToString("00000") + WIndice.ToString("000") + ".DOC")) { WIndice += 1; }
                 string Nor = Path.Combine(Program.Variables.WDocMG, "PROTOCOLO.DOC");
-                string NorAsunto = Path.Combine(Program.Variables.WDocAsuntos, "A" + WC_Asunto.ToString("00000") + WIndice.ToString("000") + ".DOC");
+                string NorAsunto = @Program.Variables.WDocAsuntos + @"\A" + WC_Asunto.ToString("00000") + WIndice.ToString("000") + ".DOC";
                 File.Copy(Nor, NorAsunto, true);
 
                 this.WindowState = FormWindowState.Minimized;

@@ -35,7 +35,8 @@ namespace VelsaRa.Program
             Variables.WC_Usuario = Convert.ToInt32(ConfigurationManager.AppSettings["Usuario"]);
             Variables.WDOC = Path.Combine(WCarpeta, ConfigurationManager.AppSettings["CarpetaDOC"]);
             Variables.WPDF = Path.Combine(WCarpeta, ConfigurationManager.AppSettings["CarpetaPDF"]);
-            Variables.WDocAsuntos = Path.Combine(WCarpeta, ConfigurationManager.AppSettings["CarpetaDocAsuntos"]);
+            // Unida con \ como la unen los que la leen (frmDetalles: carpeta del programa + @"\DocAsuntos\"), también en Mono.
+            Variables.WDocAsuntos = WCarpeta + @"\" + ConfigurationManager.AppSettings["CarpetaDocAsuntos"];
             Variables.WDocMG = Path.Combine(WCarpeta, ConfigurationManager.AppSettings["CarpetaDocMG"]);
             // Instalación sin licencia: rigen los límites de prueba del código.
             Variables.WHabilitaGestion = false;
