@@ -117,7 +117,7 @@ namespace VelsaRa.CapaCertificacion
             foreach (string WPagina in WPaginas) File.Delete(WPagina);
             WPaginas.Clear();
             lPaginas.Items.Clear();
-            pImagen.ImageLocation = null;
+            pImagen.Image = null;
             MessageBox.Show("Se ha generado con éxito el documento escaneado: " + WRuta, "Escaneo realizado");
             if (WCerrar) this.Close();
         }

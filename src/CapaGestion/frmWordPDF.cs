@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -9,6 +10,8 @@ namespace VelsaRa.CapaGestion
     // Conversión a PDF de todos los documentos Word de una carpeta, como ConvertirAPDF lo hace con uno.
     public partial class frmWordPDF : Form
     {
+        List<string> WArchivos = new List<string>();
+
         public frmWordPDF()
         {
             InitializeComponent();
@@ -23,12 +26,16 @@ namespace VelsaRa.CapaGestion
         private void tOrigen_TextChanged(object sender, EventArgs e)
         {
             lDocumentos.Items.Clear();
+            WArchivos.Clear();
             if (!Directory.Exists(tOrigen.Text)) return;
             foreach (string WArchivo in Directory.GetFiles(tOrigen.Text))
             {
                 string WExtension = Path.GetExtension(WArchivo).ToLower();
                 if (WExtension == ".doc" || WExtension == ".docx" || WExtension == ".rtf")
+                {
+                    WArchivos.Add(Path.GetFileName(WArchivo));
                     lDocumentos.Items.Add(Path.GetFileName(WArchivo));
+                }
             }
         }
 
@@ -48,7 +55,7 @@ namespace VelsaRa.CapaGestion
 
         private void Convertir_Click(object sender, EventArgs e)
         {
-            if (lDocumentos.Items.Count == 0)
+            if (WArchivos.Count == 0)
             {
                 MessageBox.Show("No hay documentos Word en la carpeta " + tOrigen.Text, "Mensaje de advertencia");
                 return;
@@ -62,9 +69,9 @@ namespace VelsaRa.CapaGestion
             int WConvertidos = 0;
             Word.Application wordApp = new Word.Application();
             Word.Documents docs = wordApp.Documents;
-            for (int i = 0; i < lDocumentos.Items.Count; i++)
+            for (int i = 0; i < WArchivos.Count; i++)
             {
-                string WNombre = lDocumentos.Items[i].ToString();
+                string WNombre = WArchivos[i];
                 string documentPath = Path.Combine(tOrigen.Text, WNombre);
                 string outputPath = Path.Combine(tDestino.Text, Path.GetFileNameWithoutExtension(WNombre) + ".pdf");
                 if (File.Exists(outputPath) && !cReemplazar.Checked)
