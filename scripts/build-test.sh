@@ -3,7 +3,7 @@
 set -e
 cd "$(dirname "$0")/.."
 need=""
-for p in mono-complete xvfb libgdiplus; do
+for p in mono-complete xvfb libgdiplus libreoffice-writer-nogui xdg-utils mupdf poppler-utils; do
   dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then

@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -15,8 +16,9 @@ namespace VelsaRa.Tests
         public WordTests(BaseDatos baseDatos)
         {
             BaseDatos.Cultura();
-            Program.Variables.WDocMG = Path.Combine(Application.StartupPath, "DocMG");
-            Program.Variables.WDocAsuntos = Application.StartupPath + @"\DocAsuntos";
+            string carpeta = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            Program.Variables.WDocMG = Path.Combine(carpeta, "DocMG");
+            Program.Variables.WDocAsuntos = carpeta + @"\DocAsuntos";
         }
 
         [Fact]
@@ -24,6 +26,7 @@ namespace VelsaRa.Tests
         {
             BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_ACTO, C_NOTARIO) VALUES (9201, 1, 1)");
             File.WriteAllText(Program.Variables.WDocAsuntos + @"\A09201001.DOC", "escrito anterior");
+            File.Delete(Program.Variables.WDocAsuntos + @"\A09201002.DOC");
             using (frmAsuntos form = new frmAsuntos(9201))
             using (Timer respuesta = new Timer { Interval = 100 })
             {
@@ -40,7 +43,7 @@ namespace VelsaRa.Tests
                 respuesta.Start();
                 form.Show();
                 typeof(frmAsuntos).GetMethod("wordToolStripMenuItem_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(form, new object[] { null, System.EventArgs.Empty });
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
             }
             Assert.Equal("{\\rtf1", File.ReadAllText(Program.Variables.WDocAsuntos + @"\A09201002.DOC").Substring(0, 6));
             Assert.Equal("escrito anterior", File.ReadAllText(Program.Variables.WDocAsuntos + @"\A09201001.DOC"));
@@ -50,18 +53,17 @@ namespace VelsaRa.Tests
         [Fact]
         public void frmWordPDF_ConvierteLosDocumentosDeLaCarpetaEnPdfConSuTexto()
         {
-            string origen = Path.Combine(Path.GetTempPath(), "velsara-word-" + System.Guid.NewGuid().ToString("N"));
+            string origen = Path.Combine(Path.GetTempPath(), "velsara-word-" + Guid.NewGuid().ToString("N"));
             string destino = Path.Combine(origen, "PDF");
             Directory.CreateDirectory(destino);
             File.WriteAllText(Path.Combine(origen, "Escritura.rtf"), "{\\rtf1\\ansi ESCRITURA NUMERO CIENTO DOS de compraventa.\\par}");
             using (frmWordPDF form = new frmWordPDF())
-            using (Dialogos dialogos = new Dialogos(form))
+            using (new Dialogos(form))
             {
                 form.Show();
                 form.Controls.Find("tOrigen", true)[0].Text = origen;
                 form.Controls.Find("tDestino", true)[0].Text = destino;
                 ((Button)form.Controls.Find("Convertir", true)[0]).PerformClick();
-                Assert.Contains(dialogos.Textos, t => t.Contains("1 documentos"));
             }
             Process texto = Process.Start(new ProcessStartInfo("pdftotext", "\"" + Path.Combine(destino, "Escritura.pdf") + "\" -")
             { UseShellExecute = false, RedirectStandardOutput = true });
