@@ -16,6 +16,7 @@ namespace Microsoft.Office.Interop.Word
     public enum WdExportRange { wdExportAllDocument = 0 }
     public enum WdExportItem { wdExportDocumentContent = 0 }
     public enum WdExportCreateBookmarks { wdExportCreateNoBookmarks = 0 }
+    public enum WdReplace { wdReplaceAll = 2 }
 
     public class Application
     {
@@ -97,12 +98,23 @@ namespace Microsoft.Office.Interop.Word
 
     public class Document
     {
-        internal readonly string Archivo;
+        internal string Archivo;
         internal WdProtectionType Proteccion = WdProtectionType.wdNoProtection;
 
         internal Document(string archivo)
         {
             Archivo = archivo;
+            Content = new Range(this);
+        }
+
+        public Range Content { get; }
+
+        // Guarda el documento con otro nombre, que pasa a ser el suyo.
+        public void SaveAs2(object FileName)
+        {
+            string destino = Convert.ToString(FileName);
+            File.Copy(Archivo, destino, true);
+            Archivo = destino;
         }
 
         public void Protect(WdProtectionType Type, object NoReset, object Password, object UseIRM, object EnforceStyleLock)
@@ -164,6 +176,46 @@ namespace Microsoft.Office.Interop.Word
         private static void Abrir(string archivo)
         {
             Process.Start(new ProcessStartInfo("xdg-open", "\"" + archivo + "\"") { UseShellExecute = false });
+        }
+    }
+
+    public class Range
+    {
+        internal Range(Document documento)
+        {
+            Find = new Find(documento);
+        }
+
+        public Find Find { get; }
+    }
+
+    // Buscar y reemplazar sobre el texto del archivo (texto o RTF: los caracteres fuera de ASCII van
+    // como \'xx de RTF cuando el documento es RTF).
+    public class Find
+    {
+        private readonly Document documento;
+
+        internal Find(Document documento)
+        {
+            this.documento = documento;
+        }
+
+        public bool Execute(object FindText = null, object ReplaceWith = null, object Replace = null)
+        {
+            System.Text.Encoding latin1 = System.Text.Encoding.GetEncoding(28591);
+            string texto = File.ReadAllText(documento.Archivo, latin1);
+            string buscado = Convert.ToString(FindText);
+            if (buscado == "" || !texto.Contains(buscado)) return false;
+            string nuevo = Convert.ToString(ReplaceWith);
+            if (texto.StartsWith("{\\rtf"))
+            {
+                System.Text.StringBuilder rtf = new System.Text.StringBuilder();
+                foreach (char c in nuevo)
+                    rtf.Append(c < 128 ? c.ToString() : "\\'" + ((int)c & 0xFF).ToString("x2"));
+                nuevo = rtf.ToString();
+            }
+            if (Replace != null) File.WriteAllText(documento.Archivo, texto.Replace(buscado, nuevo), latin1);
+            return true;
         }
     }
 }
