@@ -14,6 +14,11 @@ namespace VelsaRa.CapaGestion
         string WModo = "";
         int WRenglonUFUC = -1;
 
+        // Provincia de Buenos Aires (INMPBA) o, en frmInmCABA, Ciudad de Buenos Aires (INMCABA)
+        protected string WTabla = "INMPBA";
+        protected int WProvincia = 1;
+        protected string WPartido = "PARTIDO";
+
         // Modo: "A" alta, "M" modificación, "B" baja, "C" consulta de un inmueble de INMPBA
         public frmInmBSAS(int C_Asunto, int C_Inmueble, string Modo)
         {
@@ -38,10 +43,22 @@ namespace VelsaRa.CapaGestion
             Varias.Cargo_Combo(comboInscripcion, "select C_INSCRIPCION AS C_ID, DESCRIPCION from T_INSCRIPCION ORDER BY C_INSCRIPCION", "INSCRIPCIONES");
         }
 
+        // frmInmCABA: el mismo formulario sobre INMCABA
+        protected frmInmBSAS(int C_Asunto, int C_Inmueble, string Modo, int Provincia) : this(C_Asunto, C_Inmueble, Modo)
+        {
+            WTabla = "INMCABA";
+            WProvincia = Provincia;
+            WPartido = "COMUNA";
+            label6.Text = "Barrio";
+            label7.Text = "Comuna";
+            Name = "frmInmCABA";
+            Text = "Inmueble Ciudad de Buenos Aires";
+        }
+
         private void frmInmBSAS_Load(object sender, EventArgs e)
         {
             SqlConnection Conn = new SqlConnection(Program.Variables.WBaseMG);
-            SqlDataAdapter G = new SqlDataAdapter("select * from T_PARTIDAS WHERE C_PROVINCIA = 1 ORDER BY C_PARTIDA", Conn);
+            SqlDataAdapter G = new SqlDataAdapter("select * from T_PARTIDAS WHERE C_PROVINCIA = " + WProvincia + " ORDER BY C_PARTIDA", Conn);
             DataTable WPartidas = new DataTable();
             G.Fill(WPartidas);
             foreach (DataRow Row in WPartidas.Rows)
@@ -73,7 +90,7 @@ namespace VelsaRa.CapaGestion
                     break;
             }
 
-            G = new SqlDataAdapter("select * from INMPBA WHERE C_INMUEBLE = " + WC_Inmueble, Conn);
+            G = new SqlDataAdapter("select * from " + WTabla + " WHERE C_INMUEBLE = " + WC_Inmueble, Conn);
             DataTable W0 = new DataTable();
             G.Fill(W0);
             if (W0.Rows.Count == 0)
@@ -89,7 +106,7 @@ namespace VelsaRa.CapaGestion
             textEntre1.Text = Inm["ENTREC1"].ToString().Trim();
             textEntre2.Text = Inm["ENTREC2"].ToString().Trim();
             textLocalidad.Text = Inm["LOCALIDAD"].ToString().Trim();
-            textPartido.Text = Inm["PARTIDO"].ToString().Trim();
+            textPartido.Text = Inm[WPartido].ToString().Trim();
             textCodigo.Text = Inm["CODIGO"].ToString().Trim();
             textZona.Text = Inm["ZONA"].ToString().Trim();
             textDestino.Text = Inm["DESTINO"].ToString().Trim();
@@ -119,7 +136,7 @@ namespace VelsaRa.CapaGestion
             textMedlinEscritos.Text = Inm["MEDLIN_ESCRITOS"].ToString();
 
             // partidas del inmueble (sin unidad)
-            G = new SqlDataAdapter("select * from INMPBA_PARTIDAS WHERE C_INMPBA_UF_UC = 0 AND C_INMUEBLE = " + WC_Inmueble, Conn);
+            G = new SqlDataAdapter("select * from " + WTabla + "_PARTIDAS WHERE C_" + WTabla + "_UF_UC = 0 AND C_INMUEBLE = " + WC_Inmueble, Conn);
             DataTable W1 = new DataTable();
             G.Fill(W1);
             foreach (DataRow Row in W1.Rows)
@@ -127,8 +144,8 @@ namespace VelsaRa.CapaGestion
                     if (Fila.Cells["C_PARTIDA"].Value.ToString() == Row["C_PARTIDA"].ToString()) Fila.Cells["NUMERO"].Value = Row["DESCRIPCION"].ToString().Trim();
 
             // unidades funcionales / complementarias, con el formato de frmUFUC
-            G = new SqlDataAdapter("select INMPBA_UF_UC.*, T_UF_UC.DESCRIPCION AS DUF_UC from INMPBA_UF_UC LEFT JOIN T_UF_UC ON T_UF_UC.C_UF_UC = INMPBA_UF_UC.C_UF_UC " +
-                " WHERE C_INMUEBLE = " + WC_Inmueble + " ORDER BY C_INMPBA_UF_UC", Conn);
+            G = new SqlDataAdapter("select " + WTabla + "_UF_UC.*, T_UF_UC.DESCRIPCION AS DUF_UC from " + WTabla + "_UF_UC LEFT JOIN T_UF_UC ON T_UF_UC.C_UF_UC = " + WTabla + "_UF_UC.C_UF_UC " +
+                " WHERE C_INMUEBLE = " + WC_Inmueble + " ORDER BY C_" + WTabla + "_UF_UC", Conn);
             DataTable W2 = new DataTable();
             G.Fill(W2);
             foreach (DataRow Row in W2.Rows)
@@ -139,8 +156,8 @@ namespace VelsaRa.CapaGestion
                     Row["POLIGONO"].ToString().Trim() + "♫" + Row["PLANO"].ToString().Trim() + "♫" + Row["CATASTRO"].ToString().Trim() + "♫";
                 foreach (DataGridViewRow Fila in dgPartida.Rows)
                 {
-                    SqlCommand Comando = new SqlCommand("select DESCRIPCION from INMPBA_PARTIDAS WHERE C_INMUEBLE = " + WC_Inmueble +
-                        " AND C_INMPBA_UF_UC = " + Row["C_INMPBA_UF_UC"] + " AND C_PARTIDA = " + Fila.Cells["C_PARTIDA"].Value, Conn);
+                    SqlCommand Comando = new SqlCommand("select DESCRIPCION from " + WTabla + "_PARTIDAS WHERE C_INMUEBLE = " + WC_Inmueble +
+                        " AND C_" + WTabla + "_UF_UC = " + Row["C_" + WTabla + "_UF_UC"] + " AND C_PARTIDA = " + Fila.Cells["C_PARTIDA"].Value, Conn);
                     Conn.Open();
                     object WNumero = Comando.ExecuteScalar();
                     Conn.Close();
@@ -168,7 +185,7 @@ namespace VelsaRa.CapaGestion
         private void AgregarUF_Click(object sender, EventArgs e)
         {
             WRenglonUFUC = -1;
-            frmUFUC Fo1 = new frmUFUC("", 1);
+            frmUFUC Fo1 = new frmUFUC("", WProvincia);
             Fo1.FormClosed += new FormClosedEventHandler(frmUFUC_FormClosed);
             Fo1.ShowDialog();
         }
@@ -177,7 +194,7 @@ namespace VelsaRa.CapaGestion
         {
             if (e.RowIndex < 0 || !panelDatos.Enabled) return;
             WRenglonUFUC = e.RowIndex;
-            frmUFUC Fo1 = new frmUFUC(dgUFUC.Rows[e.RowIndex].Cells["VALOR"].Value.ToString(), 1);
+            frmUFUC Fo1 = new frmUFUC(dgUFUC.Rows[e.RowIndex].Cells["VALOR"].Value.ToString(), WProvincia);
             Fo1.FormClosed += new FormClosedEventHandler(frmUFUC_FormClosed);
             Fo1.ShowDialog();
         }
@@ -226,10 +243,10 @@ namespace VelsaRa.CapaGestion
             {
                 if (MessageBox.Show("¿Borra el inmueble " + textCalle.Text + " " + textNro.Text + "?", "Baja de inmueble", MessageBoxButtons.YesNo) == DialogResult.No) return;
                 Borro_Detalle(Conn);
-                Comando = new SqlCommand("DELETE FROM INMPBA_IMPUESTOS WHERE C_INMUEBLE = " + WC_Inmueble, Conn);
+                Comando = new SqlCommand("DELETE FROM " + WTabla + "_IMPUESTOS WHERE C_INMUEBLE = " + WC_Inmueble, Conn);
                 Conn.Open();
                 Comando.ExecuteNonQuery();
-                Comando = new SqlCommand("DELETE FROM INMPBA WHERE C_INMUEBLE = " + WC_Inmueble, Conn);
+                Comando = new SqlCommand("DELETE FROM " + WTabla + " WHERE C_INMUEBLE = " + WC_Inmueble, Conn);
                 Comando.ExecuteNonQuery();
                 Conn.Close();
                 Close();
@@ -250,19 +267,19 @@ namespace VelsaRa.CapaGestion
             string Q = "";
             if (WModo == "A")
             {
-                Comando = new SqlCommand("SELECT MAX(C_INMUEBLE) FROM INMPBA", Conn);
+                Comando = new SqlCommand("SELECT MAX(C_INMUEBLE) FROM " + WTabla, Conn);
                 Conn.Open();
                 object WMaximo = Comando.ExecuteScalar();
                 Conn.Close();
                 WC_Inmueble = (WMaximo == null || WMaximo == DBNull.Value) ? 1 : Convert.ToInt32(WMaximo) + 1;
-                Q = "INSERT INTO INMPBA (C_INMUEBLE, C_ASUNTO, CALLE, NRO, PISO, ENTREC1, ENTREC2, LOCALIDAD, PARTIDO, CODIGO, ZONA, DESTINO, CCIRC, CSECC, CHACRA, QUINTA, FRACC, CMANZ, CPARC, SUBPARCELA, " +
+                Q = "INSERT INTO " + WTabla + " (C_INMUEBLE, C_ASUNTO, CALLE, NRO, PISO, ENTREC1, ENTREC2, LOCALIDAD, " + WPartido + ", CODIGO, ZONA, DESTINO, CCIRC, CSECC, CHACRA, QUINTA, FRACC, CMANZ, CPARC, SUBPARCELA, " +
                     " C_T_INMUEBLE, C_ESTADO_ARBA, C_SEGUN, DE_ACUERDO_A, SERIE, MANZANA, LOTE, PLANO, MATRICULA, C_INSCRIPCION, INSCRIPCION, SUPERFICIE, UBICACION, UBICACION_ESCRITOS, MEDLIN, MEDLIN_ESCRITOS) " +
                     " VALUES (@C_INMUEBLE, @C_ASUNTO, @CALLE, @NRO, @PISO, @ENTREC1, @ENTREC2, @LOCALIDAD, @PARTIDO, @CODIGO, @ZONA, @DESTINO, @CCIRC, @CSECC, @CHACRA, @QUINTA, @FRACC, @CMANZ, @CPARC, @SUBPARCELA, " +
                     " @C_T_INMUEBLE, @C_ESTADO_ARBA, @C_SEGUN, @DE_ACUERDO_A, @SERIE, @MANZANA, @LOTE, @PLANO, @MATRICULA, @C_INSCRIPCION, @INSCRIPCION, @SUPERFICIE, @UBICACION, @UBICACION_ESCRITOS, @MEDLIN, @MEDLIN_ESCRITOS)";
             }
             else
             {
-                Q = "UPDATE INMPBA SET CALLE = @CALLE, NRO = @NRO, PISO = @PISO, ENTREC1 = @ENTREC1, ENTREC2 = @ENTREC2, LOCALIDAD = @LOCALIDAD, PARTIDO = @PARTIDO, CODIGO = @CODIGO, ZONA = @ZONA, " +
+                Q = "UPDATE " + WTabla + " SET CALLE = @CALLE, NRO = @NRO, PISO = @PISO, ENTREC1 = @ENTREC1, ENTREC2 = @ENTREC2, LOCALIDAD = @LOCALIDAD, " + WPartido + " = @PARTIDO, CODIGO = @CODIGO, ZONA = @ZONA, " +
                     " DESTINO = @DESTINO, CCIRC = @CCIRC, CSECC = @CSECC, CHACRA = @CHACRA, QUINTA = @QUINTA, FRACC = @FRACC, CMANZ = @CMANZ, CPARC = @CPARC, SUBPARCELA = @SUBPARCELA, " +
                     " C_T_INMUEBLE = @C_T_INMUEBLE, C_ESTADO_ARBA = @C_ESTADO_ARBA, C_SEGUN = @C_SEGUN, DE_ACUERDO_A = @DE_ACUERDO_A, SERIE = @SERIE, MANZANA = @MANZANA, LOTE = @LOTE, PLANO = @PLANO, " +
                     " MATRICULA = @MATRICULA, C_INSCRIPCION = @C_INSCRIPCION, INSCRIPCION = @INSCRIPCION, SUPERFICIE = @SUPERFICIE, UBICACION = @UBICACION, UBICACION_ESCRITOS = @UBICACION_ESCRITOS, " +
@@ -319,7 +336,7 @@ namespace VelsaRa.CapaGestion
             {
                 WUnidad++;
                 string[] Valor = Fila.Cells["VALOR"].Value.ToString().Split('♫');
-                Comando = new SqlCommand("INSERT INTO INMPBA_UF_UC (C_INMUEBLE, C_INMPBA_UF_UC, C_UF_UC, C_T_PROPIEDAD, C_TIPO_UC, NUMERO, VALUACION, VALUACION_ESPECIAL, PORCENTAJE, SUPERFICIE, POLIGONO, PLANO, CATASTRO) " +
+                Comando = new SqlCommand("INSERT INTO " + WTabla + "_UF_UC (C_INMUEBLE, C_" + WTabla + "_UF_UC, C_UF_UC, C_T_PROPIEDAD, C_TIPO_UC, NUMERO, VALUACION, VALUACION_ESPECIAL, PORCENTAJE, SUPERFICIE, POLIGONO, PLANO, CATASTRO) " +
                     " VALUES (@C_INMUEBLE, @UNIDAD, @C_UF_UC, @C_T_PROPIEDAD, @C_TIPO_UC, @NUMERO, @VALUACION, @VALUACION_ESPECIAL, @PORCENTAJE, @SUPERFICIE, @POLIGONO, @PLANO, @CATASTRO)", Conn);
                 Comando.Parameters.AddWithValue("@C_INMUEBLE", WC_Inmueble);
                 Comando.Parameters.AddWithValue("@UNIDAD", WUnidad);
@@ -345,10 +362,10 @@ namespace VelsaRa.CapaGestion
 
         private void Borro_Detalle(SqlConnection Conn)
         {
-            SqlCommand Comando = new SqlCommand("DELETE FROM INMPBA_PARTIDAS WHERE C_INMUEBLE = " + WC_Inmueble, Conn);
+            SqlCommand Comando = new SqlCommand("DELETE FROM " + WTabla + "_PARTIDAS WHERE C_INMUEBLE = " + WC_Inmueble, Conn);
             Conn.Open();
             Comando.ExecuteNonQuery();
-            Comando = new SqlCommand("DELETE FROM INMPBA_UF_UC WHERE C_INMUEBLE = " + WC_Inmueble, Conn);
+            Comando = new SqlCommand("DELETE FROM " + WTabla + "_UF_UC WHERE C_INMUEBLE = " + WC_Inmueble, Conn);
             Comando.ExecuteNonQuery();
             Conn.Close();
         }
@@ -356,7 +373,7 @@ namespace VelsaRa.CapaGestion
         private void Grabo_Partida(SqlConnection Conn, int Unidad, string C_Partida, string Numero)
         {
             if (Numero.Trim() == "") return;
-            SqlCommand Comando = new SqlCommand("INSERT INTO INMPBA_PARTIDAS (C_INMUEBLE, C_INMPBA_UF_UC, C_PARTIDA, DESCRIPCION) VALUES (@C_INMUEBLE, @UNIDAD, @C_PARTIDA, @DESCRIPCION)", Conn);
+            SqlCommand Comando = new SqlCommand("INSERT INTO " + WTabla + "_PARTIDAS (C_INMUEBLE, C_" + WTabla + "_UF_UC, C_PARTIDA, DESCRIPCION) VALUES (@C_INMUEBLE, @UNIDAD, @C_PARTIDA, @DESCRIPCION)", Conn);
             Comando.Parameters.AddWithValue("@C_INMUEBLE", WC_Inmueble);
             Comando.Parameters.AddWithValue("@UNIDAD", Unidad);
             Comando.Parameters.AddWithValue("@C_PARTIDA", Convert.ToInt32(C_Partida));

@@ -18,7 +18,9 @@ namespace VelsaRa.Tests
 
         private static void Invocar(Form form, string metodo)
         {
-            form.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            Type tipo = form.GetType();
+            while (tipo.GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance) == null) tipo = tipo.BaseType;
+            tipo.GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
         [Fact]
@@ -49,6 +51,24 @@ namespace VelsaRa.Tests
                 Assert.Contains("ARBA 055-000111-2", partida);
                 Assert.Contains("Municipal 4455", partida);
             }
+        }
+
+        [Fact]
+        public void frmInmCABA_Alta_GrabaEnINMCABAConComunaYPartidas()
+        {
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_NOTARIO, C_JURISDICCION) VALUES (9102, 1, 2)");
+            using (frmInmCABA alta = new frmInmCABA(9102, 0, "A"))
+            {
+                alta.Show();
+                alta.Controls.Find("textCalle", true)[0].Text = "Corrientes";
+                alta.Controls.Find("textPartido", true)[0].Text = "1";
+                DataGridView partidas = (DataGridView)alta.Controls.Find("dgPartida", true)[0];
+                foreach (DataGridViewRow fila in partidas.Rows)
+                    if (fila.Cells["DESCRIPCION"].Value.ToString() == "ABL") fila.Cells["NUMERO"].Value = "1234567";
+                Invocar(alta, "Confirmar_Click");
+            }
+            Assert.Equal("1", BaseDatos.Valor("SELECT COMUNA FROM INMCABA WHERE C_ASUNTO = 9102 AND CALLE = 'Corrientes'"));
+            Assert.Equal("1234567", BaseDatos.Valor("SELECT INMCABA_PARTIDAS.DESCRIPCION FROM INMCABA_PARTIDAS, INMCABA WHERE INMCABA_PARTIDAS.C_INMUEBLE = INMCABA.C_INMUEBLE AND C_ASUNTO = 9102 AND C_PARTIDA = 7"));
         }
 
         [Fact]
