@@ -9,6 +9,7 @@ namespace VelsaRa.CapaFacturación
     public partial class frmIMPSellos : Form
     {
         private int WC_Jurisdiccion=0;
+        protected string WTabla = "VALORES_IMPUESTOS_SELLOS";
 
         public frmIMPSellos(int C_Jurisdiccion)
         {
@@ -21,7 +22,7 @@ namespace VelsaRa.CapaFacturación
         {
             MBorrar.Visible = false;
             SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
-            string Query = "SELECT * From VALORES_IMPUESTOS_SELLOS WHERE C_JURISDICCION = @C_JURISDICCION ORDER BY FECHA";
+            string Query = "SELECT * From " + WTabla + " WHERE C_JURISDICCION = @C_JURISDICCION ORDER BY FECHA";
             SqlCommand cmd = new SqlCommand(Query, conn);
             cmd.Parameters.Add("@C_JURISDICCION", System.Data.SqlDbType.Int).Value = WC_Jurisdiccion;
             SqlDataReader dr = null;
@@ -281,7 +282,7 @@ namespace VelsaRa.CapaFacturación
             }
 
             SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
-            string Query = "DELETE FROM VALORES_IMPUESTOS_SELLOS WHERE C_JURISDICCION = @C_JURISDICCION";
+            string Query = "DELETE FROM " + WTabla + " WHERE C_JURISDICCION = @C_JURISDICCION";
             SqlCommand cmd = new SqlCommand(Query, conn);
             cmd.Parameters.Add("@C_JURISDICCION", System.Data.SqlDbType.Int).Value = WC_Jurisdiccion;
 
@@ -292,7 +293,7 @@ namespace VelsaRa.CapaFacturación
             foreach (DataGridViewRow r in dtImp.Rows)
             {
                 //Aca inserta los registros
-                Query = "INSERT INTO VALORES_IMPUESTOS_SELLOS (C_JURISDICCION, FECHA, VALOR_TOPE, VALOR_MINIMO, VALOR_MAXIMO, PORCENTAJE_VU, PORCENTAJE)" +
+                Query = "INSERT INTO " + WTabla + " (C_JURISDICCION, FECHA, VALOR_TOPE, VALOR_MINIMO, VALOR_MAXIMO, PORCENTAJE_VU, PORCENTAJE)" +
                        " VALUES (@C_JURISDICCION, @FECHA, @VALOR_TOPE, @VALOR_MINIMO, @VALOR_MAXIMO, @PORCENTAJE_VU, @PORCENTAJE)";
 
                 cmd = new SqlCommand(Query, conn);
