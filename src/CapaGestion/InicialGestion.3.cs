@@ -322,6 +322,8 @@ namespace VelsaRa.CapaGestion
 
         private void MFormulariosPBA_Click(object sender, EventArgs e)
         {
+            frmFormulario nuevoFormulario = new frmFormulario(0, 1);
+            nuevoFormulario.ShowDialog();
         }
 
         private void MFormulariosCABA_Click(object sender, EventArgs e)
