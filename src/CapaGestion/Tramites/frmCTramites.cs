@@ -309,7 +309,7 @@ namespace VelsaRa.CapaGestion.Tramites
             {
                 if (ConAsunto.Checked == true)
                 {   
-                    CapaGestion.Tramites.frmAsuntos NuevaCarga = new CapaGestion.Tramites.frmAsuntos(Convert.ToInt32(dtTramites.CurrentRow.Cells["C_ASUNTO"].Value.ToString()));
+                    CapaGestion.frmAsuntos NuevaCarga = new CapaGestion.frmAsuntos(Convert.ToInt32(dtTramites.CurrentRow.Cells["C_ASUNTO"].Value.ToString()));
                     NuevaCarga.FormClosed += new FormClosedEventHandler(frmAsuntos_FormClosed);
                     NuevaCarga.ShowDialog();
                 }
