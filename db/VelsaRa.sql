@@ -544,7 +544,7 @@ INSERT INTO ACTOS (C_ACTO, ACTO, RESUMIDO, ABREVIATURA, INSCRIBE, REGISTRO, RET_
 INSERT INTO T_PARTES (C_PARTE, DESCRIPCION, CODIGO, UIF) VALUES (1, 'VENDEDOR', 1, 'VENDEDOR'), (2, 'COMPRADOR', 2, 'ADQUIRENTE'), (3, 'APODERADO', 3, ''), (4, 'ACREEDOR', 4, '');
 INSERT INTO T_PARTICIPANTES (C_PARTICIPANTE, DESCRIPCION) VALUES (1, 'CÓNYUGE'), (2, 'REPRESENTANTE');
 INSERT INTO T_CATEGORIAS (C_CATEGORIA, DESCRIPCION, INTERMEDIARIO, TRAMITES, FIJA) VALUES (1, 'CLIENTE', 0, 0, 1), (2, 'GESTOR', 0, 1, 1), (3, 'GESTOR DE TRÁMITES', 0, 1, 1), (4, 'INTERMEDIARIO', 1, 0, 1);
-INSERT INTO T_TRAMITE (C_TRAMITE, DESCRIPCION, CLASIFICACION) VALUES (1, 'Certificado de dominio', 1), (2, 'Certificado de inhibición', 1), (3, 'Certificado catastral', 1), (4, 'Inscripción', 2);
+INSERT INTO T_TRAMITE (C_TRAMITE, DESCRIPCION, CLASIFICACION) VALUES (1, 'Certificado de dominio', 1), (2, 'Certificado de inhibición', 1), (3, 'Certificado catastral', 2), (4, 'Inscripción', 2);
 INSERT INTO T_PARTIDAS (C_PARTIDA, C_PROVINCIA, DESCRIPCION) VALUES (1, 1, 'ARBA'), (2, 1, 'Municipal'), (3, 1, 'OSN'), (4, 1, 'AySA'), (5, 2, 'OSN'), (6, 2, 'AySA'), (7, 2, 'ABL'), (12, 1, 'Aguas Argentinas');
 INSERT INTO T_INSCRIPCION (C_INSCRIPCION, DESCRIPCION, ABREVIADO) VALUES (1, 'Matrícula', 'MAT'), (2, 'Folio', 'FO');
 INSERT INTO T_IMPUESTOS (C_IMPUESTO, C_PROVINCIA, CODIGO, DESCRIPCION, REGIMEN, PORCENTAJE) VALUES (172, 0, 172, 'Impuesto a la Transferencia de Inmuebles', 1, 1.5), (217, 0, 217, 'Impuesto a las Ganancias', 116, 3);
@@ -579,6 +579,21 @@ GO
 -- Issue 14: its tables, procedures and seeds below this line
 GO
 -- Issue 15: its tables, procedures and seeds below this line
+CREATE TABLE ESCRIBANOS (ID_ESCRIBANO int IDENTITY(1,1) PRIMARY KEY, APELLIDO nvarchar(100) DEFAULT (''), NOMBRES nvarchar(100) DEFAULT (''), REGISTRO int DEFAULT (0), PARTIDO nvarchar(100) DEFAULT (''), CARACTER nvarchar(50) DEFAULT (''), DIRECCION nvarchar(200) DEFAULT (''), LOCALIDAD nvarchar(100) DEFAULT (''), TELEFONO nvarchar(100) DEFAULT (''), EMAIL nvarchar(200) DEFAULT (''))
+CREATE TABLE ACTOS_ESCRITOS (C_ACTO int, C_ESCRITO int)
+CREATE TABLE AYUDA (TEMA nvarchar(50) PRIMARY KEY, TITULO nvarchar(200), TEXTO nvarchar(MAX))
+GO
+INSERT INTO AYUDA (TEMA, TITULO, TEXTO) VALUES ('ASUNTOS', 'Asuntos', 'Un asunto reúne todo lo de una operación: encabezamiento, notario, jurisdicción, acto, partes, inmuebles, trámites, escritos y facturación.
+
+Nuevo asunto: Asuntos > Nuevo. El número de carpeta se propone según el notario. Con Confirmar se crea el asunto y se abre su ficha.
+Encabezamiento: desde la ficha del asunto se modifican el encabezamiento, el operador, el intermediario, la fecha de ingreso, la carpeta, el notario, la jurisdicción y el acto. Los actos de ARBA 1 a 5 indican los certificados e informes a pedir.
+Escritura: la fecha, el número y el folio de la escritura se cargan en la ficha; el número y el folio deben seguir a los de las escrituras anteriores del año.
+Trámites: el botón Trámites abre los administrativos o los de registro (RPI) del asunto, con su gestor y sus fechas de registro, entrega y devolución.'),
+('CCARBA', 'Certificado catastral ARBA', 'Para pedir el certificado catastral de un inmueble de la Provincia de Buenos Aires:
+
+1. Cargue el inmueble del asunto con su nomenclatura catastral y su partida.
+2. Cargue en Trámites administrativos el trámite Certificado catastral con el número de trámite de ARBA.
+3. Desde ARBA, Solicitud completa el pedido en el sitio de ARBA con los datos del inmueble y de los titulares; Descarga baja el certificado cuando ARBA lo emite.');
 GO
 -- Issue 16: its tables, procedures and seeds below this line
 GO
