@@ -14,7 +14,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class ChartElementCollection<T> : List<T> where T : class
     {
         private readonly Func<T, string> nombre;
+        internal Action<T> Agregado;
         internal ChartElementCollection(Func<T, string> nombre) { this.nombre = nombre; }
+        public new void Add(T item) { base.Add(item); Agregado?.Invoke(item); }
         public T this[string name] { get { return this.First(e => nombre(e) == name); } }
     }
 
@@ -28,20 +30,25 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPoint
     {
+        private Color color = Color.Empty;
+        internal Action Cambio;
         public string AxisLabel { get; set; }
         public double YValue { get; set; }
-        public Color Color { get; set; } = Color.Empty;
+        public Color Color { get { return color; } set { color = value; Cambio?.Invoke(); } }
     }
 
     public class DataPointCollection : List<DataPoint>
     {
+        internal Action Cambio;
+
         public void DataBindXY(IEnumerable xValue, params IEnumerable[] yValues)
         {
             Clear();
             List<object> y = yValues[0].Cast<object>().ToList();
             int i = 0;
             foreach (object x in xValue)
-                Add(new DataPoint { AxisLabel = Convert.ToString(x), YValue = Convert.ToDouble(y[i++]) });
+                Add(new DataPoint { AxisLabel = Convert.ToString(x), YValue = Convert.ToDouble(y[i++]), Cambio = Cambio });
+            Cambio?.Invoke();
         }
     }
 
@@ -78,6 +85,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             DoubleBuffered = true;
             BackColor = Color.White;
+            Series.Agregado = s => s.Points.Cambio = Invalidate;
         }
 
         private Rectangle Circulo()
