@@ -611,19 +611,6 @@ GO
 -- Issue 15: its tables, procedures and seeds below this line
 CREATE TABLE ESCRIBANOS (ID_ESCRIBANO int IDENTITY(1,1) PRIMARY KEY, APELLIDO nvarchar(100) DEFAULT (''), NOMBRES nvarchar(100) DEFAULT (''), REGISTRO int DEFAULT (0), PARTIDO nvarchar(100) DEFAULT (''), CARACTER nvarchar(50) DEFAULT (''), DIRECCION nvarchar(200) DEFAULT (''), LOCALIDAD nvarchar(100) DEFAULT (''), TELEFONO nvarchar(100) DEFAULT (''), EMAIL nvarchar(200) DEFAULT (''))
 CREATE TABLE ACTOS_ESCRITOS (C_ACTO int, C_ESCRITO int)
-CREATE TABLE AYUDA (TEMA nvarchar(50) PRIMARY KEY, TITULO nvarchar(200), TEXTO nvarchar(MAX))
-GO
-INSERT INTO AYUDA (TEMA, TITULO, TEXTO) VALUES ('ASUNTOS', 'Asuntos', 'Un asunto reúne todo lo de una operación: encabezamiento, notario, jurisdicción, acto, partes, inmuebles, trámites, escritos y facturación.
-
-Nuevo asunto: Asuntos > Nuevo. El número de carpeta se propone según el notario. Con Confirmar se crea el asunto y se abre su ficha.
-Encabezamiento: desde la ficha del asunto se modifican el encabezamiento, el operador, el intermediario, la fecha de ingreso, la carpeta, el notario, la jurisdicción y el acto. Los actos de ARBA 1 a 5 indican los certificados e informes a pedir.
-Escritura: la fecha, el número y el folio de la escritura se cargan en la ficha; el número y el folio deben seguir a los de las escrituras anteriores del año.
-Trámites: el botón Trámites abre los administrativos o los de registro (RPI) del asunto, con su gestor y sus fechas de registro, entrega y devolución.'),
-('CCARBA', 'Certificado catastral ARBA', 'Para pedir el certificado catastral de un inmueble de la Provincia de Buenos Aires:
-
-1. Cargue el inmueble del asunto con su nomenclatura catastral y su partida.
-2. Cargue en Trámites administrativos el trámite Certificado catastral con el número de trámite de ARBA.
-3. Desde ARBA, Solicitud completa el pedido en el sitio de ARBA con los datos del inmueble y de los titulares; Descarga baja el certificado cuando ARBA lo emite.');
 GO
 -- Issue 16: its tables, procedures and seeds below this line
 INSERT INTO NOTARIOS_CLAVES_WEB (C_NOTARIO, C_CLAVE_WEB, USUARIO, CLAVE) VALUES (1, 'ARBA', '20123456786', 'arba1234'), (1, 'AFIP', '20123456786', 'afip1234'), (1, 'CEPBA', 'jcperez', 'cepba1234'), (1, 'SROUIF', 'jcperez', 'uif1234');

@@ -1,10 +1,10 @@
 using System;
-using System.Data.SqlClient;
+using System.IO;
 using System.Windows.Forms;
 
 namespace VelsaRa.CapaMenu
 {
-    // Ayuda de un tema ("ASUNTOS", "CCARBA"…): el texto del tema en la tabla AYUDA.
+    // Ayuda de un tema ("ASUNTOS", "CCARBA"…): Ayuda\<tema>.txt junto al programa, el título en la primera línea.
     public partial class frmAyuda : Form
     {
         private string WTema = "";
@@ -18,19 +18,15 @@ namespace VelsaRa.CapaMenu
         private void frmAyuda_Load(object sender, EventArgs e)
         {
             this.Text = "Ayuda - " + WTema;
-            SqlConnection Conexion = new SqlConnection(Program.Variables.WBaseMG);
-            SqlCommand Comando = new SqlCommand("SELECT TITULO, TEXTO FROM AYUDA WHERE TEMA = @TEMA", Conexion);
-            Comando.Parameters.AddWithValue("@TEMA", WTema);
-            Conexion.Open();
-            SqlDataReader Lector = Comando.ExecuteReader();
-            if (Lector.Read())
+            string WArchivo = Path.Combine(Application.StartupPath, "Ayuda", WTema + ".txt");
+            if (File.Exists(WArchivo))
             {
-                this.Text = "Ayuda - " + Lector["TITULO"].ToString().Trim();
-                textAyuda.Text = Lector["TEXTO"].ToString().Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+                string[] WLineas = File.ReadAllLines(WArchivo);
+                this.Text = "Ayuda - " + WLineas[0].Trim();
+                textAyuda.Text = string.Join(Environment.NewLine, WLineas, 1, WLineas.Length - 1);
             }
             else
                 textAyuda.Text = "No hay ayuda cargada para el tema " + WTema + ".";
-            Conexion.Close();
             textAyuda.SelectionStart = 0;
             textAyuda.SelectionLength = 0;
         }
