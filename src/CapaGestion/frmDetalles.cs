@@ -162,6 +162,7 @@ namespace VelsaRa.CapaGestion
                   case "PDF":
                       System.Diagnostics.Process Aper = new System.Diagnostics.Process();
                       Aper.StartInfo.FileName = dAsunto.CurrentRow.Cells["DOCUMENTO"].Value.ToString();
+                      if (Environment.OSVersion.Platform == PlatformID.Unix) { Aper.StartInfo.Arguments = "\"" + Aper.StartInfo.FileName + "\""; Aper.StartInfo.FileName = "xdg-open"; }
                       Aper.Start();
                       Aper.Close();
                       break;
@@ -221,6 +222,7 @@ namespace VelsaRa.CapaGestion
 
                               System.Diagnostics.Process ApertWord = new System.Diagnostics.Process();
                               ApertWord.StartInfo.FileName = RutaOrigen;
+                              if (Environment.OSVersion.Platform == PlatformID.Unix) { ApertWord.StartInfo.Arguments = "\"" + ApertWord.StartInfo.FileName + "\""; ApertWord.StartInfo.FileName = "xdg-open"; }
                               ApertWord.Start();
                               ApertWord.Close();
                           }
