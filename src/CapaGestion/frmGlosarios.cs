@@ -5,7 +5,8 @@ using System.Windows.Forms;
 
 namespace VelsaRa.CapaGestion
 {
-    // Lista de notas rápidas (GLOSARIO): Modo "" mantenimiento (alta, modificación, borrado), "C" consulta.
+    // Lista de notas rápidas (GLOSARIO): Modo "" mantenimiento (alta, modificación, borrado), "C" consulta,
+    // "F" búsqueda (frmBGlosario): deja el ID_GLOSARIO elegido en Program.Variables.WC_Entero (0 si ninguno).
     public partial class frmGlosarios : Form
     {
         private string WModo = "";
@@ -18,9 +19,10 @@ namespace VelsaRa.CapaGestion
 
         private void frmGlosarios_Load(object sender, EventArgs e)
         {
-            if (WModo == "C")
+            if (WModo == "C" || WModo == "F")
             {
-                this.Text = "Consulta de notas rápidas";
+                this.Text = (WModo == "F") ? "Búsqueda de notas rápidas" : "Consulta de notas rápidas";
+                Program.Variables.WC_Entero = 0;
                 Alta.Visible = false;
                 Modificar.Visible = false;
                 Borrar.Visible = false;
@@ -39,7 +41,7 @@ namespace VelsaRa.CapaGestion
         {
             dtGlosario.Rows.Clear();
             SqlConnection Conexion = new SqlConnection(Program.Variables.WBaseMG);
-            SqlDataAdapter Adaptador = new SqlDataAdapter("SELECT ID_GLOSARIO, TERMINO, CONTENIDO FROM GLOSARIO WHERE TERMINO LIKE @BUSCAR ORDER BY TERMINO", Conexion);
+            SqlDataAdapter Adaptador = new SqlDataAdapter("SELECT ID_GLOSARIO, TERMINO, CONTENIDO FROM GLOSARIO WHERE TERMINO LIKE @BUSCAR OR CONTENIDO LIKE @BUSCAR ORDER BY TERMINO", Conexion);
             Adaptador.SelectCommand.Parameters.AddWithValue("@BUSCAR", "%" + textBuscar.Text.Trim() + "%");
             DataTable WTabla = new DataTable();
             Adaptador.Fill(WTabla);
@@ -95,6 +97,12 @@ namespace VelsaRa.CapaGestion
         private void dtGlosario_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return;
+            if (WModo == "F")
+            {
+                Program.Variables.WC_Entero = Convert.ToInt32(dtGlosario.Rows[e.RowIndex].Cells["ID_GLOSARIO"].Value);
+                this.Close();
+                return;
+            }
             Abro_Glosario(Convert.ToInt32(dtGlosario.Rows[e.RowIndex].Cells["ID_GLOSARIO"].Value), "C");
         }
 
