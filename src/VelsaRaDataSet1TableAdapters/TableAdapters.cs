@@ -1,527 +1,138 @@
 namespace VelsaRa.VelsaRaDataSet1TableAdapters {
     // The table adapters TableAdapterManager names, with the one member its code uses: the connection.
-    public partial class ACTASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ACTAS_CERTIFICADOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ACTAS_PARTESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ACTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ALTURASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ASUNTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ASUNTOS_IMP_SELLOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ASUNTOS_IMPUESTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class BOTONES_INICIOTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CALLESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CERTIFICACION_IMPORTETableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CERTIFICADOS_F_ACT_NOTARIALTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CLIENTESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CLIENTES_CATEGORIASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CLIENTES_DIRECCIONTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CLIENTES_DOCUMENTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CLIENTES_EMAILTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CLIENTES_IMAGENESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CLIENTES_PARTESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CLIENTES_SOCIEDADTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CLIENTES_TELEFONOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CPTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class CP_1974TableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class DATOS_DOCUMENTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class DATOS_DOCUMENTOS_ESCRITOTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class DATOS_DOCUMENTOS_PARTESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class DATOS_FACTURACIONTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class DELEGACIONES_PBATableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class DICCIONARIOTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class DOCUMENTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class EMPRESASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ESCRIBANOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ESCRIBANOS_DIRECCIONTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ESCRIBANOS_EMAILTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ESCRIBANOS_TELEFONOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ESCRITOS_CAMPOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ESCRITOS_TERMINACIONESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class ETIQUETASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class FACTURASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class FACTURAS_ALICUOTATableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class FACTURAS_DETALLETableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class FACTURAS_ERRORTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class FACTURAS_OTROS_TRIBUTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class FERIADOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class FINGER_DATATableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class FOLIADOTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class FORMULARIO_IMPRESORATableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class FOTOCOPIASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class GLOSARIOTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class IMAGENESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class INMCABATableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class INMCABA_IMPUESTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class INMCABA_PARTIDASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class INMCABA_UF_UCTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class INMPBATableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class INMPBA_IMPUESTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class INMPBA_PARTIDASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class INMPBA_PDFTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class INMPBA_UF_UCTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class LIBROSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class LOCALIDADESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class MENSAJESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class MENSAJES_HTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class MENSAJES_HUELLATableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class MENSAJES_USUARIOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class NOTARIOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class NOTARIOS_DIRECCIONTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class NOTARIOS_DOCUMENTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class NOTARIOS_EMAILTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class NOTARIOS_PDFTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class NOTARIOS_TELEFONOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class PARTESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class PARTES_ASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class PARTES_PDFTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class PARTIDOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class PARTIDOS_NOTARIALTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class PARTIDOS_NOTARIAL_PBATableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class PERFILESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class PERMISOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class PROGRAMASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class PROVINCIASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class REGISTROSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class SERVER_INTERNETTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_BOTONESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_CATEGORIASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_CERTIFICADOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_CERTIFICADOS_VEHICULOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_CONCEPTOS_AFIPTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_CONCEPTOS_FACTURACIONTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_CONDICIONTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_CONDICION_DGITableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_CONDICIONES_AFIPTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_DIRECCIONESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_DOCUMENTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_ESCRITOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_ESTADO_CIVILTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_ESTADOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_FORMULARIOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_FORMULARIOS_CAMPOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_FORMULARIOS_PRINTTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_IMAGENESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_IMPUESTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_INMUEBLETableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_INSCRIPCIONTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_MENUTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_MENU_SONIDOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_NACIONALIDADTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_NOTARIOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_NUPCIASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_OPCIONES_ASUNTOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_OPCIONES_MENSAJESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_PARTESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_PARTIDASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_PROPIEDADESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_REGISTROS_INSCRIPCIONTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_ROLES_SOCIEDADESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_SEGUNTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_SOCIEDADESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_TELEFONOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_TRAMITETableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_TRIBUTOS_AFIPTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_UCTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_UF_UCTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class T_UNIDADES_MEDIDATableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class TABCAMPOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class TABTABLASTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class TIPOSDOCTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class TITULOTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class TRAMITESTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class USUARIOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
-    public partial class VINCULOSTableAdapter : global::System.ComponentModel.Component {
-        private global::System.Data.SqlClient.SqlConnection _connection;
-        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
-    }
+    public class TableAdapterBase : global::System.ComponentModel.Component {
+        private global::System.Data.SqlClient.SqlConnection _connection;
+        internal global::System.Data.SqlClient.SqlConnection Connection { get { return this._connection; } set { this._connection = value; } }
+    }
+    public partial class ACTASTableAdapter : TableAdapterBase { }
+    public partial class ACTAS_CERTIFICADOSTableAdapter : TableAdapterBase { }
+    public partial class ACTAS_PARTESTableAdapter : TableAdapterBase { }
+    public partial class ACTOSTableAdapter : TableAdapterBase { }
+    public partial class ALTURASTableAdapter : TableAdapterBase { }
+    public partial class ASUNTOSTableAdapter : TableAdapterBase { }
+    public partial class ASUNTOS_IMP_SELLOSTableAdapter : TableAdapterBase { }
+    public partial class ASUNTOS_IMPUESTOSTableAdapter : TableAdapterBase { }
+    public partial class BOTONES_INICIOTableAdapter : TableAdapterBase { }
+    public partial class CALLESTableAdapter : TableAdapterBase { }
+    public partial class CERTIFICACION_IMPORTETableAdapter : TableAdapterBase { }
+    public partial class CERTIFICADOS_F_ACT_NOTARIALTableAdapter : TableAdapterBase { }
+    public partial class CLIENTESTableAdapter : TableAdapterBase { }
+    public partial class CLIENTES_CATEGORIASTableAdapter : TableAdapterBase { }
+    public partial class CLIENTES_DIRECCIONTableAdapter : TableAdapterBase { }
+    public partial class CLIENTES_DOCUMENTOSTableAdapter : TableAdapterBase { }
+    public partial class CLIENTES_EMAILTableAdapter : TableAdapterBase { }
+    public partial class CLIENTES_IMAGENESTableAdapter : TableAdapterBase { }
+    public partial class CLIENTES_PARTESTableAdapter : TableAdapterBase { }
+    public partial class CLIENTES_SOCIEDADTableAdapter : TableAdapterBase { }
+    public partial class CLIENTES_TELEFONOSTableAdapter : TableAdapterBase { }
+    public partial class CPTableAdapter : TableAdapterBase { }
+    public partial class CP_1974TableAdapter : TableAdapterBase { }
+    public partial class DATOS_DOCUMENTOSTableAdapter : TableAdapterBase { }
+    public partial class DATOS_DOCUMENTOS_ESCRITOTableAdapter : TableAdapterBase { }
+    public partial class DATOS_DOCUMENTOS_PARTESTableAdapter : TableAdapterBase { }
+    public partial class DATOS_FACTURACIONTableAdapter : TableAdapterBase { }
+    public partial class DELEGACIONES_PBATableAdapter : TableAdapterBase { }
+    public partial class DICCIONARIOTableAdapter : TableAdapterBase { }
+    public partial class DOCUMENTOSTableAdapter : TableAdapterBase { }
+    public partial class EMPRESASTableAdapter : TableAdapterBase { }
+    public partial class ESCRIBANOSTableAdapter : TableAdapterBase { }
+    public partial class ESCRIBANOS_DIRECCIONTableAdapter : TableAdapterBase { }
+    public partial class ESCRIBANOS_EMAILTableAdapter : TableAdapterBase { }
+    public partial class ESCRIBANOS_TELEFONOSTableAdapter : TableAdapterBase { }
+    public partial class ESCRITOS_CAMPOSTableAdapter : TableAdapterBase { }
+    public partial class ESCRITOS_TERMINACIONESTableAdapter : TableAdapterBase { }
+    public partial class ETIQUETASTableAdapter : TableAdapterBase { }
+    public partial class FACTURASTableAdapter : TableAdapterBase { }
+    public partial class FACTURAS_ALICUOTATableAdapter : TableAdapterBase { }
+    public partial class FACTURAS_DETALLETableAdapter : TableAdapterBase { }
+    public partial class FACTURAS_ERRORTableAdapter : TableAdapterBase { }
+    public partial class FACTURAS_OTROS_TRIBUTOSTableAdapter : TableAdapterBase { }
+    public partial class FERIADOSTableAdapter : TableAdapterBase { }
+    public partial class FINGER_DATATableAdapter : TableAdapterBase { }
+    public partial class FOLIADOTableAdapter : TableAdapterBase { }
+    public partial class FORMULARIO_IMPRESORATableAdapter : TableAdapterBase { }
+    public partial class FOTOCOPIASTableAdapter : TableAdapterBase { }
+    public partial class GLOSARIOTableAdapter : TableAdapterBase { }
+    public partial class IMAGENESTableAdapter : TableAdapterBase { }
+    public partial class INMCABATableAdapter : TableAdapterBase { }
+    public partial class INMCABA_IMPUESTOSTableAdapter : TableAdapterBase { }
+    public partial class INMCABA_PARTIDASTableAdapter : TableAdapterBase { }
+    public partial class INMCABA_UF_UCTableAdapter : TableAdapterBase { }
+    public partial class INMPBATableAdapter : TableAdapterBase { }
+    public partial class INMPBA_IMPUESTOSTableAdapter : TableAdapterBase { }
+    public partial class INMPBA_PARTIDASTableAdapter : TableAdapterBase { }
+    public partial class INMPBA_PDFTableAdapter : TableAdapterBase { }
+    public partial class INMPBA_UF_UCTableAdapter : TableAdapterBase { }
+    public partial class LIBROSTableAdapter : TableAdapterBase { }
+    public partial class LOCALIDADESTableAdapter : TableAdapterBase { }
+    public partial class MENSAJESTableAdapter : TableAdapterBase { }
+    public partial class MENSAJES_HTableAdapter : TableAdapterBase { }
+    public partial class MENSAJES_HUELLATableAdapter : TableAdapterBase { }
+    public partial class MENSAJES_USUARIOSTableAdapter : TableAdapterBase { }
+    public partial class NOTARIOSTableAdapter : TableAdapterBase { }
+    public partial class NOTARIOS_DIRECCIONTableAdapter : TableAdapterBase { }
+    public partial class NOTARIOS_DOCUMENTOSTableAdapter : TableAdapterBase { }
+    public partial class NOTARIOS_EMAILTableAdapter : TableAdapterBase { }
+    public partial class NOTARIOS_PDFTableAdapter : TableAdapterBase { }
+    public partial class NOTARIOS_TELEFONOSTableAdapter : TableAdapterBase { }
+    public partial class PARTESTableAdapter : TableAdapterBase { }
+    public partial class PARTES_ASTableAdapter : TableAdapterBase { }
+    public partial class PARTES_PDFTableAdapter : TableAdapterBase { }
+    public partial class PARTIDOSTableAdapter : TableAdapterBase { }
+    public partial class PARTIDOS_NOTARIALTableAdapter : TableAdapterBase { }
+    public partial class PARTIDOS_NOTARIAL_PBATableAdapter : TableAdapterBase { }
+    public partial class PERFILESTableAdapter : TableAdapterBase { }
+    public partial class PERMISOSTableAdapter : TableAdapterBase { }
+    public partial class PROGRAMASTableAdapter : TableAdapterBase { }
+    public partial class PROVINCIASTableAdapter : TableAdapterBase { }
+    public partial class REGISTROSTableAdapter : TableAdapterBase { }
+    public partial class SERVER_INTERNETTableAdapter : TableAdapterBase { }
+    public partial class T_BOTONESTableAdapter : TableAdapterBase { }
+    public partial class T_CATEGORIASTableAdapter : TableAdapterBase { }
+    public partial class T_CERTIFICADOSTableAdapter : TableAdapterBase { }
+    public partial class T_CERTIFICADOS_VEHICULOSTableAdapter : TableAdapterBase { }
+    public partial class T_CONCEPTOS_AFIPTableAdapter : TableAdapterBase { }
+    public partial class T_CONCEPTOS_FACTURACIONTableAdapter : TableAdapterBase { }
+    public partial class T_CONDICIONTableAdapter : TableAdapterBase { }
+    public partial class T_CONDICION_DGITableAdapter : TableAdapterBase { }
+    public partial class T_CONDICIONES_AFIPTableAdapter : TableAdapterBase { }
+    public partial class T_DIRECCIONESTableAdapter : TableAdapterBase { }
+    public partial class T_DOCUMENTOSTableAdapter : TableAdapterBase { }
+    public partial class T_ESCRITOSTableAdapter : TableAdapterBase { }
+    public partial class T_ESTADO_CIVILTableAdapter : TableAdapterBase { }
+    public partial class T_ESTADOSTableAdapter : TableAdapterBase { }
+    public partial class T_FORMULARIOSTableAdapter : TableAdapterBase { }
+    public partial class T_FORMULARIOS_CAMPOSTableAdapter : TableAdapterBase { }
+    public partial class T_FORMULARIOS_PRINTTableAdapter : TableAdapterBase { }
+    public partial class T_IMAGENESTableAdapter : TableAdapterBase { }
+    public partial class T_IMPUESTOSTableAdapter : TableAdapterBase { }
+    public partial class T_INMUEBLETableAdapter : TableAdapterBase { }
+    public partial class T_INSCRIPCIONTableAdapter : TableAdapterBase { }
+    public partial class T_MENUTableAdapter : TableAdapterBase { }
+    public partial class T_MENU_SONIDOSTableAdapter : TableAdapterBase { }
+    public partial class T_NACIONALIDADTableAdapter : TableAdapterBase { }
+    public partial class T_NOTARIOSTableAdapter : TableAdapterBase { }
+    public partial class T_NUPCIASTableAdapter : TableAdapterBase { }
+    public partial class T_OPCIONES_ASUNTOSTableAdapter : TableAdapterBase { }
+    public partial class T_OPCIONES_MENSAJESTableAdapter : TableAdapterBase { }
+    public partial class T_PARTESTableAdapter : TableAdapterBase { }
+    public partial class T_PARTIDASTableAdapter : TableAdapterBase { }
+    public partial class T_PROPIEDADESTableAdapter : TableAdapterBase { }
+    public partial class T_REGISTROS_INSCRIPCIONTableAdapter : TableAdapterBase { }
+    public partial class T_ROLES_SOCIEDADESTableAdapter : TableAdapterBase { }
+    public partial class T_SEGUNTableAdapter : TableAdapterBase { }
+    public partial class T_SOCIEDADESTableAdapter : TableAdapterBase { }
+    public partial class T_TELEFONOSTableAdapter : TableAdapterBase { }
+    public partial class T_TRAMITETableAdapter : TableAdapterBase { }
+    public partial class T_TRIBUTOS_AFIPTableAdapter : TableAdapterBase { }
+    public partial class T_UCTableAdapter : TableAdapterBase { }
+    public partial class T_UF_UCTableAdapter : TableAdapterBase { }
+    public partial class T_UNIDADES_MEDIDATableAdapter : TableAdapterBase { }
+    public partial class TABCAMPOSTableAdapter : TableAdapterBase { }
+    public partial class TABTABLASTableAdapter : TableAdapterBase { }
+    public partial class TIPOSDOCTableAdapter : TableAdapterBase { }
+    public partial class TITULOTableAdapter : TableAdapterBase { }
+    public partial class TRAMITESTableAdapter : TableAdapterBase { }
+    public partial class USUARIOSTableAdapter : TableAdapterBase { }
+    public partial class VINCULOSTableAdapter : TableAdapterBase { }
 }
