@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Web portals (issue 16): installs Debian's chromium and chromium-driver when missing and sets the
+# Web portals: installs Debian's chromium and chromium-driver when missing and sets the
 # machine setting Selenium's Chrome needs here. chromedriver starts /usr/lib/chromium/chromium
 # directly, so that binary is diverted (dpkg-divert --local --rename) to chromium.real and replaced
 # by a wrapper adding --no-sandbox (root), every host name resolved to 127.0.0.1 (the stand-in

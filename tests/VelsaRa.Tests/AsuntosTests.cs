@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using VelsaRa.CapaGestion;
 using Xunit;
@@ -109,8 +108,8 @@ namespace VelsaRa.Tests
             }
             try
             {
-                Type inicial = typeof(frmAsuntos).Assembly.GetType("VelsaRa.CapaGestion.InicialGestion", true);
-                object principal = FormatterServices.GetUninitializedObject(inicial);
+                Type inicial = typeof(InicialGestion);
+                object principal = new InicialGestion();
                 foreach (string menu in new[] { "MAsuntoNuevo_Click", "mAsuntosNuevo_Click" })
                 {
                     using (Dialogos dialogos = new Dialogos())

@@ -27,9 +27,7 @@ namespace VelsaRa.Tests
             BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_ACTO, C_NOTARIO) VALUES (9201, 1, 1)");
             File.WriteAllText(Program.Variables.WDocAsuntos + @"\A09201001.DOC", "escrito anterior");
             File.Delete(Program.Variables.WDocAsuntos + @"\A09201002.DOC");
-            // frmAsuntos entra al programa con los formularios de asuntos (issue 11): se lo nombra por su nombre.
-            Type asuntos = typeof(Varias).Assembly.GetType("VelsaRa.CapaGestion.frmAsuntos", true);
-            using (Form form = (Form)Activator.CreateInstance(asuntos, 9201))
+            using (Form form = new VelsaRa.CapaGestion.frmAsuntos(9201))
             using (Timer respuesta = new Timer { Interval = 100 })
             {
                 respuesta.Tick += (s, e) =>
@@ -44,7 +42,7 @@ namespace VelsaRa.Tests
                 };
                 respuesta.Start();
                 form.Show();
-                asuntos.GetMethod("wordToolStripMenuItem_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                typeof(VelsaRa.CapaGestion.frmAsuntos).GetMethod("wordToolStripMenuItem_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(form, new object[] { null, EventArgs.Empty });
             }
             Assert.Equal("{\\rtf1", File.ReadAllText(Program.Variables.WDocAsuntos + @"\A09201002.DOC").Substring(0, 6));
