@@ -223,6 +223,12 @@ namespace VelsaRa.CapaGestion
             }
         }
 
+        // Libera la terminal (USUARIOS.USUARIO_W) al cerrar la ventana principal
+        private void Inicial_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Grabo_Maquina("B");
+        }
+
         string WBaseE = "";
         DateTime fechatemp = DateTime.Now;
         string WTorta = "";
@@ -476,7 +482,7 @@ namespace VelsaRa.CapaGestion
                         cnn.Open();
                         cmd1.ExecuteNonQuery();
                         cnn.Close();
-                        Application.Exit();
+                        BeginInvoke(new MethodInvoker(Application.Exit));   // Mono: Application.Exit dentro de Load desecha las ventanas mientras Load sigue
                         return;
                     }
                 }

@@ -34,7 +34,7 @@ namespace VelsaRa.CapaGestion
                         return;
                     }
                     string documentPath = openFileDialog1.FileName;
-                    string outputPath = folderBrowserDialog1.SelectedPath + "\\" + openFileDialog1.SafeFileName.Substring(0, openFileDialog1.SafeFileName.IndexOf(".")) + ".pdf";
+                    string outputPath = System.IO.Path.Combine(folderBrowserDialog1.SelectedPath, openFileDialog1.SafeFileName.Substring(0, openFileDialog1.SafeFileName.IndexOf(".")) + ".pdf");
                     if (System.IO.File.Exists(outputPath))
                     {
                         if (MessageBox.Show("El archivo " + documentPath.Substring(0, documentPath.IndexOf(".")) + ".pdf" + " EXISTE?" + System.Environment.NewLine + "¿Desea reemplazarlo?", "Control Archivo PDF", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)

@@ -712,6 +712,7 @@ namespace VelsaRa.CapaGestion
             this.Name = "InicialGestion";
             this.Text = "VelsaRa - Gestión";
             this.Load += new System.EventHandler(this.Inicial_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Inicial_FormClosed);
             this.PanelDia.ResumeLayout(false);
             this.splitEstadistica.ResumeLayout(false);
             this.splitEstadistica.Panel2.ResumeLayout(false);

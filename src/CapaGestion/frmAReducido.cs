@@ -89,7 +89,7 @@ namespace VelsaRa.CapaGestion
                     textBox4.Text = dr["NUMERO"].ToString();
                     textBox5.Text = dr["FOLIO"].ToString();
                     FECHA.Checked = true;
-
+                    FECHA_ValueChanged(FECHA, EventArgs.Empty);
                 }
                 else
                 {

@@ -351,7 +351,7 @@ namespace VelsaRa.CapaGestion
                     Comando1.Parameters.Add("@C_PARTE", SqlDbType.Int).Value = rows.Cells["C_PARTE"].Value;
                     Comando1.Parameters.Add("@C_CLIENTE", SqlDbType.Int).Value = rows.Cells["C_CLIENTE"].Value;
                     Comando1.Parameters.Add("@PORCENTAJE", SqlDbType.Decimal).Value = Convert.ToDecimal(rows.Cells["PORCENTAJE"].Value);
-                    Comando1.Parameters.Add("@PERSONA_FISICA", SqlDbType.Bit).Value = Convert.ToInt32(rows.Cells["CATEGORIA"].Value);
+                    Comando1.Parameters.Add("@PERSONA_FISICA", SqlDbType.Bit).Value = rows.Cells["CATEGORIA"].Value.ToString() == "1";
                     Comando1.Parameters.Add("@SEXO", SqlDbType.NVarChar).Value = rows.Cells["SEXO"].Value;
                     Comando1.Parameters.Add("@NUMERADOR", SqlDbType.Int).Value = Convert.ToInt32(rows.Cells["NUMERADOR"].Value);
                     Comando1.Parameters.Add("@DENOMINADOR", SqlDbType.Int).Value = Convert.ToInt32(rows.Cells["DENOMINADOR"].Value);

@@ -491,7 +491,7 @@ namespace VelsaRa.CapaGestion
                         cmd.Parameters.Add("@C_PARTE", SqlDbType.Int).Value = row.Cells["C_PARTE"].Value;
                         cmd.Parameters.Add("@C_CLIENTE", SqlDbType.Int).Value = row.Cells["C_CLIENTE"].Value;
                         cmd.Parameters.Add("@PORCENTAJE", SqlDbType.Decimal).Value = Convert.ToDecimal(row.Cells["PORCENTAJE"].Value);
-                        cmd.Parameters.Add("@PERSONA_FISICA", SqlDbType.Bit).Value = Convert.ToInt32(row.Cells["CATEGORIA"].Value);
+                        cmd.Parameters.Add("@PERSONA_FISICA", SqlDbType.Bit).Value = row.Cells["CATEGORIA"].Value.ToString() == "1";
                         cmd.Parameters.Add("@SEXO", SqlDbType.NVarChar).Value = row.Cells["SEXO"].Value;
                         cmd.Parameters.Add("@NUMERADOR", SqlDbType.Int).Value = Convert.ToInt32(row.Cells["NUMERADOR"].Value);
                         cmd.Parameters.Add("@DENOMINADOR", SqlDbType.Int).Value = Convert.ToInt32(row.Cells["DENOMINADOR"].Value);

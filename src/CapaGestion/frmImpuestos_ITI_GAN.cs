@@ -552,7 +552,7 @@ namespace VelsaRa.CapaGestion
 							registro1.Read();
 
 							dgPartes.Rows[row].Cells["IMPUESTO"].Value = Convert.ToDecimal(registro1["IMPORTE_IMPUESTO"].ToString()).ToString("N2");
-							dgPartes.Rows[row].Cells["SELECCION"].Value = 1;
+							dgPartes.Rows[row].Cells["SELECCION"].Value = true;
 						}
 						else dgPartes.Rows[row].Cells["IMPUESTO"].Value = Convert.ToDecimal("0").ToString("N2");
 

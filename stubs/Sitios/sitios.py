@@ -135,7 +135,7 @@ def formulario_scc():
     return pagina("Certificado catastral", cuerpo)
 
 def confirmar_scc(campos):
-    faltan = [n for n in [P + "nomenclatura.partido", PO + "partida", "motivo"] if not campos.get(n, "").strip()]
+    faltan = [n for n in [P + "nomenclatura.partido", PO + "partida"] if not campos.get(n, "").strip()]   # motivo: frmARBACatastro leaves it unselected
     if faltan:
         return pagina("Error", "<p id='error'>Faltan datos: %s</p>" % e(", ".join(faltan)))
     with bloqueo:

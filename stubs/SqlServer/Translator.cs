@@ -349,6 +349,7 @@ public sealed class Translator
                 else if (T[i - 1].K == TK.Num && T[i + 1].K == TK.Str && IsNumber(T[i + 1].T)) T[i + 1].K = TK.Num;
                 else if (T[i + 1].K == TK.Num && T[i - 1].K == TK.Str && IsNumber(T[i - 1].T)) T[i - 1].K = TK.Num;
                 else if (Single(i + 1) && T[i + 1].K == TK.Var && varType(T[i + 1].T)?.IsString == true && IntCall(i - 1)) { T[i + 1].Pre = "("; T[i + 1].Post = " + 0)" + T[i + 1].Post; }   // YEAR(x) = @texto
+                else if (Single(i + 1) && T[i + 1].K == TK.Var && varType(T[i + 1].T)?.IsInt == true && IntCall(i - 1, StringFuncs)) { T[i + 1].Pre = "CAST("; T[i + 1].Post = " AS INTEGER)" + T[i + 1].Post; }   // LTRIM(x) = @entero: int precedence
             }
             else if (t.Is("IN") && T[i + 1].IsOp("(") && ColType(T[i - 1].Is("NOT") ? T[i - 2] : T[i - 1])?.IsDate == true)
             {
@@ -383,12 +384,12 @@ public sealed class Translator
                     if (b - a > 2 && T[a + 1].IsOp("=") && F(Meta.Get(tab)?[T[a].Last]?.Type) is string f && !T[a + 2].Pre.StartsWith(f)) W(T, a + 2, b, f);
         }
     }
-    bool IntCall(int close)
+    bool IntCall(int close, HashSet<string> funcs = null)
     {
         if (close < 0 || !T[close].IsOp(")")) return false;
         int d = 0, k = close;
         for (; k >= 0; k--) { if (T[k].IsOp(")")) d++; else if (T[k].IsOp("(") && --d == 0) break; }
-        return k > 0 && T[k - 1].K == TK.Ident && IntFuncs.Contains(T[k - 1].T);
+        return k > 0 && T[k - 1].K == TK.Ident && (funcs ?? IntFuncs).Contains(T[k - 1].T);
     }
     static bool IsNumber(string s) => Regex.IsMatch(s, @"^\s*-?\d+(\.\d+)?\s*$");
 

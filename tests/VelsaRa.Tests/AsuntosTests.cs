@@ -127,5 +127,39 @@ namespace VelsaRa.Tests
                 if (agregados > 0) BaseDatos.Ejecutar("DELETE FROM ASUNTOS WHERE ENCAB = 'PRUEBA LIMITE'");
             }
         }
+
+        [Fact]
+        public void AReducido_GrabaUnAsuntoConFechaDeEscritura()
+        {
+            int numero = Nuevo_Asunto("PRUEBA REDUCIDO");
+            BaseDatos.Ejecutar("UPDATE ASUNTOS SET C_ACTO = 1, FECHA = '20240311', NUMERO = 21, FOLIO = 60 WHERE C_ASUNTO = " + numero);
+            using (frmAReducido form = new frmAReducido(numero))
+            using (Dialogos dialogos = new Dialogos(form))
+            {
+                form.Show();
+                Assert.Equal(new DateTime(2024, 3, 11).ToShortDateString(), Campo<DateTimePicker>(form, "FECHA").Text);
+                Campo<TextBox>(form, "textBox1").Text = "PRUEBA REDUCIDO MODIFICADO";
+                Campo<ToolStripButton>(form, "Confirmar").PerformClick();
+            }
+            Assert.Equal("PRUEBA REDUCIDO MODIFICADO", BaseDatos.Valor("SELECT ENCAB FROM ASUNTOS WHERE C_ASUNTO = " + numero));
+        }
+
+        [Fact]
+        public void ASimple_UnaParteSociedadQuedaComoSociedad()
+        {
+            using (frmASimple form = new frmASimple())
+            using (new Dialogos(form))
+            {
+                form.Show();
+                Campo<TextBox>(form, "textBox1").Text = "PRUEBA SIMPLE SOCIEDAD";
+                ComboBox acto = Campo<ComboBox>(form, "comboActo");
+                acto.SelectedIndex = acto.FindStringExact("COMPRAVENTA");
+                // la parte como la devuelve frmABMPartes: categoría 2, sociedad
+                VelsaRa.Program.Variables.WArray = "BANCO SUR♫♫Vendedor♫100♫1♫0♫2♫♫♫A";
+                typeof(frmASimple).GetMethod("frmPartes_FormClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                Campo<Button>(form, "Confirmar").PerformClick();
+            }
+            Assert.False(Convert.ToBoolean(BaseDatos.Valor("SELECT PERSONA_FISICA FROM PARTES WHERE APELLIDO = 'BANCO SUR'")));
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using VelsaRa.Clases;
 using Xunit;
@@ -110,6 +111,21 @@ namespace VelsaRa.Tests
                 Assert.Equal("15", filas["N° Escritura"]);
                 Assert.Equal("10/03/2025", filas["Fecha de escritura"]);
                 Assert.Equal("01/03/2025", filas["Ingreso a la escribanía"]);
+            }
+        }
+
+        [Fact]
+        public void GrillaAsunto_CABASinEscriturarListaSusTramites()
+        {
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_ACTO, ENCAB, C_NOTARIO, C_JURISDICCION) VALUES (8802, 1, 'PRUEBA CABA', 1, 2)");
+            BaseDatos.Ejecutar("INSERT INTO TRAMITES (C_ASUNTO, C_TRAMITE, NRO_TRAMITE) VALUES (8802, 1, 'D-1')");
+            using (Form form = new Form())
+            {
+                DataGridView grilla = new DataGridView { AllowUserToAddRows = false };
+                foreach (string columna in new[] { "Asunto", "Estado", "DOCUMENTO", "TIPO" }) grilla.Columns.Add(columna, "");
+                form.Controls.Add(grilla);
+                Varias.GrillaAsunto(grilla, 8802);
+                Assert.Contains(grilla.Rows.Cast<DataGridViewRow>(), f => Convert.ToString(f.Cells[0].Value).StartsWith("Certificado de dominio"));
             }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using VelsaRa.CapaGestion;
 using Xunit;
@@ -72,6 +73,23 @@ namespace VelsaRa.Tests
         }
 
         [Fact]
+        public void Retencion_ReabiertaYConfirmadaConservaLasPartesMarcadas()
+        {
+            Asunto(9404, "20330910");
+            Retener(9404, 172, "18.000,00", 0, 1);
+            using (frmImpuestos_ITI_GAN form = new frmImpuestos_ITI_GAN(9404, 172))
+            using (new Dialogos(form))
+            {
+                form.Show();
+                DataGridView partes = Grilla(form, "dgPartes");
+                Assert.Equal(new object[] { true, true, false }, partes.Rows.Cast<DataGridViewRow>().Select(f => f.Cells["SELECCION"].FormattedValue));
+                partes.CurrentCell = partes.Rows[0].Cells["SELECCION"];
+                ((ToolStrip)form.Controls.Find("toolStrip1", true)[0]).Items["Confirmar"].PerformClick();
+            }
+            Assert.Equal(2L, Convert.ToInt64(BaseDatos.Valor("SELECT COUNT(*) FROM ASUNTOS_IMPUESTOS_PARTES WHERE C_ASUNTO = 9404 AND C_IMPUESTO = 172")));
+        }
+
+        [Fact]
         public void Sicore_RegistrosDeAnchoFijoConElDomicilioFiscal()
         {
             BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_ACTO, ENCAB, FECHA, NUMERO, C_NOTARIO, MONTOTOTAL) VALUES (9403, 1, 'PRUEBA SICORE', '20330805', 123, 1, 250000)");
@@ -97,6 +115,16 @@ namespace VelsaRa.Tests
             Assert.Equal("09" + "05/08/2033" + "123".PadLeft(16) + "7500,00".PadLeft(16) + "217" + "116" + "1" + "250000,00".PadLeft(14) +
                 "05/08/2033" + "01" + "0" + "7500,00".PadLeft(14) + "0,00".PadLeft(6) + "".PadLeft(10) + "80" + "27123456784".PadLeft(20) +
                 "00000000000000" + "".PadLeft(30) + "0" + "".PadLeft(11) + "".PadLeft(11), retencion[0]);
+
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS_IMPUESTOS (C_ASUNTO, C_IMPUESTO, MONTO_OPERACION, PORCENTAJE, IMPORTE, NUMERO) VALUES (9403, 172, 250000, 1.5, 3750, '')");
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS_IMPUESTOS_PARTES (C_ASUNTO, C_IMPUESTO, ID_PARTE, IMPORTE_IMPUESTO) SELECT 9403, 172, ID_PARTE, 3750 FROM PARTES WHERE C_CLIENTE = 94031");
+            using (frmITIExport form = new frmITIExport(new DateTime(2033, 8, 1), 172))
+            using (new Dialogos(form))
+            {
+                form.Show();
+                ((ToolStrip)form.Controls.Find("toolSalir", true)[0]).Items["Exportacion"].PerformClick();
+            }
+            Assert.Equal(retencion[0].Length, File.ReadAllLines(carpeta + @"\Impuesto a la Transferencia de Inmuebles20338.txt")[0].Length);
 
             string[] sujetos = File.ReadAllLines(carpeta + @"\Impuesto a las Ganancias_PARTES20338.txt");
             Assert.Equal("27123456784" + "GOMEZ MARIA         " + "AVENIDA SIETE 1234 P" + "LA PLATA            " + "01" + "B1900   " + "80", sujetos[0]);

@@ -84,6 +84,7 @@ namespace VelsaRa.Tests
                     Assert.Equal(Color.RoyalBlue, Marca(calendario, vence));
                     Assert.NotEqual(Color.RoyalBlue, Marca(calendario, DiaHabil(26)));
                     principal.Close();
+                    Assert.Equal("", BaseDatos.Valor("SELECT USUARIO_W FROM USUARIOS WHERE C_USUARIO = 1"));
                 }
             }
             finally
@@ -109,16 +110,22 @@ namespace VelsaRa.Tests
         }
 
         [Fact]
-        public void Terminales_RechazaUnaTerminalMasAllaDeLasAutorizadas()
+        public void Terminales_RechazaUnaTerminalMasAllaDeLasAutorizadasYTerminaSinError()
         {
             BaseDatos.Ejecutar("INSERT INTO USUARIOS (C_USUARIO, C_PERFIL, APYNOM, USUARIO_W) VALUES (903, 1, 'Otra terminal', 'OTRA\\terminal')");
+            System.Collections.Generic.List<Exception> errores = new System.Collections.Generic.List<Exception>();
+            System.Threading.ThreadExceptionEventHandler registro = (s, e) => errores.Add(e.Exception);
+            Application.ThreadException += registro;
             try
             {
-                using (InicialGestion principal = new InicialGestion())
                 using (Dialogos dialogos = new Dialogos())
                 {
-                    typeof(InicialGestion).GetMethod("Grabo_Maquina", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(principal, new object[] { "A" });
+                    VelsaRa.CapaMenu.MDIEscribanos shell = new VelsaRa.CapaMenu.MDIEscribanos();
+                    shell.Show();
+                    for (int i = 0; i < 100 && !shell.IsDisposed; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                     Assert.Contains("terminales autorizadas", Assert.Single(dialogos.Textos));
+                    Assert.True(shell.IsDisposed);
+                    Assert.Empty(errores);
                     Assert.Equal("", BaseDatos.Valor("SELECT USUARIO_W FROM USUARIOS WHERE C_USUARIO = 1"));
                 }
                 // Application.Exit deja un WM_QUIT en la cola: lo consume un diálogo propio, no el de otra prueba.
@@ -130,7 +137,27 @@ namespace VelsaRa.Tests
             }
             finally
             {
+                Application.ThreadException -= registro;
                 BaseDatos.Ejecutar("DELETE FROM USUARIOS WHERE C_USUARIO = 903");
+            }
+        }
+
+        [Fact]
+        public void Agenda_AvisaLaExistenciaDeFoliosDeActuacion()
+        {
+            BaseDatos.Ejecutar("INSERT INTO REGISTROS (C_REGISTRO, HOJAS_AVISO_F_ACT_NOTARIAL) VALUES (941, 5)");
+            BaseDatos.Ejecutar("INSERT INTO CERTIFICADOS_F_ACT_NOTARIAL (F_ACT_NOTARIAL, C_REGISTRO, C_ACTA) VALUES ('A1', 941, 0), ('A2', 941, 0), ('A3', 941, 0)");
+            try
+            {
+                DataGridView agenda = new DataGridView();
+                foreach (string columna in new[] { "Hora", "Sobre", "Mensaje", "ID_MENSAJE" }) agenda.Columns.Add(columna, columna);
+                VelsaRa.Clases.Mensajes_Agenda.Cargo_Mensajes(new DateTime(2031, 2, 3), agenda);
+                Assert.Contains(agenda.Rows.Cast<DataGridViewRow>(), f => Convert.ToString(f.Cells["Sobre"].Value) == "Registro 941" && Convert.ToString(f.Cells["Mensaje"].Value) == "Cuenta con 3 FOLIOS DE ACTUACIÓN");
+            }
+            finally
+            {
+                BaseDatos.Ejecutar("DELETE FROM REGISTROS WHERE C_REGISTRO = 941");
+                BaseDatos.Ejecutar("DELETE FROM CERTIFICADOS_F_ACT_NOTARIAL WHERE C_REGISTRO = 941");
             }
         }
     }

@@ -86,5 +86,23 @@ namespace VelsaRa.Tests
                 "AND INMPBA_PARTIDAS.C_INMPBA_UF_UC = INMPBA_UF_UC.C_INMPBA_UF_UC AND INMPBA_UF_UC.C_INMUEBLE = " + nuevo));
             Assert.Equal(3, Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM INMPBA_PARTIDAS WHERE C_INMUEBLE = 7101")));
         }
+
+        [Fact]
+        public void frmUFUC_UnidadFuncionalLlevaSuNumero()
+        {
+            using (frmUFUC unidad = new frmUFUC("", 1))
+            {
+                unidad.Show();
+                ComboBox clase = (ComboBox)unidad.Controls.Find("comboUF_UC", true)[0];
+                clase.SelectedIndex = clase.FindStringExact("Unidad Funcional");
+                TextBox numero = (TextBox)unidad.Controls.Find("textUF", true)[0];
+                Assert.True(numero.Visible);
+                numero.Text = "7";
+                Invocar(unidad, "Confirmar_Click");
+            }
+            string[] valores = VelsaRa.Program.Variables.WArray.Split('♫');
+            Assert.True(Convert.ToInt32(valores[0]) > 2);   // frmARBA y frmARBACatastro: más de 2 es Unidad Funcional
+            Assert.Equal("7", valores[3]);
+        }
     }
 }

@@ -113,6 +113,14 @@ namespace VelsaRa.Tests
                 Campo<Button>(consulta, "BtnConsulta").PerformClick();
                 Assert.Contains(grilla.Rows.Cast<DataGridViewRow>(), r => r.Cells["TRAMITE"].Value.ToString() == "Certificado de dominio" && r.Cells["FENTREGA"].Value.ToString() == new DateTime(2030, 4, 2).ToShortDateString());
                 Assert.DoesNotContain(grilla.Rows.Cast<DataGridViewRow>(), r => r.Cells["TRAMITE"].Value.ToString() == "Certificado de inhibición" && r.Cells["C_ASUNTO"].Value.ToString() == "9501");
+
+                // devuelto: en Terminados, ya no en Entregados
+                BaseDatos.Ejecutar("UPDATE TRAMITES SET FECHA_REGISTRO = '20300410', FECHA_DEVOLUCION = '20300420' WHERE C_ASUNTO = 9501 AND C_TRAMITE = 1");
+                Campo<Button>(consulta, "BtnConsulta").PerformClick();
+                Assert.DoesNotContain(grilla.Rows.Cast<DataGridViewRow>(), r => r.Cells["TRAMITE"].Value.ToString() == "Certificado de dominio" && r.Cells["C_ASUNTO"].Value.ToString() == "9501");
+                Campo<RadioButton>(consulta, "TramitesT").Checked = true;
+                Campo<Button>(consulta, "BtnConsulta").PerformClick();
+                Assert.Contains(grilla.Rows.Cast<DataGridViewRow>(), r => r.Cells["TRAMITE"].Value.ToString() == "Certificado de dominio" && r.Cells["C_ASUNTO"].Value.ToString() == "9501");
             }
         }
 

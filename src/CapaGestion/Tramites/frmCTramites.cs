@@ -151,7 +151,7 @@ namespace VelsaRa.CapaGestion.Tramites
                 if (TramitesPE.Checked == true)
                     filtroTramite = filtroTramite + " YEAR(TRAMITES.FECHA_REGISTRO) <= 1900 AND YEAR(TRAMITES.FECHA_ENTREGA) <= 1900)";
                 else if (TramitesE.Checked == true)
-                    filtroTramite = filtroTramite + " YEAR(TRAMITES.FECHA_REGISTRO) > 1900 OR YEAR(TRAMITES.FECHA_ENTREGA) > 1900  AND YEAR(TRAMITES.FECHA_DEVOLUCION) < 1900)";
+                    filtroTramite = filtroTramite + " (YEAR(TRAMITES.FECHA_REGISTRO) > 1900 OR YEAR(TRAMITES.FECHA_ENTREGA) > 1900)  AND YEAR(TRAMITES.FECHA_DEVOLUCION) < 1900)";
                 else if (TramitesT.Checked == true)
                     filtroTramite = filtroTramite + " YEAR(TRAMITES.FECHA_DEVOLUCION) > 1900)";
 
@@ -172,7 +172,7 @@ namespace VelsaRa.CapaGestion.Tramites
                 if (TramitesPE.Checked == true)
                     filtroTramite = filtroTramite + " YEAR(TRAMITES_SA.FECHA_REGISTRO) <= 1900 AND YEAR(TRAMITES_SA.FECHA_ENTREGA) <= 1900)";
                 else if (TramitesE.Checked == true)
-                    filtroTramite = filtroTramite + " YEAR(TRAMITES_SA.FECHA_REGISTRO) > 1900 OR YEAR(TRAMITES_SA.FECHA_ENTREGA) > 1900  AND YEAR(TRAMITES_SA.FECHA_DEVOLUCION) < 1900)";
+                    filtroTramite = filtroTramite + " (YEAR(TRAMITES_SA.FECHA_REGISTRO) > 1900 OR YEAR(TRAMITES_SA.FECHA_ENTREGA) > 1900)  AND YEAR(TRAMITES_SA.FECHA_DEVOLUCION) < 1900)";
                 else if (TramitesT.Checked == true)
                     filtroTramite = filtroTramite + " YEAR(TRAMITES_SA.FECHA_DEVOLUCION) > 1900)";
 
