@@ -183,6 +183,8 @@ namespace VelsaRa.CapaFacturación
                   
                     break;
                 case "B":
+                    DialogResult dialogResult = MessageBox.Show("Está por BORRAR el dato de facturación " + textDOCUMENTO.Text + "¿Confirma?", "BORRAR " + Text, MessageBoxButtons.YesNo);
+                    if (dialogResult == DialogResult.No) return;
                     SQL = "DELETE FROM DATOS_FACTURACION_USUARIOS WHERE C_DATOS_FACTURACION = " + WC_DATOS_FACTURACION;
                     Conexion = new SqlConnection(Variables.WBaseMG);
                     Comando = new SqlCommand(SQL, Conexion);
@@ -210,8 +212,6 @@ namespace VelsaRa.CapaFacturación
                     myCommand.Parameters.Add("@C_DATOS_FACTURACION", SqlDbType.Int).Value = 0;
                     break;
                 case "B":
-                    DialogResult dialogResult = MessageBox.Show("Está por BORRAR el dato de facturación " + textDOCUMENTO.Text + "¿Confirma?", "BORRAR " + Text, MessageBoxButtons.YesNo);
-                    if (dialogResult == DialogResult.No) return;
                     SQL = "DELETE FROM DATOS_FACTURACION WHERE C_DATOS_FACTURACION = " + WC_DATOS_FACTURACION;
                     Conexion = new SqlConnection(Variables.WBaseMG);
                     SqlCommand Comando1 = new SqlCommand(SQL, Conexion);
