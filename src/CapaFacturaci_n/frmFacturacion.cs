@@ -134,8 +134,9 @@ namespace VelsaRa.CapaFacturación
 
                 case 9:
                     Text = "RECIBO";
-                    LTipo.Text = "Recibo" + System.Environment.NewLine + "A";
-                    Varias.Cargo_Combo(comboCondicionDGI, "SELECT C_CONDICION_DGI AS C_ID, DESCRIPCION FROM T_CONDICION_DGI WHERE TIPO_FACTURA ='A' ORDER BY DESCRIPCION", "C_CONDICION_DGI");
+                    LTipo.Text = "Recibo" + System.Environment.NewLine + "B";
+                    Varias.Cargo_Combo(comboCondicionDGI, "SELECT C_CONDICION_DGI AS C_ID, DESCRIPCION FROM T_CONDICION_DGI WHERE TIPO_FACTURA ='B' ORDER BY DESCRIPCION", "C_CONDICION_DGI");
+                    comboCondicionDGI.SelectedValue = 5;
                     Varias.Cargo_Combo(comboDocumento, "SELECT C_DOCUMENTO AS C_ID, DESCRIPCION FROM T_DOCUMENTOS WHERE C_DOCUMENTO = 80 OR C_DOCUMENTO = 86 OR C_DOCUMENTO = 87 OR C_DOCUMENTO = 94  OR C_DOCUMENTO = 96 ORDER BY DESCRIPCION", "T_DOCUMENTOS");
                     comboDocumento.SelectedValue = 96;
 

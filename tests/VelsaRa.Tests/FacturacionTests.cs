@@ -143,5 +143,44 @@ namespace VelsaRa.Tests
             Assert.Equal("PES00010000002", v.Substring(228, 14));
             Assert.Equal(new[] { "00100002000000000000000000070000000001000000005000000000021000", "00100002000000000000000000070000000000200000004000000000002100" }, alicuotas.OrderByDescending(l => l.Substring(43, 4)));
         }
+
+        [Fact]
+        public void ReciboB_ConsumidorFinal()
+        {
+            using (frmFacturacion form = new frmFacturacion(2, 9, 0, 0, 2, "", 0, 0))
+            using (Dialogos dialogos = new Dialogos(form))
+            {
+                form.Show();
+                Assert.Equal("Recibo" + Environment.NewLine + "B", Campo<Label>(form, "LTipo").Text);
+                Campo<TextBox>(form, "textDOCUMENTO").Text = "23456789";
+                Campo<TextBox>(form, "textRAZON_SOCIAL").Text = "LOPEZ ANA";
+                Campo<TextBox>(form, "textCODIGO").Text = "HON";
+                Campo<TextBox>(form, "textDESCRIPCION").Text = "Honorarios";
+                Campo<TextBox>(form, "textCANTIDAD").Text = "1";
+                Campo<TextBox>(form, "textPRECIO_UNITARIO").Text = "1210";
+                Llamar(form, "Agregar_Click");
+                Llamar(form, "ConfirmarF_Click");
+            }
+            Assert.Equal(5, Convert.ToInt32(BaseDatos.Valor("SELECT C_CONDICION_DGI FROM FACTURAS WHERE C_TIPO_AFIP = 9 AND RAZON_SOCIAL = 'LOPEZ ANA'")));
+        }
+
+        [Fact]
+        public void BajaPuntoDeVenta_NoLoDejaSiLoBorra()
+        {
+            BaseDatos.Ejecutar("INSERT INTO DATOS_FACTURACION_USUARIOS (C_DATOS_FACTURACION, C_USUARIO) VALUES (901, 1)");
+            foreach (DialogResult respuesta in new[] { DialogResult.No, DialogResult.Yes })
+            {
+                using (frmFacturacionH form = new frmFacturacionH("B", 901))
+                using (Timer reloj = new Timer { Interval = 100 })
+                {
+                    reloj.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToList()) f.DialogResult = respuesta; };
+                    reloj.Start();
+                    form.Show();
+                    Campo<TextBox>(form, "textDOCUMENTO").Text = "30-71234567-9";
+                    Llamar(form, "Confirmar_Click");
+                }
+                Assert.Equal(respuesta == DialogResult.No ? 1 : 0, Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM DATOS_FACTURACION_USUARIOS WHERE C_DATOS_FACTURACION = 901")));
+            }
+        }
     }
 }
