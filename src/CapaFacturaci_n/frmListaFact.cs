@@ -383,7 +383,7 @@ namespace VelsaRa.CapaFacturación
             }
             Process process = new Process();
             process.StartInfo.FileName = Directorio;
-            if (Environment.OSVersion.Platform == PlatformID.Unix) { process.StartInfo.Arguments = "\"" + process.StartInfo.FileName + "\""; process.StartInfo.FileName = "xdg-open"; }
+            if (Environment.OSVersion.Platform == PlatformID.Unix) { process.StartInfo.Arguments = "/usr/bin/xdg-open \"" + process.StartInfo.FileName + "\""; process.StartInfo.FileName = "bash"; }
             process.Start();
             process.Close();
         }

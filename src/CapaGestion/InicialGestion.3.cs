@@ -614,7 +614,7 @@ namespace VelsaRa.CapaGestion
             {
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
                 p.StartInfo.FileName = openFileDialog1.FileName;
-                if (Environment.OSVersion.Platform == PlatformID.Unix) { p.StartInfo.Arguments = "\"" + p.StartInfo.FileName + "\""; p.StartInfo.FileName = "xdg-open"; }
+                if (Environment.OSVersion.Platform == PlatformID.Unix) { p.StartInfo.Arguments = "/usr/bin/xdg-open \"" + p.StartInfo.FileName + "\""; p.StartInfo.FileName = "bash"; }
                 p.Start();
                 p.Close();
             }

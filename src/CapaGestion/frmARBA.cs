@@ -1274,7 +1274,7 @@ namespace VelsaRa.CapaGestion
             {
                 System.Diagnostics.Process proceso = new System.Diagnostics.Process();
                 proceso.StartInfo.FileName = WNombre_PDF;
-                if (Environment.OSVersion.Platform == PlatformID.Unix) { proceso.StartInfo.Arguments = "\"" + proceso.StartInfo.FileName + "\""; proceso.StartInfo.FileName = "xdg-open"; }
+                if (Environment.OSVersion.Platform == PlatformID.Unix) { proceso.StartInfo.Arguments = "/usr/bin/xdg-open \"" + proceso.StartInfo.FileName + "\""; proceso.StartInfo.FileName = "bash"; }
                 proceso.Start();
                 proceso.Close();
             }

@@ -162,7 +162,7 @@ namespace VelsaRa.CapaGestion
                   case "PDF":
                       System.Diagnostics.Process Aper = new System.Diagnostics.Process();
                       Aper.StartInfo.FileName = dAsunto.CurrentRow.Cells["DOCUMENTO"].Value.ToString();
-                      if (Environment.OSVersion.Platform == PlatformID.Unix) { Aper.StartInfo.Arguments = "\"" + Aper.StartInfo.FileName + "\""; Aper.StartInfo.FileName = "xdg-open"; }
+                      if (Environment.OSVersion.Platform == PlatformID.Unix) { Aper.StartInfo.Arguments = "/usr/bin/xdg-open \"" + Aper.StartInfo.FileName + "\""; Aper.StartInfo.FileName = "bash"; }
                       Aper.Start();
                       Aper.Close();
                       break;
@@ -222,7 +222,7 @@ namespace VelsaRa.CapaGestion
 
                               System.Diagnostics.Process ApertWord = new System.Diagnostics.Process();
                               ApertWord.StartInfo.FileName = RutaOrigen;
-                              if (Environment.OSVersion.Platform == PlatformID.Unix) { ApertWord.StartInfo.Arguments = "\"" + ApertWord.StartInfo.FileName + "\""; ApertWord.StartInfo.FileName = "xdg-open"; }
+                              if (Environment.OSVersion.Platform == PlatformID.Unix) { ApertWord.StartInfo.Arguments = "/usr/bin/xdg-open \"" + ApertWord.StartInfo.FileName + "\""; ApertWord.StartInfo.FileName = "bash"; }
                               ApertWord.Start();
                               ApertWord.Close();
                           }

@@ -383,7 +383,7 @@ namespace VelsaRa.CapaGestion
                         break;
                 }
 
-                if (Environment.OSVersion.Platform == PlatformID.Unix) { proceso.StartInfo.Arguments = "\"" + proceso.StartInfo.FileName + "\""; proceso.StartInfo.FileName = "xdg-open"; }
+                if (Environment.OSVersion.Platform == PlatformID.Unix) { proceso.StartInfo.Arguments = "/usr/bin/xdg-open \"" + proceso.StartInfo.FileName + "\""; proceso.StartInfo.FileName = "bash"; }
                 proceso.Start();
                 proceso.Close();
             }

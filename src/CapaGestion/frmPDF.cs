@@ -142,7 +142,7 @@ namespace VelsaRa.CapaGestion
                         fileopener.StartInfo.FileName = Path.GetDirectoryName(Application.ExecutablePath) + "\\Certificados RPI Capital\\Copia.pdf";
                         break;
                 }
-                if (Environment.OSVersion.Platform == PlatformID.Unix) { fileopener.StartInfo.Arguments = "\"" + fileopener.StartInfo.FileName + "\""; fileopener.StartInfo.FileName = "xdg-open"; }
+                if (Environment.OSVersion.Platform == PlatformID.Unix) { fileopener.StartInfo.Arguments = "/usr/bin/xdg-open \"" + fileopener.StartInfo.FileName + "\""; fileopener.StartInfo.FileName = "bash"; }
                 fileopener.Start();
                 fileopener.Close();
 
