@@ -32,13 +32,9 @@ namespace VelsaRa.Tests
                 "VALUES (9601, 9601, 'Calle 7', '1234', 'La Plata', 'La Plata', '55', 'IV', 'B', '45a', '12', 1, 1, 1, '45', '12', '10 m al NE', 300.5, 1, '45678')");
             BaseDatos.Ejecutar("INSERT INTO INMPBA_PARTIDAS (C_INMUEBLE, C_PARTIDA, DESCRIPCION) VALUES (9601, 1, '123456')");
 
-            string raiz = System.AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(raiz, "stubs", "Sitios", "sitios.py"))) raiz = Path.GetDirectoryName(raiz);
-            Process sitios = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(raiz, "stubs", "Sitios", "sitios.py") + "\"")
-            { UseShellExecute = false, RedirectStandardOutput = true });
+            Process sitios = Sitios();
             try
             {
-                Assert.Contains("ready", sitios.StandardOutput.ReadLine() ?? "");
                 using (frmARBA form = new frmARBA(9601))
                 using (Dialogos dialogos = new Dialogos(form))
                 {
@@ -64,6 +60,48 @@ namespace VelsaRa.Tests
                     Assert.Equal("CONSTRUIDA", posted[P + "partidaOrigen.estado"]);
                     Assert.Equal("300.5000", posted[P + "partidaOrigen.descripcionDominial.superficie"]);
                     Assert.Equal("Matrícula", posted[P + "partidaOrigen.identificacion.inscripcionDominio[0].tipo"]);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                sitios.Kill();
+                sitios.WaitForExit();
+            }
+        }
+
+        private static Process Sitios()
+        {
+            string raiz = System.AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(raiz, "stubs", "Sitios", "sitios.py"))) raiz = Path.GetDirectoryName(raiz);
+            Process sitios = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(raiz, "stubs", "Sitios", "sitios.py") + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            Assert.Contains("ready", sitios.StandardOutput.ReadLine() ?? "");
+            return sitios;
+        }
+
+        [SkippableFact]
+        public void frmARBACatastro_SolicitudCatastral_RecibeSuNumeroDeTramite()
+        {
+            Skip.IfNot(File.Exists("/usr/bin/chromedriver"), "Falta Chromium (chromium-driver)");
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, ENCAB, C_NOTARIO, C_JURISDICCION) VALUES (9602, 'Prueba ARBA catastro', 1, 1)");
+            BaseDatos.Ejecutar("INSERT INTO PARTES (C_ASUNTO, C_PARTE, C_CLIENTE, APELLIDO, NOMBRES, PERSONA_FISICA) VALUES (9602, 1, 0, 'GOMEZ', 'MARIA', 1)");
+            BaseDatos.Ejecutar("INSERT INTO INMPBA (C_INMUEBLE, C_ASUNTO, CALLE, NRO, PARTIDO, CODIGO, CCIRC, CSECC, CMANZ, CPARC, C_T_INMUEBLE, C_ESTADO_ARBA, C_SEGUN, SUPERFICIE) " +
+                "VALUES (9602, 9602, 'Calle 8', '10', 'La Plata', '55', 'II', 'A', '12', '3', 1, 1, 1, 250)");
+            BaseDatos.Ejecutar("INSERT INTO INMPBA_PARTIDAS (C_INMUEBLE, C_PARTIDA, DESCRIPCION) VALUES (9602, 1, '654321')");
+            Process sitios = Sitios();
+            try
+            {
+                using (frmARBACatastro form = new frmARBACatastro(9602))
+                using (new Dialogos(form))
+                {
+                    form.Show();
+                    DataGridView escrituras = (DataGridView)form.Controls.Find("dgEsc", true)[0];
+                    typeof(frmARBACatastro).GetMethod("dgEsc_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { escrituras, new DataGridViewCellEventArgs(0, 0) });
+                    ChromeDriver driver = (ChromeDriver)typeof(frmARBACatastro).GetField("driver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    driver.FindElement(By.Id("confirmar")).Click();
+                    Assert.Matches("^[0-9]+$", driver.FindElement(By.Id("nroTramite")).Text);
                     form.Close();
                 }
             }
