@@ -26,6 +26,7 @@ namespace VelsaRa.CapaGestion
             FECHA.Format = DateTimePickerFormat.Custom;
             FECHA.CustomFormat = " ";
             FECHA.Checked = false;
+            FECHA.MouseUp += FECHA_ValueChanged;   // Mono: marcar la casilla no avisa ValueChanged
 
             Varias.Cargo_Combo(comboNotario, "select C_NOTARIO AS C_ID, APELLIDO + SPACE(1) + NOMBRES as DESCRIPCION from NOTARIOS", "NOTARIOS");
             Varias.Cargo_Combo(comboJurisdiccion, "select C_PROVINCIA AS C_ID, DESCRIPCION_J as DESCRIPCION from PROVINCIAS WHERE JURISDICCION = 1 ORDER BY DESCRIPCION", "JURISDICCION");
