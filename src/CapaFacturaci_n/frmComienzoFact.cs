@@ -714,7 +714,7 @@ namespace VelsaRa.CapaFacturación
             frmBClientesF BCucit = new frmBClientesF();
 
             BCucit.FormClosed += new FormClosedEventHandler(Formularios_FormClosed);
-            BCucit.Show();
+            BCucit.ShowDialog();
         }
 
         private void MClienteNuevoC_Click(object sender, EventArgs e)

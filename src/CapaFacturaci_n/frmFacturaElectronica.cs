@@ -87,7 +87,7 @@ namespace VelsaRa.CapaFacturación
                     else
                     {
                         System.Windows.Forms.MessageBox.Show(fe.UltimoMensajeError);
-                        Close();
+                        DialogResult = DialogResult.Cancel;
                         return;
                     }
                 }
@@ -98,7 +98,7 @@ namespace VelsaRa.CapaFacturación
             else
                 FacturasC();
 
-            Close();
+            DialogResult = DialogResult.OK;
         }
         private void FacturasAB()
         {

@@ -60,7 +60,7 @@ namespace VelsaRa.CapaGestion
         private void MenuItemClickHandler(object sender, EventArgs e)
         {
             frmMargenes frmMargenes = new frmMargenes(this.WC_formulario, sender.ToString());
-            frmMargenes.Show();
+            frmMargenes.ShowDialog();
         }
 
         private void Cargo_Grilla(string SQL)

@@ -105,12 +105,12 @@ namespace VelsaRa.CapaGestion
                 case 55:
                 case 57:
                     frmFormularioMI Modificacion_ConfirmarI = new frmFormularioMI(Convert.ToInt32(comboF.SelectedValue), WC_Jurisdiccion);
-                    Modificacion_ConfirmarI.Show();
+                    Modificacion_ConfirmarI.ShowDialog(this);
                     break;
 
                 default:
                     frmFormularioM Modificacion_Confirmar = new frmFormularioM(Convert.ToInt32(comboF.SelectedValue), WC_Jurisdiccion);
-                    Modificacion_Confirmar.Show();
+                    Modificacion_Confirmar.ShowDialog(this);
                     break;
             }
         }

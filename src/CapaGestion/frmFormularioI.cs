@@ -104,7 +104,7 @@ namespace VelsaRa.CapaGestion
         {
              frmMargenes frm = new frmMargenes(WC_formulario,sender.ToString());
 
-             frm.Show();
+             frm.ShowDialog();
         }
 
         private void Cargo_Grilla(String SQL)

@@ -93,7 +93,7 @@ namespace VelsaRa.CapaGestion
         private void MenuItemClickHandler(object sender, EventArgs e)
         {
             frmMargenes f = new frmMargenes(WC_formulario, sender.ToString());
-            f.Show();
+            f.ShowDialog();
         }
 
         private void Impresión_Click(object sender, EventArgs e)

@@ -130,7 +130,7 @@ namespace VelsaRa.CapaGestion
         private void MenuItemClickHandler(object sender, EventArgs e)
         {
             frmMargenes f = new frmMargenes(WC_formulario, sender.ToString());
-            f.Show();
+            f.ShowDialog();
         }
         private void Cargo_Grilla(string SQL)
         {

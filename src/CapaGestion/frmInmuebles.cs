@@ -223,13 +223,13 @@ namespace VelsaRa.CapaGestion
             {
                 frmInmBSAS M = new frmInmBSAS(WC_Asunto, WC_Inmueble, "M");
                 M.FormClosed += new FormClosedEventHandler(frmInmueblesM_FormClosed);
-                M.Show();
+                M.ShowDialog();
             }
             else
             {
                 frmInmCABA M = new frmInmCABA(WC_Asunto, WC_Inmueble, "M");
                 M.FormClosed += new FormClosedEventHandler(frmInmueblesM_FormClosed);
-                M.Show();
+                M.ShowDialog();
             }
         }
 
@@ -278,13 +278,13 @@ namespace VelsaRa.CapaGestion
             {
                 frmInmBSAS M = new frmInmBSAS(WC_Asunto, 0, "A");
                 M.FormClosed += new FormClosedEventHandler(frmInmueblesM_FormClosed);
-                M.Show();
+                M.ShowDialog();
             }
             else
             {
                 frmInmCABA M = new frmInmCABA(WC_Asunto, 0, "A");
                 M.FormClosed += new FormClosedEventHandler(frmInmueblesM_FormClosed);
-                M.Show();
+                M.ShowDialog();
             }
 
         }
@@ -295,13 +295,13 @@ namespace VelsaRa.CapaGestion
             {
                 frmInmBSAS M = new frmInmBSAS(WC_Asunto, WC_Inmueble, "B");
                 M.FormClosed += new FormClosedEventHandler(frmInmueblesM_FormClosed);
-                M.Show();
+                M.ShowDialog();
             }
             else
             {
                 frmInmCABA M = new frmInmCABA(WC_Asunto, WC_Inmueble, "B");
                 M.FormClosed += new FormClosedEventHandler(frmInmueblesM_FormClosed);
-                M.Show();
+                M.ShowDialog();
             }
         }
 
@@ -324,13 +324,13 @@ namespace VelsaRa.CapaGestion
             {
             frmInmBSAS M = new frmInmBSAS(WC_Asunto, WC_Inmueble, "C");
             M.FormClosed += new FormClosedEventHandler(frmInmueblesM_FormClosed);
-            M.Show();
+            M.ShowDialog();
             }
             else
             {
                 frmInmCABA M = new frmInmCABA(WC_Asunto, WC_Inmueble, "C");
                 M.FormClosed += new FormClosedEventHandler(frmInmueblesM_FormClosed);
-                M.Show();
+                M.ShowDialog();
             }
         }
 
@@ -338,7 +338,7 @@ namespace VelsaRa.CapaGestion
         {
             frmBInmuebles Busqueda = new frmBInmuebles(WC_Asunto, WC_Jurisdiccion);
             Busqueda.FormClosed += new FormClosedEventHandler(frmInmueblesM_FormClosed);
-            Busqueda.Show();
+            Busqueda.ShowDialog();
         }
 
         private void CopiaMismoInmueble_Click(object sender, EventArgs e)

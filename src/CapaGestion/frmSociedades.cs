@@ -1724,7 +1724,7 @@ namespace VelsaRa.CapaGestion
 
                     frmSocPartes f1 = new frmSocPartes(Program.Variables.WArray, Titular);
                     f1.FormClosed += new FormClosedEventHandler(frmSocMPartes_FormClosed);
-                    f1.Show();
+                    f1.ShowDialog();
 
 
                     break;
@@ -1748,7 +1748,7 @@ namespace VelsaRa.CapaGestion
 
                         frmSocPartes f2 = new frmSocPartes(Program.Variables.WArray, Titular);
                         f2.FormClosed += new FormClosedEventHandler(frmSocMPartes_FormClosed);
-                        f2.Show();
+                        f2.ShowDialog();
                     }
                     else
                     {
