@@ -143,5 +143,20 @@ namespace VelsaRa.Tests
             Assert.Equal("PES00010000002", v.Substring(228, 14));
             Assert.Equal(new[] { "00100002000000000000000000070000000001000000005000000000021000", "00100002000000000000000000070000000000200000004000000000002100" }, alicuotas.OrderByDescending(l => l.Substring(43, 4)));
         }
+
+        // frmFacturaElectronica se cierra al final de su Load; abierta desde el Shown de frmEspera, como al pedir el CAE.
+        [Fact]
+        public void frmFacturaElectronica_DesdeFrmEspera_SeCierra()
+        {
+            bool abierta = false;
+            using (CapaGestion.frmEspera espera = new CapaGestion.frmEspera())
+            using (Timer plazo = new Timer { Interval = 20000, Enabled = true })
+            {
+                plazo.Tick += (s, e) => { plazo.Stop(); abierta = Application.OpenForms.OfType<frmFacturaElectronica>().Any(); foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList()) f.DialogResult = DialogResult.Cancel; };
+                espera.ActionToExecute = () => new frmFacturaElectronica(1).ShowDialog();
+                espera.ShowDialog();
+            }
+            Assert.False(abierta);
+        }
     }
 }

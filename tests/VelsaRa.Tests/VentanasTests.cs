@@ -1,0 +1,153 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using VelsaRa.CapaFacturación;
+using VelsaRa.CapaGestion;
+using Xunit;
+
+namespace VelsaRa.Tests
+{
+    // Ventanas que el programa abre desde una ventana modal: se cierran y su llamador se entera (en Mono, Close() no
+    // cierra una ventana mientras otra modal es la activa).
+    [Collection("Base")]
+    public class VentanasTests
+    {
+        public VentanasTests(BaseDatos baseDatos)
+        {
+            BaseDatos.Cultura();
+        }
+
+        private static void Invocar(Form form, string metodo, params object[] argumentos)
+        {
+            Type tipo = form.GetType();
+            while (tipo.GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance) == null) tipo = tipo.BaseType;
+            tipo.GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, argumentos.Length == 0 ? new object[] { null, EventArgs.Empty } : argumentos);
+        }
+
+        private static T Control<T>(Form form, string nombre) where T : Control
+        {
+            return (T)form.Controls.Find(nombre, true)[0];
+        }
+
+        // Muestra la ventana modal como la abre el programa y hace 'paso' en ella, cerrando los cuadros de mensaje (ni Sí
+        // ni No); devuelve false si a los 20 s quedaba alguna ventana abierta (se cierran entonces).
+        private static bool Modal(Form form, Action paso)
+        {
+            bool aTiempo = true;
+            using (Timer plazo = new Timer { Interval = 20000 })
+            using (Timer mensajes = new Timer { Interval = 100, Enabled = true })
+            {
+                mensajes.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList()) f.Close();
+                };
+                plazo.Tick += (s, e) =>
+                {
+                    plazo.Stop();
+                    aTiempo = false;
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList()) f.DialogResult = DialogResult.Cancel;
+                };
+                form.Shown += (s, e) => { paso(); form.Close(); };
+                plazo.Start();
+                form.ShowDialog();
+            }
+            return aTiempo;
+        }
+
+        // Hace 'accion' con la primera ventana T que se muestre.
+        private static Timer Al<T>(Action<T> accion) where T : Form
+        {
+            Timer reloj = new Timer { Interval = 100 };
+            bool hecho = false;
+            reloj.Tick += (s, e) =>
+            {
+                T ventana = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (ventana == null || hecho) return;
+                hecho = true;
+                accion(ventana);
+            };
+            reloj.Start();
+            return reloj;
+        }
+
+        [Fact]
+        public void frmInmuebles_BorrarYCopiar_CierranLaVentanaYRefrescanLaLista()
+        {
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_NOTARIO, C_JURISDICCION) VALUES (9121, 1, 1), (9122, 1, 1)");
+            BaseDatos.Ejecutar("INSERT INTO INMPBA (C_INMUEBLE, C_ASUNTO, CALLE, NRO) VALUES (7121, 9121, 'Calle 9', '10'), (7122, 9122, 'Calle Otra', '20')");
+            int trasBorrar = -1, trasCopiar = -1;
+            using (frmInmuebles lista = new frmInmuebles(9121, 1))
+            {
+                DataGridView grilla = Control<DataGridView>(lista, "dgInmueble");
+                Assert.True(Modal(lista, () =>
+                {
+                    lista.WC_Inmueble = 7121;
+                    using (Al<frmInmBSAS>(f => Invocar(f, "Confirmar_Click")))
+                        Invocar(lista, "Borrar_Click");
+                    trasBorrar = grilla.Rows.Count;
+                    using (Al<frmBInmuebles>(f =>
+                    {
+                        Invocar(f, "BAsunto_Click");
+                        Control<TextBox>(f, "textBusco").Text = "9122";
+                        Invocar(f, "Buscar_Click");
+                        DataGridView hallados = Control<DataGridView>(f, "dtClientes");
+                        hallados.CurrentCell = hallados.Rows[0].Cells[hallados.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                        Invocar(f, "dtClientes_CellClick", hallados, new DataGridViewCellEventArgs(0, 0));
+                    }))
+                        Invocar(lista, "CopiaInmueble_Click");
+                    trasCopiar = grilla.Rows.Count;
+                }));
+                Assert.Equal("Calle Otra 20", grilla.Rows[0].Cells["CALLE_N_DEP"].Value);
+            }
+            Assert.Equal(0, trasBorrar);
+            Assert.Equal(1, trasCopiar);
+            Assert.Empty(Application.OpenForms.Cast<Form>().Where(f => f is frmInmBSAS || f is frmBInmuebles));
+        }
+
+        [Fact]
+        public void frmFormularioM_DesdeFrmFormulario_SeCierraTrasGrabar()
+        {
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_NOTARIO, C_JURISDICCION) VALUES (9123, 1, 1)");
+            using (frmFormulario form = new frmFormulario(9123, 0))
+            {
+                Assert.True(Modal(form, () =>
+                {
+                    Control<ComboBox>(form, "comboF").SelectedValue = 1;
+                    using (Al<frmFormularioM>(f => { Invocar(f, "Confirmar_Click"); Invocar(f, "Salir_Click"); }))
+                        Invocar(form, "Modificacion_Click");
+                }));
+            }
+            Assert.Empty(Application.OpenForms.OfType<frmFormularioM>());
+        }
+
+        [Fact]
+        public void frmComienzoFact_ClienteExistente_DosVecesSeguidas()
+        {
+            BaseDatos.Ejecutar("INSERT INTO CLIENTES (C_CLIENTE, APELLIDO, NOMBRES, PREFIJO, PERSONA_FISICA, BAJA) VALUES (9124, 'ALVAREZ', 'ANA', 'ALVAREZ ANA', 1, 0), (9125, 'BENITEZ', 'LUIS', 'BENITEZ LUIS', 1, 0)");
+            using (frmComienzoFact comienzo = new frmComienzoFact("", 0, 2))
+            {
+                DataGridView grilla = Control<DataGridView>(comienzo, "dgPartes");
+                string primero = "", segundo = "";
+                Assert.True(Modal(comienzo, () =>
+                {
+                    foreach (string apellido in new[] { "ALVAREZ", "BENITEZ" })
+                    {
+                        using (Al<frmBClientesF>(f =>
+                        {
+                            Control<TextBox>(f, "textBusco").Text = apellido;
+                            Invocar(f, "Buscar_Click");
+                            Invocar(f, "dtClientes_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+                        }))
+                            Invocar(comienzo, "MClienteExistente_Click");
+                        if (apellido == "ALVAREZ") primero = grilla.Rows[0].Cells["APELLIDO"].Value.ToString();
+                        else segundo = grilla.Rows[0].Cells["APELLIDO"].Value.ToString();
+                    }
+                }));
+                Assert.Equal("ALVAREZ", primero);
+                Assert.Equal("BENITEZ", segundo);
+            }
+            Assert.Empty(Application.OpenForms.OfType<frmBClientesF>());
+        }
+    }
+}
