@@ -22,7 +22,8 @@ namespace VelsaRa.Tests
         {
             Type tipo = form.GetType();
             while (tipo.GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance) == null) tipo = tipo.BaseType;
-            tipo.GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, argumentos.Length == 0 ? new object[] { null, EventArgs.Empty } : argumentos);
+            MethodInfo m = tipo.GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance);
+            m.Invoke(form, m.GetParameters().Length == 0 ? null : argumentos.Length == 0 ? new object[] { null, EventArgs.Empty } : argumentos);
         }
 
         private static T Control<T>(Form form, string nombre) where T : Control
@@ -148,6 +149,34 @@ namespace VelsaRa.Tests
                 Assert.Equal("BENITEZ", segundo);
             }
             Assert.Empty(Application.OpenForms.OfType<frmBClientesF>());
+        }
+
+        [Fact]
+        public void frmSociedades_AgendarDesdeLaGrilla_VinculaALaParte()
+        {
+            BaseDatos.Ejecutar("INSERT INTO CLIENTES (C_CLIENTE, APELLIDO, PREFIJO, PERSONA_FISICA, BAJA) VALUES (9126, 'GAMMA S.A.', 'GAMMA S.A.', 0, 0)");
+            BaseDatos.Ejecutar("INSERT INTO CLIENTES_SOCIEDAD (C_CLIENTE, C_T_SOCIEDAD, NOMBRE_FANTASIA, INICIO_ACTIVIDAD, C_PROVINCIA_INSCRIPCION) VALUES (9126, 1, 'GAMMA', '20000101', 1)");
+            BaseDatos.Ejecutar("INSERT INTO CLIENTES_PARTES (C_CLIENTE, C_ROL_SOCIEDADES, APELLIDO, NOMBRES, SEXO, C_CLIENTE_PARTE, NOTA) VALUES (9126, 1, 'PEREYRA', 'JUAN', 'M', 0, '')");
+            string enGrilla = "";
+            using (frmSociedades form = new frmSociedades(9126, "", 1))
+            {
+                DataGridView partes = Control<DataGridView>(form, "dtPartes");
+                Assert.True(Modal(form, () =>
+                {
+                    partes.CurrentCell = partes.Rows[0].Cells["AGENDA"];
+                    using (Al<frmSocPartes>(p =>
+                    {
+                        using (Al<frmClientes>(c => { Control<TextBox>(c, "textDocumento").Text = "30999888"; Invocar(c, "Confirmar_Click"); }))
+                            Invocar(p, "Agendar_Click");
+                        Invocar(p, "Confirmar_Click");
+                    }))
+                        Invocar(form, "dtPartes_CellClick", partes, new DataGridViewCellEventArgs(partes.Columns["AGENDA"].Index, 0));
+                    enGrilla = partes.Rows[0].Cells["C_CLIENTE_PARTE"].Value.ToString();
+                }));
+            }
+            object cliente = BaseDatos.Valor("SELECT C_CLIENTE FROM CLIENTES WHERE APELLIDO = 'PEREYRA'");
+            Assert.Equal(cliente.ToString(), enGrilla);
+            Assert.Empty(Application.OpenForms.OfType<frmSocPartes>());
         }
     }
 }
