@@ -182,5 +182,20 @@ namespace VelsaRa.Tests
                 Assert.Equal(respuesta == DialogResult.No ? 1 : 0, Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM DATOS_FACTURACION_USUARIOS WHERE C_DATOS_FACTURACION = 901")));
             }
         }
+
+        // frmFacturaElectronica se cierra al final de su Load; abierta desde el Shown de frmEspera, como al pedir el CAE.
+        [Fact]
+        public void frmFacturaElectronica_DesdeFrmEspera_SeCierra()
+        {
+            bool abierta = false;
+            using (CapaGestion.frmEspera espera = new CapaGestion.frmEspera())
+            using (Timer plazo = new Timer { Interval = 20000, Enabled = true })
+            {
+                plazo.Tick += (s, e) => { plazo.Stop(); abierta = Application.OpenForms.OfType<frmFacturaElectronica>().Any(); foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList()) f.DialogResult = DialogResult.Cancel; };
+                espera.ActionToExecute = () => new frmFacturaElectronica(1).ShowDialog();
+                espera.ShowDialog();
+            }
+            Assert.False(abierta);
+        }
     }
 }
