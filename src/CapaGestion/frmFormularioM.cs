@@ -84,7 +84,7 @@ namespace VelsaRa.CapaGestion
             }
             con.Close();
             MessageBox.Show("Se grabaron los campos del formulario");
-            Cargo_Grilla();
+            Close();
         }
 
         private void Salir_Click(object sender, EventArgs e)

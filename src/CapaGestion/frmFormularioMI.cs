@@ -100,7 +100,7 @@ namespace VelsaRa.CapaGestion
             }
             con.Close();
             MessageBox.Show("Se grabó el diseño del formulario");
-            Cargo_Grilla();
+            Close();
         }
 
         private void Salir_Click(object sender, EventArgs e)

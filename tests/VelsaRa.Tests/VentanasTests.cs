@@ -115,7 +115,7 @@ namespace VelsaRa.Tests
                 Assert.True(Modal(form, () =>
                 {
                     Control<ComboBox>(form, "comboF").SelectedValue = 1;
-                    using (Al<frmFormularioM>(f => { Invocar(f, "Confirmar_Click"); Invocar(f, "Salir_Click"); }))
+                    using (Al<frmFormularioM>(f => Invocar(f, "Confirmar_Click")))
                         Invocar(form, "Modificacion_Click");
                 }));
             }
