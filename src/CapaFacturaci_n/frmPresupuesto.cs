@@ -1648,7 +1648,7 @@ namespace VelsaRa.CapaFacturación
         {
             frmCImpuestos WfrmCImpuestos = new frmCImpuestos(WC_ASUNTO, WC_DATOS_FACTURACION, WC_DATOS_FACTURACION);
             WfrmCImpuestos.TopMost = true;
-            WfrmCImpuestos.Show(this);
+            WfrmCImpuestos.ShowDialog(this);
         }
 
         private void dtMov_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)

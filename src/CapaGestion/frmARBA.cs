@@ -1201,7 +1201,7 @@ namespace VelsaRa.CapaGestion
                 case "INMUEBLE":
                     frmInmBSAS frm = new frmInmBSAS(WC_Asunto, Convert.ToInt32(dtCert.CurrentRow.Cells["C_INMUEBLE"].Value.ToString()), "M");
                     frm.FormClosed += new FormClosedEventHandler(frmInmueblesM_FormClosed);
-                    frm.Show();
+                    frm.ShowDialog();
 
                     break;
                 case "NRO_TRAMITE":

@@ -222,7 +222,7 @@ namespace VelsaRa.CapaGestion
                 cm1.Parameters.AddWithValue("@C_JURISDICCION", Convert.ToString(comboJurisdiccion.SelectedValue));
                 cm1.Parameters.AddWithValue("@C_ACTO", wC_Acto);
                 cm1.Parameters.AddWithValue("@ACTO", wActo);
-                cm1.Parameters.AddWithValue("@FECHA", Convert.ToDateTime(FECHA.Text).ToString("yyyyMMdd"));
+                cm1.Parameters.AddWithValue("@FECHA", (FECHA.Checked ? Convert.ToDateTime(FECHA.Text) : Convert.ToDateTime("1800-01-01")).ToString("yyyyMMdd"));
                 cm1.Parameters.AddWithValue("@FOLIO", textBox5.Text);
                 cm1.Parameters.AddWithValue("@NUMERO", textBox4.Text);
                 cm1.Parameters.AddWithValue("@C_ASUNTO", WC_Asunto);

@@ -798,7 +798,7 @@ namespace VelsaRa.CapaGestion
             if (Convert.ToString(dtEMAIL.Rows[e.RowIndex].Cells["DESCRIPCIONE"].Value) != "")
             {
                 frmEMail Form = new frmEMail(dtEMAIL.Rows[e.RowIndex].Cells["DESCRIPCIONE"].Value.ToString().Trim(), "", WC_Cliente);
-                Form.Show();
+                Form.ShowDialog();
             }
         }
 

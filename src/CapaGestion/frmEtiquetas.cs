@@ -112,7 +112,7 @@ namespace VelsaRa.CapaGestion
         {
             frmEtiqueta frm = new frmEtiqueta(WC_Asunto,0,"A");
             frm.FormClosed += new FormClosedEventHandler(frmEtiqueta_FormClosed);
-            frm.Show();
+            frm.ShowDialog();
         }
 
         private void Modificar_Click(object sender, EventArgs e)
@@ -120,14 +120,14 @@ namespace VelsaRa.CapaGestion
             WID_Etiqueta = Convert.ToInt32(dgEtiqueta.CurrentRow.Cells["ID_ETIQUETA"].Value.ToString());
             frmEtiqueta frm = new frmEtiqueta(WC_Asunto, WID_Etiqueta, "M");
             frm.FormClosed += new FormClosedEventHandler(frmEtiqueta_FormClosed);
-            frm.Show();
+            frm.ShowDialog();
         }
 
         private void Consulta_Click(object sender, EventArgs e)
         {
             frmEtiqueta frm = new frmEtiqueta(WC_Asunto,WID_Etiqueta, "C");
             frm.FormClosed += new FormClosedEventHandler(frmEtiqueta_FormClosed);
-            frm.Show();
+            frm.ShowDialog();
         }
 
         private void Salir_Click(object sender, EventArgs e)
@@ -150,7 +150,7 @@ namespace VelsaRa.CapaGestion
         {
             frmEtiqueta frm = new frmEtiqueta(WC_Asunto, WID_Etiqueta, "B");
             frm.FormClosed += new FormClosedEventHandler(frmEtiqueta_FormClosed);
-            frm.Show();
+            frm.ShowDialog();
         }
 
         private void dgEtiqueta_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -291,7 +291,7 @@ namespace VelsaRa.CapaGestion
         private void Exportar_Click(object sender, EventArgs e)
         {
             frmITIExport frmITIX = new frmITIExport(Convert.ToDateTime(TextMesAño.Value), WCODIGO_IMPUESTO);
-            frmITIX.Show();
+            frmITIX.ShowDialog();
         }
     }
 }

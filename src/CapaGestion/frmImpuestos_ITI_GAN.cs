@@ -656,6 +656,7 @@ namespace VelsaRa.CapaGestion
 					conexion.Close();
 				}
 			}
+			dgPartes.CancelEdit();
 			Control_Recalcular();
 		}
 

@@ -172,7 +172,7 @@ namespace VelsaRa.CapaGestion
             // C_UF_UC♫C_T_PROPIEDAD♫C_TIPO_UC♫NUMERO♫VF♫VE♫PORCENTAJE♫SUPERFICIE♫POLIGONO♫PLANO♫CATASTRO♫(C_PARTIDA♫DESCRIPCION♫NUMERO♫)...
             string[] Valor = WValor.Split('♫');
             dgUFUC.Rows[Renglon].Cells["VALOR"].Value = WValor;
-            dgUFUC.Rows[Renglon].Cells["TIPO_UF"].Value = Valor[0] == "1" ? "Unidad Funcional" : "Unidad Complementaria";
+            dgUFUC.Rows[Renglon].Cells["TIPO_UF"].Value = Convert.ToInt32(Valor[0]) > 2 ? "Unidad Funcional" : "Unidad Complementaria";
             dgUFUC.Rows[Renglon].Cells["NUMERO_UF"].Value = Valor[3];
             dgUFUC.Rows[Renglon].Cells["SUPERFICIE_UF"].Value = Valor[7];
             dgUFUC.Rows[Renglon].Cells["PORCENTAJE_UF"].Value = Valor[6];

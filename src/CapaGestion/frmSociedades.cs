@@ -1385,7 +1385,7 @@ namespace VelsaRa.CapaGestion
 
                     frmDirecciones f1 = new frmDirecciones(Program.Variables.WArray);
                     f1.FormClosed += new FormClosedEventHandler(frmDireccionM_FormClosed);
-                    f1.Show();
+                    f1.ShowDialog();
 
                     break;
                 case "GoogleMaps":
@@ -1588,7 +1588,7 @@ namespace VelsaRa.CapaGestion
                 if (Convert.ToString(dtEMAIL.Rows[e.RowIndex].Cells["DESCRIPCIONE"].Value) != "")
                 {
                     frmEMail Form = new frmEMail(dtEMAIL.Rows[e.RowIndex].Cells["DESCRIPCIONE"].Value.ToString().Trim(), "", WC_Cliente);
-                    Form.Show();
+                    Form.ShowDialog();
                 }
             }
         }

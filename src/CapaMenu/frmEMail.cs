@@ -219,13 +219,13 @@ namespace VelsaRa.CapaMenu
             {
                 frmCtasMail objF = new frmCtasMail(0, "A");
                 objF.FormClosed += new FormClosedEventHandler(frmCtasMail_FormClosed);
-                objF.Show();
+                objF.ShowDialog();
             }
             else
             {
                 frmCtasMail objF = new frmCtasMail(Convert.ToInt32(descMenu), "M");
                 objF.FormClosed += new FormClosedEventHandler(frmCtasMail_FormClosed);
-                objF.Show();
+                objF.ShowDialog();
             }
            
         }

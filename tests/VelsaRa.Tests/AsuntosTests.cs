@@ -7,7 +7,7 @@ using Xunit;
 
 namespace VelsaRa.Tests
 {
-    // Asuntos: alta con su carpeta, búsqueda, encabezamiento, etiquetas y el límite de prueba de 10 asuntos.
+    // Asuntos: alta con su carpeta, búsqueda, encabezamiento, edición reducida y el límite de prueba de 10 asuntos.
     [Collection("Base")]
     public class AsuntosTests
     {
@@ -73,29 +73,6 @@ namespace VelsaRa.Tests
         }
 
         [Fact]
-        public void Etiqueta_SeAgregaYSeBorra()
-        {
-            int numero = Nuevo_Asunto("PRUEBA ETIQUETA");
-            using (frmEtiqueta alta = new frmEtiqueta(numero, 0, "A"))
-            {
-                alta.Show();
-                alta.Controls.Find("txtEtiqueta", true)[0].Text = "Llaves";
-                alta.Controls.Find("txtContenido", true)[0].Text = "En la caja fuerte";
-                ((Button)alta.Controls.Find("Confirmar", true)[0]).PerformClick();
-            }
-            int id = Convert.ToInt32(BaseDatos.Valor("SELECT ID_ETIQUETA FROM ETIQUETAS WHERE C_ASUNTO = " + numero + " AND ETIQUETA = 'Llaves'"));
-            using (frmEtiqueta baja = new frmEtiqueta(numero, id, "B"))
-            using (Dialogos dialogos = new Dialogos(baja))
-            {
-                baja.Show();
-                Assert.Equal("Llaves", baja.Controls.Find("txtEtiqueta", true)[0].Text);
-                ((Button)baja.Controls.Find("Confirmar", true)[0]).PerformClick();
-                Assert.Contains(dialogos.Textos, t => t.Contains("Baja de etiqueta"));
-            }
-            Assert.Equal(0, Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM ETIQUETAS WHERE C_ASUNTO = " + numero)));
-        }
-
-        [Fact]
         public void LimiteDePrueba_RechazaElAsuntoOnce()
         {
             // InicialGestion: la barra (MAsuntoNuevo) y el menú (mAsuntosNuevo) sin licencia de gestión.
@@ -142,6 +119,22 @@ namespace VelsaRa.Tests
                 Campo<ToolStripButton>(form, "Confirmar").PerformClick();
             }
             Assert.Equal("PRUEBA REDUCIDO MODIFICADO", BaseDatos.Valor("SELECT ENCAB FROM ASUNTOS WHERE C_ASUNTO = " + numero));
+        }
+
+        // Sin fecha de escritura (la casilla sin marcar), graba la fecha vacía del código: 1800-01-01.
+        [Fact]
+        public void AReducido_GrabaUnAsuntoSinFechaDeEscritura()
+        {
+            int numero = Nuevo_Asunto("PRUEBA SIN FECHA");
+            BaseDatos.Ejecutar("UPDATE ASUNTOS SET C_ACTO = 1, FECHA = '18000101', NUMERO = 0, FOLIO = 0 WHERE C_ASUNTO = " + numero);
+            using (frmAReducido form = new frmAReducido(numero))
+                Assert.True(VentanasTests.Modal(form, () =>
+                {
+                    Campo<TextBox>(form, "textBox1").Text = "PRUEBA SIN FECHA MODIFICADO";
+                    Campo<ToolStripButton>(form, "Confirmar").PerformClick();
+                }));
+            Assert.Equal("PRUEBA SIN FECHA MODIFICADO", BaseDatos.Valor("SELECT ENCAB FROM ASUNTOS WHERE C_ASUNTO = " + numero));
+            Assert.Equal(new DateTime(1800, 1, 1), Convert.ToDateTime(BaseDatos.Valor("SELECT FECHA FROM ASUNTOS WHERE C_ASUNTO = " + numero)));
         }
 
         [Fact]

@@ -107,6 +107,8 @@ namespace VelsaRa.Tests
             Assert.Equal(0, Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM CLIENTES WHERE C_CLIENTE = 9812")));
         }
 
+        // Correo en frmEMail, modal como lo abre la ficha del cliente: la cuenta agregada tras el aviso de frmCtasMail
+        // aparece en el menú; tras el aviso de falta de asunto el mensaje sale con su adjunto y la ventana se cierra.
         [Fact]
         public void Enviar_Mail_EntregaElMensajeConSuAdjunto()
         {
@@ -130,7 +132,35 @@ namespace VelsaRa.Tests
                 string adjunto = Path.Combine(carpeta, "Constancia.txt");
                 File.WriteAllText(adjunto, "Constancia de prueba");
 
-                Assert.True(EnviarCorreo.Enviar_Mail(cuenta, "cliente@example.com", "Turno de firma", "Lo esperamos el lunes.", adjunto));
+                string[] menu = null;
+                bool cerrada = false, cerradaAlEnviar = false;
+                using (CapaMenu.frmEMail form = new CapaMenu.frmEMail("cliente@example.com", adjunto, 0))
+                {
+                    form.FormClosed += (s, e) => cerrada = true;
+                    Assert.True(VentanasTests.Modal(form, () =>
+                    {
+                        Ejecuto(form, "configurarCuneta_Click", null, EventArgs.Empty);
+                        ToolStripDropDownItem cuentas = (ToolStripDropDownItem)form.GetType().GetField("configurarCuneta", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                        using (VentanasTests.Al<frmCtasMail>(c =>
+                        {
+                            Ejecuto(c, "Confirmar_Click", null, EventArgs.Empty);
+                            Texto(c, "textNombre", "Cuenta nueva");
+                            Texto(c, "textEmail", "nueva@localhost");
+                            Texto(c, "textSmtp", "127.0.0.1");
+                            Ejecuto(c, "Confirmar_Click", null, EventArgs.Empty);
+                        }))
+                            cuentas.DropDownItems["AGREGAR"].PerformClick();
+                        menu = cuentas.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                        ((ComboBox)form.Controls.Find("comboBox1", true)[0]).SelectedValue = cuenta;
+                        Texto(form, "textMensaje", "Lo esperamos el lunes.");
+                        Ejecuto(form, "Enviar_Click", null, EventArgs.Empty);
+                        Texto(form, "textAsunto", "Turno de firma");
+                        Ejecuto(form, "Enviar_Click", null, EventArgs.Empty);
+                        cerradaAlEnviar = cerrada;
+                    }));
+                }
+                Assert.Contains("Cuenta nueva", menu);
+                Assert.True(cerradaAlEnviar);
 
                 string mensaje = File.ReadAllText(Directory.GetFiles(Path.Combine(carpeta, "new")).Single());
                 Assert.Contains("Subject: Turno de firma", mensaje);

@@ -34,22 +34,21 @@ namespace VelsaRa.Tests
             return (DataGridView)form.Controls.Find(nombre, true)[0];
         }
 
-        // Marca las partes, pone el total del impuesto y confirma; devuelve el reparto de la grilla.
+        // Marca las partes, pone el total del impuesto y confirma en la ventana modal; devuelve el reparto de la grilla.
         private static string Retener(int asunto, int codigo, string total, params int[] filas)
         {
+            string reparto = "";
             using (frmImpuestos_ITI_GAN form = new frmImpuestos_ITI_GAN(asunto, codigo))
-            using (new Dialogos(form))
-            {
-                form.Show();
-                DataGridView partes = Grilla(form, "dgPartes");
-                foreach (int fila in filas) partes.Rows[fila].Cells["SELECCION"].Value = true;
-                form.Controls.Find("textBox3", true)[0].Text = total;
-                ((Button)form.Controls.Find("Recalcular", true)[0]).PerformClick();
-                string reparto = "";
-                foreach (DataGridViewRow fila in partes.Rows) reparto += Convert.ToDecimal(fila.Cells["IMPUESTO"].Value).ToString("N2") + ";";
-                ((ToolStrip)form.Controls.Find("toolStrip1", true)[0]).Items["Confirmar"].PerformClick();
-                return reparto;
-            }
+                Assert.True(VentanasTests.Modal(form, () =>
+                {
+                    DataGridView partes = Grilla(form, "dgPartes");
+                    foreach (int fila in filas) partes.Rows[fila].Cells["SELECCION"].Value = true;
+                    form.Controls.Find("textBox3", true)[0].Text = total;
+                    ((Button)form.Controls.Find("Recalcular", true)[0]).PerformClick();
+                    foreach (DataGridViewRow fila in partes.Rows) reparto += Convert.ToDecimal(fila.Cells["IMPUESTO"].Value).ToString("N2") + ";";
+                    ((ToolStrip)form.Controls.Find("toolStrip1", true)[0]).Items["Confirmar"].PerformClick();
+                }));
+            return reparto;
         }
 
         [Fact]
@@ -72,20 +71,23 @@ namespace VelsaRa.Tests
             Assert.Equal(1L, Convert.ToInt64(BaseDatos.Valor("SELECT COUNT(*) FROM ASUNTOS_IMPUESTOS_PARTES WHERE C_ASUNTO = 9402 AND C_IMPUESTO = 217")));
         }
 
+        // Reabierta, la grilla (EditOnEnter) tiene en edición la marca de la fila 0: un clic en el importe no la borra.
         [Fact]
         public void Retencion_ReabiertaYConfirmadaConservaLasPartesMarcadas()
         {
             Asunto(9404, "20330910");
             Retener(9404, 172, "18.000,00", 0, 1);
+            object[] marcadas = null;
             using (frmImpuestos_ITI_GAN form = new frmImpuestos_ITI_GAN(9404, 172))
-            using (new Dialogos(form))
-            {
-                form.Show();
-                DataGridView partes = Grilla(form, "dgPartes");
-                Assert.Equal(new object[] { true, true, false }, partes.Rows.Cast<DataGridViewRow>().Select(f => f.Cells["SELECCION"].FormattedValue));
-                partes.CurrentCell = partes.Rows[0].Cells["SELECCION"];
-                ((ToolStrip)form.Controls.Find("toolStrip1", true)[0]).Items["Confirmar"].PerformClick();
-            }
+                Assert.True(VentanasTests.Modal(form, () =>
+                {
+                    Application.DoEvents();
+                    form.Controls.Find("textBox3", true)[0].Focus();
+                    Application.DoEvents();
+                    marcadas = Grilla(form, "dgPartes").Rows.Cast<DataGridViewRow>().Select(f => f.Cells["SELECCION"].Value).ToArray();
+                    ((ToolStrip)form.Controls.Find("toolStrip1", true)[0]).Items["Confirmar"].PerformClick();
+                }));
+            Assert.Equal(new object[] { true, true, null }, marcadas);
             Assert.Equal(2L, Convert.ToInt64(BaseDatos.Valor("SELECT COUNT(*) FROM ASUNTOS_IMPUESTOS_PARTES WHERE C_ASUNTO = 9404 AND C_IMPUESTO = 172")));
         }
 

@@ -104,5 +104,23 @@ namespace VelsaRa.Tests
             Assert.True(Convert.ToInt32(valores[0]) > 2);   // frmARBA y frmARBACatastro: más de 2 es Unidad Funcional
             Assert.Equal("7", valores[3]);
         }
+
+        // La lista de unidades del inmueble nombra cada clase como frmARBA: más de 2 es Unidad Funcional.
+        [Fact]
+        public void frmInmBSAS_ListaCadaUnidadConSuClase()
+        {
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_NOTARIO, C_JURISDICCION) VALUES (9103, 1, 1)");
+            BaseDatos.Ejecutar("INSERT INTO INMPBA (C_INMUEBLE, C_ASUNTO, CALLE, NRO, C_T_INMUEBLE) VALUES (7103, 9103, 'Calle 50', '300', 2)");
+            BaseDatos.Ejecutar("INSERT INTO INMPBA_UF_UC (C_INMUEBLE, C_INMPBA_UF_UC, C_UF_UC, C_TIPO_UC, NUMERO, SUPERFICIE, PORCENTAJE, VALUACION, POLIGONO, PLANO) VALUES " +
+                "(7103, 1, 3, 0, '7', 55, 12.5, 1000, '00-01', 'P-1'), (7103, 2, 2, 0, '1', 12, 2.5, 100, '00-02', 'P-1')");
+            string[] clases = null;
+            using (frmInmBSAS form = new frmInmBSAS(9103, 7103, "M"))
+                Assert.True(VentanasTests.Modal(form, () =>
+                {
+                    DataGridView unidades = (DataGridView)form.Controls.Find("dgUFUC", true)[0];
+                    clases = new[] { unidades.Rows[0].Cells["TIPO_UF"].Value.ToString(), unidades.Rows[1].Cells["TIPO_UF"].Value.ToString() };
+                }));
+            Assert.Equal(new[] { "Unidad Funcional", "Unidad Complementaria" }, clases);
+        }
     }
 }

@@ -18,7 +18,7 @@ namespace VelsaRa.Tests
             BaseDatos.Cultura();
         }
 
-        private static void Invocar(Form form, string metodo, params object[] argumentos)
+        internal static void Invocar(Form form, string metodo, params object[] argumentos)
         {
             Type tipo = form.GetType();
             while (tipo.GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance) == null) tipo = tipo.BaseType;
@@ -26,14 +26,14 @@ namespace VelsaRa.Tests
             m.Invoke(form, m.GetParameters().Length == 0 ? null : argumentos.Length == 0 ? new object[] { null, EventArgs.Empty } : argumentos);
         }
 
-        private static T Control<T>(Form form, string nombre) where T : Control
+        internal static T Control<T>(Form form, string nombre) where T : Control
         {
             return (T)form.Controls.Find(nombre, true)[0];
         }
 
         // Muestra la ventana modal como la abre el programa y hace 'paso' en ella, cerrando los cuadros de mensaje (ni Sí
         // ni No); devuelve false si a los 20 s quedaba alguna ventana abierta (se cierran entonces).
-        private static bool Modal(Form form, Action paso)
+        internal static bool Modal(Form form, Action paso)
         {
             bool aTiempo = true;
             using (Timer plazo = new Timer { Interval = 20000 })
@@ -57,7 +57,7 @@ namespace VelsaRa.Tests
         }
 
         // Hace 'accion' con la primera ventana T que se muestre.
-        private static Timer Al<T>(Action<T> accion) where T : Form
+        internal static Timer Al<T>(Action<T> accion) where T : Form
         {
             Timer reloj = new Timer { Interval = 100 };
             bool hecho = false;
@@ -177,6 +177,118 @@ namespace VelsaRa.Tests
             object cliente = BaseDatos.Valor("SELECT C_CLIENTE FROM CLIENTES WHERE APELLIDO = 'PEREYRA'");
             Assert.Equal(cliente.ToString(), enGrilla);
             Assert.Empty(Application.OpenForms.OfType<frmSocPartes>());
+        }
+
+        // La calculadora de impuestos de la factura no queda como ventana propia de la factura: Mono la desligaría desde
+        // el finalizador de una de las dos, cuando las imágenes de la factura ya se finalizaron (el programa muere al salir).
+        [Fact]
+        public void frmFacturacion_Impuestos_NoQuedaComoVentanaDeLaFactura()
+        {
+            using (frmFacturacion form = new frmFacturacion(2, 1, 0, 0, 2, "", 0, 0))
+            {
+                Assert.True(Modal(form, () =>
+                {
+                    using (Al<frmCImpuestos>(c => c.Close()))
+                        Invocar(form, "MImpuestos_Click");
+                }));
+                Assert.Empty(form.OwnedForms);
+            }
+        }
+
+        // Ventanas que abren las ventanas modales: tras su propio aviso graban, se cierran y su llamador muestra el cambio.
+        [Fact]
+        public void frmEtiquetas_AltaTrasElAvisoYBaja_RefrescanLaLista()
+        {
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_NOTARIO, C_JURISDICCION) VALUES (9127, 1, 1)");
+            int trasAlta = -1, trasBaja = -1;
+            using (frmEtiquetas lista = new frmEtiquetas(9127))
+            {
+                DataGridView grilla = Control<DataGridView>(lista, "dgEtiqueta");
+                Assert.True(Modal(lista, () =>
+                {
+                    using (Al<frmEtiqueta>(f =>
+                    {
+                        Invocar(f, "Confirmar_Click");
+                        Control<TextBox>(f, "txtEtiqueta").Text = "Llaves";
+                        Control<TextBox>(f, "txtContenido").Text = "En la caja fuerte";
+                        Invocar(f, "Confirmar_Click");
+                    }))
+                        Invocar(lista, "Agregar_Click");
+                    trasAlta = grilla.Rows.Count;
+                    using (Al<frmEtiqueta>(f => Invocar(f, "Confirmar_Click")))
+                        Invocar(lista, "Borrar_Click");
+                    trasBaja = grilla.Rows.Count;
+                }));
+            }
+            Assert.Equal(1, trasAlta);
+            Assert.Equal(0, trasBaja);
+            Assert.Equal(0L, Convert.ToInt64(BaseDatos.Valor("SELECT COUNT(*) FROM ETIQUETAS WHERE C_ASUNTO = 9127")));
+        }
+
+        [Fact]
+        public void frmSociedades_DireccionTrasElAviso_CambiaLaGrilla()
+        {
+            BaseDatos.Ejecutar("INSERT INTO CLIENTES (C_CLIENTE, APELLIDO, PREFIJO, PERSONA_FISICA, BAJA) VALUES (9128, 'DELTA S.A.', 'DELTA S.A.', 0, 0)");
+            BaseDatos.Ejecutar("INSERT INTO CLIENTES_SOCIEDAD (C_CLIENTE, C_T_SOCIEDAD, NOMBRE_FANTASIA, INICIO_ACTIVIDAD, C_PROVINCIA_INSCRIPCION) VALUES (9128, 1, 'DELTA', '20000101', 1)");
+            BaseDatos.Ejecutar("INSERT INTO CLIENTES_DIRECCION (C_CLIENTE, C_DIRECCION, CALLE_N_DEP, NUMERO, LOCALIDAD, C_POSTAL, C_PROVINCIA) VALUES (9128, 1, 'CALLE 7', '100', 'LA PLATA', '1900', 1)");
+            string localidad = "";
+            using (frmSociedades form = new frmSociedades(9128, "", 1))
+            {
+                DataGridView grilla = Control<DataGridView>(form, "dtDireccion");
+                Assert.True(Modal(form, () =>
+                {
+                    grilla.CurrentCell = grilla.Rows[0].Cells["Ingresar"];
+                    using (Al<frmDirecciones>(d =>
+                    {
+                        Control<TextBox>(d, "textLocalidad").Text = "";
+                        Invocar(d, "Confirmar_Click");
+                        Control<TextBox>(d, "textLocalidad").Text = "CITY BELL";
+                        Invocar(d, "Confirmar_Click");
+                    }))
+                        Invocar(form, "dtDireccion_CellClick", grilla, new DataGridViewCellEventArgs(grilla.Columns["Ingresar"].Index, 0));
+                    localidad = grilla.Rows[0].Cells["LOCALIDAD"].Value.ToString();
+                }));
+            }
+            Assert.Equal("CITY BELL", localidad);
+        }
+
+        [Fact]
+        public void frmARBA_InmuebleTrasElAviso_SeGrabaYRefrescaLaGrilla()
+        {
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_NOTARIO, C_JURISDICCION) VALUES (9129, 1, 1)");
+            BaseDatos.Ejecutar("INSERT INTO INMPBA (C_INMUEBLE, C_ASUNTO, CALLE, NRO, SUPERFICIE) VALUES (7129, 9129, 'Calle 9', '10', 300)");
+            string inmueble = "";
+            using (frmARBA form = new frmARBA(9129))
+            {
+                DataGridView grilla = Control<DataGridView>(form, "dtCert");
+                Assert.True(Modal(form, () =>
+                {
+                    grilla.CurrentCell = grilla.Rows[0].Cells["INMUEBLE"];
+                    using (Al<frmInmBSAS>(i =>
+                    {
+                        Control<TextBox>(i, "textCalle").Text = "";
+                        Invocar(i, "Confirmar_Click");
+                        Control<TextBox>(i, "textCalle").Text = "Calle 12";
+                        Invocar(i, "Confirmar_Click");
+                    }))
+                        Invocar(form, "dtCert_CellClick", grilla, new DataGridViewCellEventArgs(grilla.Columns["INMUEBLE"].Index, 0));
+                    inmueble = grilla.Rows[0].Cells["INMUEBLE"].Value.ToString();
+                }));
+            }
+            Assert.StartsWith("Calle 12 10", inmueble);
+        }
+
+        [Fact]
+        public void frmITI_GAN_ExportacionTrasSuAviso_SeCierra()
+        {
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\AFIP_PRESENTACIONES\EXPORTACIONES_A_SICORE");
+            using (frmITI_GAN form = new frmITI_GAN(172))
+                Assert.True(Modal(form, () =>
+                {
+                    using (Al<frmITIExport>(x => { Invocar(x, "Exportacion_Click"); Invocar(x, "Salir_Click"); }))
+                        Invocar(form, "Exportar_Click");
+                }));
+            Assert.Empty(Application.OpenForms.OfType<frmITIExport>());
         }
     }
 }
