@@ -384,7 +384,7 @@ namespace VelsaRa.CapaFacturación
         {
             frmCImpuestos Menu = new frmCImpuestos(WC_Asunto, WC_DATOS_FACTURACION, WC_DATOS_FACTURACION);
             Menu.TopMost = true;
-            Menu.ShowDialog(this);
+            Menu.Show(this);
         }
         private void ComboActos_SelectedIndexChanged(object sender, EventArgs e)
         {

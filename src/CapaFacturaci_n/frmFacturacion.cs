@@ -2089,7 +2089,7 @@ namespace VelsaRa.CapaFacturación
         {
             frmCImpuestos fChild = new frmCImpuestos(WC_ASUNTO, WC_DATOS_FACTURACION, WC_DATOS_FACTURACION);
             fChild.TopMost = true;
-            fChild.ShowDialog(this);
+            fChild.Show(this);
         }
 
         #endregion

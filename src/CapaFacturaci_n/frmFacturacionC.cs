@@ -1670,7 +1670,7 @@ namespace VelsaRa.CapaFacturación
         {
             frmCImpuestos FORM = new frmCImpuestos(WC_ASUNTO, WC_DATOS_FACTURACION, WC_DATOS_FACTURACION);
             FORM.TopMost = true;
-            FORM.ShowDialog(this);
+            FORM.Show(this);
         }
 
         private void ComboActos_SelectedIndexChanged(object sender, EventArgs e)

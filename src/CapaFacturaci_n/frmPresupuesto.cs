@@ -1648,7 +1648,7 @@ namespace VelsaRa.CapaFacturación
         {
             frmCImpuestos WfrmCImpuestos = new frmCImpuestos(WC_ASUNTO, WC_DATOS_FACTURACION, WC_DATOS_FACTURACION);
             WfrmCImpuestos.TopMost = true;
-            WfrmCImpuestos.ShowDialog(this);
+            WfrmCImpuestos.Show(this);
         }
 
         private void dtMov_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)

@@ -17,6 +17,7 @@ namespace VelsaRa.Program
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             CargoConfiguracion();
+            Application.AddMessageFilter(new SinFinalizador());
             Application.Run(new CapaMenu.MDIEscribanos());
         }
 
@@ -43,6 +44,19 @@ namespace VelsaRa.Program
             Variables.WHabilitaGestion = false;
             Variables.WHabilitaFacturacion = false;
             Variables.WMaquinas = 1;
+        }
+    }
+
+    // Mono: el finalizador de una ventana no desechada (Form.Dispose(false)) la desliga de su dueño, o a las suyas de ella
+    // (los MessageBox de una ventana modal son suyos), y redibuja al dueño en ese hilo, con sus imágenes quizá ya
+    // finalizadas: una ArgumentException de GDI+ termina el programa. Toda ventana que recibe un mensaje queda sin finalizador.
+    class SinFinalizador : IMessageFilter
+    {
+        public bool PreFilterMessage(ref Message m)
+        {
+            Form WVentana = Control.FromHandle(m.HWnd)?.FindForm();
+            if (WVentana != null) GC.SuppressFinalize(WVentana);
+            return false;
         }
     }
 }

@@ -179,22 +179,6 @@ namespace VelsaRa.Tests
             Assert.Empty(Application.OpenForms.OfType<frmSocPartes>());
         }
 
-        // La calculadora de impuestos de la factura no queda como ventana propia de la factura: Mono la desligaría desde
-        // el finalizador de una de las dos, cuando las imágenes de la factura ya se finalizaron (el programa muere al salir).
-        [Fact]
-        public void frmFacturacion_Impuestos_NoQuedaComoVentanaDeLaFactura()
-        {
-            using (frmFacturacion form = new frmFacturacion(2, 1, 0, 0, 2, "", 0, 0))
-            {
-                Assert.True(Modal(form, () =>
-                {
-                    using (Al<frmCImpuestos>(c => c.Close()))
-                        Invocar(form, "MImpuestos_Click");
-                }));
-                Assert.Empty(form.OwnedForms);
-            }
-        }
-
         // Ventanas que abren las ventanas modales: tras su propio aviso graban, se cierran y su llamador muestra el cambio.
         [Fact]
         public void frmEtiquetas_AltaTrasElAvisoYBaja_RefrescanLaLista()
