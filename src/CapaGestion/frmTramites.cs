@@ -13,7 +13,7 @@ namespace VelsaRa.CapaGestion
         private int WTipo = 0;
         private int WC_Jurisdiccion = 0;
         private int WID_Tramite = 0;
-        private DateTime WSinFecha = new DateTime(1800, 1, 1);
+        internal static readonly DateTime WSinFecha = new DateTime(1800, 1, 1);
 
         public frmTramites(int C_Asunto, int Tipo, int C_Jurisdiccion)
         {
@@ -80,7 +80,8 @@ namespace VelsaRa.CapaGestion
             return WFecha.ToShortDateString();
         }
 
-        private void Pongo_Fecha(DateTimePicker Control, DateTime Fecha)
+        // Fecha en un DateTimePicker con casilla: sin marcar cuando es la fecha vacía (1800-01-01). También la usa frmTramitesSA.
+        internal static void Pongo_Fecha(DateTimePicker Control, DateTime Fecha)
         {
             if (Fecha.Year <= 1900)
             {
@@ -94,7 +95,7 @@ namespace VelsaRa.CapaGestion
             }
         }
 
-        private DateTime Leo_Fecha(DateTimePicker Control)
+        internal static DateTime Leo_Fecha(DateTimePicker Control)
         {
             return Control.Checked ? Control.Value.Date : WSinFecha;
         }

@@ -11,7 +11,6 @@ namespace VelsaRa.CapaGestion.Tramites
         private int WID_Tramite_SA = 0;
         private int WClasificacion = 0;
         private int WModo = 0;
-        private DateTime WSinFecha = new DateTime(1800, 1, 1);
 
         public frmTramitesSA(int ID_TRAMITE_SA, int CLASIFICACION, int Modo)
         {
@@ -27,10 +26,10 @@ namespace VelsaRa.CapaGestion.Tramites
             VelsaRa.Clases.Varias.Cargo_Combo(comboTramite, "SELECT C_TRAMITE AS C_ID, LTRIM(RTRIM(DESCRIPCION)) AS DESCRIPCION FROM T_TRAMITE" + WFiltro + " ORDER BY DESCRIPCION", "TRAMITES");
             VelsaRa.Clases.Varias.Cargo_Combo(comboGestor, "SELECT 0 AS C_ID, '' AS DESCRIPCION UNION SELECT CLIENTES.C_CLIENTE AS C_ID, RTRIM(LTRIM(CLIENTES.APELLIDO + ' ' + CLIENTES.NOMBRES)) AS DESCRIPCION FROM CLIENTES, CLIENTES_CATEGORIAS WHERE CLIENTES.C_CLIENTE = CLIENTES_CATEGORIAS.C_CLIENTE AND C_CATEGORIA = 3 ORDER BY DESCRIPCION", "Gestores");
 
-            Pongo_Fecha(FechaIngreso, DateTime.Today);
-            Pongo_Fecha(FechaRegistro, WSinFecha);
-            Pongo_Fecha(FechaEntrega, WSinFecha);
-            Pongo_Fecha(FechaDevolucion, WSinFecha);
+            frmTramites.Pongo_Fecha(FechaIngreso, DateTime.Today);
+            frmTramites.Pongo_Fecha(FechaRegistro, frmTramites.WSinFecha);
+            frmTramites.Pongo_Fecha(FechaEntrega, frmTramites.WSinFecha);
+            frmTramites.Pongo_Fecha(FechaDevolucion, frmTramites.WSinFecha);
             comboGestor.SelectedValue = 0;
 
             if (WModo == 1)
@@ -47,10 +46,10 @@ namespace VelsaRa.CapaGestion.Tramites
                     comboGestor.SelectedValue = Convert.ToInt32(Lector["C_CLIENTE"]);
                     textDescripcion.Text = Lector["DESCRIPCION"].ToString().Trim();
                     textObservacion.Text = Lector["OBSERVACION"].ToString();
-                    Pongo_Fecha(FechaIngreso, Convert.ToDateTime(Lector["FECHA_INGRESO"]));
-                    Pongo_Fecha(FechaRegistro, Convert.ToDateTime(Lector["FECHA_REGISTRO"]));
-                    Pongo_Fecha(FechaEntrega, Convert.ToDateTime(Lector["FECHA_ENTREGA"]));
-                    Pongo_Fecha(FechaDevolucion, Convert.ToDateTime(Lector["FECHA_DEVOLUCION"]));
+                    frmTramites.Pongo_Fecha(FechaIngreso, Convert.ToDateTime(Lector["FECHA_INGRESO"]));
+                    frmTramites.Pongo_Fecha(FechaRegistro, Convert.ToDateTime(Lector["FECHA_REGISTRO"]));
+                    frmTramites.Pongo_Fecha(FechaEntrega, Convert.ToDateTime(Lector["FECHA_ENTREGA"]));
+                    frmTramites.Pongo_Fecha(FechaDevolucion, Convert.ToDateTime(Lector["FECHA_DEVOLUCION"]));
                 }
                 Conexion.Close();
             }
@@ -59,25 +58,6 @@ namespace VelsaRa.CapaGestion.Tramites
                 this.Text = "Alta de trámite sin asunto";
                 Borrar.Visible = false;
             }
-        }
-
-        private void Pongo_Fecha(DateTimePicker Control, DateTime Fecha)
-        {
-            if (Fecha.Year <= 1900)
-            {
-                Control.Value = DateTime.Today;
-                Control.Checked = false;
-            }
-            else
-            {
-                Control.Value = Fecha;
-                Control.Checked = true;
-            }
-        }
-
-        private DateTime Leo_Fecha(DateTimePicker Control)
-        {
-            return Control.Checked ? Control.Value.Date : WSinFecha;
         }
 
         private void Grabar_Click(object sender, EventArgs e)
@@ -104,10 +84,10 @@ namespace VelsaRa.CapaGestion.Tramites
                 Comando.Parameters.AddWithValue("@C_TRAMITE", Convert.ToInt32(comboTramite.SelectedValue));
                 Comando.Parameters.AddWithValue("@C_CLIENTE", Convert.ToInt32(comboGestor.SelectedValue ?? 0));
                 Comando.Parameters.AddWithValue("@DESCRIPCION", textDescripcion.Text.Trim());
-                Comando.Parameters.AddWithValue("@FECHA_INGRESO", Leo_Fecha(FechaIngreso));
-                Comando.Parameters.AddWithValue("@FECHA_REGISTRO", Leo_Fecha(FechaRegistro));
-                Comando.Parameters.AddWithValue("@FECHA_ENTREGA", Leo_Fecha(FechaEntrega));
-                Comando.Parameters.AddWithValue("@FECHA_DEVOLUCION", Leo_Fecha(FechaDevolucion));
+                Comando.Parameters.AddWithValue("@FECHA_INGRESO", frmTramites.Leo_Fecha(FechaIngreso));
+                Comando.Parameters.AddWithValue("@FECHA_REGISTRO", frmTramites.Leo_Fecha(FechaRegistro));
+                Comando.Parameters.AddWithValue("@FECHA_ENTREGA", frmTramites.Leo_Fecha(FechaEntrega));
+                Comando.Parameters.AddWithValue("@FECHA_DEVOLUCION", frmTramites.Leo_Fecha(FechaDevolucion));
                 Comando.Parameters.AddWithValue("@OBSERVACION", textObservacion.Text.Trim());
                 Comando.Parameters.AddWithValue("@ID", WID_Tramite_SA);
                 Comando.ExecuteNonQuery();
