@@ -1138,6 +1138,7 @@ namespace VelsaRa.Clases
             oConnection.Close();
             if ((WV == true & W == true) == false)
             {
+                IndexRow = Control.Rows.Add();
                 Control.Rows[IndexRow].Cells[0].Value = "OMISIÓN";
                 if (Wbajas == true)
                 {

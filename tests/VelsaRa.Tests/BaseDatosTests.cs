@@ -128,5 +128,20 @@ namespace VelsaRa.Tests
                 Assert.Contains(grilla.Rows.Cast<DataGridViewRow>(), f => Convert.ToString(f.Cells[0].Value).StartsWith("Certificado de dominio"));
             }
         }
+
+        [Fact]
+        public void Detalles_DosVendedoresSinCompradorListaAmbosYLaOmision()
+        {
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_ACTO, ENCAB, C_NOTARIO, C_JURISDICCION) VALUES (8803, 1, 'PRUEBA OMISION', 1, 1)");
+            BaseDatos.Ejecutar("INSERT INTO PARTES (C_ASUNTO, C_PARTE, APELLIDO, NOMBRES) VALUES (8803, 1, 'ALVAREZ', 'ROBERTO'), (8803, 1, 'BENITEZ', 'LAURA')");
+            using (VelsaRa.CapaGestion.frmDetalles detalles = new VelsaRa.CapaGestion.frmDetalles(8803))
+            {
+                var lineas = VentanasTests.Control<DataGridView>(detalles, "dAsunto").Rows.Cast<DataGridViewRow>()
+                    .Select(f => Convert.ToString(f.Cells[0].Value) + " | " + Convert.ToString(f.Cells[1].Value)).ToList();
+                Assert.Contains("VENDEDOR | ALVAREZ, ROBERTO", lineas);
+                Assert.Contains("VENDEDOR | BENITEZ, LAURA", lineas);
+                Assert.Contains("OMISIÓN | NO APROBADA", lineas);
+            }
+        }
     }
 }
