@@ -760,6 +760,7 @@ namespace VelsaRa.CapaGestion
             this.VerComparecencia,
             this.CompaAbreviada,
             this.VerCompaAbreviada});
+            this.dgCompa.ContextMenuStrip = this.MenuCompa;
             this.dgCompa.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgCompa.GridColor = System.Drawing.Color.Black;
             this.dgCompa.Location = new System.Drawing.Point(0, 0);

@@ -1777,7 +1777,7 @@ namespace VelsaRa.CapaGestion
             Completa = true;
             frmAmpliaTxt miFormA = new frmAmpliaTxt(dgCompa.CurrentRow.Cells["CompaTexto"].Value.ToString(), dgCompa.CurrentRow.Cells["TipoParte"].Value.ToString());
             miFormA.FormClosed += new FormClosedEventHandler(frmAmpliaTxt_FormClosed);
-            miFormA.Show(this);
+            miFormA.ShowDialog(this);
         }
 
         private void frmAmpliaTxt_FormClosed(object sender, FormClosedEventArgs e)
@@ -1819,7 +1819,7 @@ namespace VelsaRa.CapaGestion
                 Completa = true;
                 frmAmpliaTxt miFormA = new frmAmpliaTxt(dgCompa.CurrentRow.Cells["CompaTexto"].Value.ToString(), dgCompa.CurrentRow.Cells["TipoParte"].Value.ToString());
                 miFormA.FormClosed += new FormClosedEventHandler(frmAmpliaTxt_FormClosed);
-                miFormA.Show(this);
+                miFormA.ShowDialog(this);
             }
             if (e.ColumnIndex == 6)
             {
@@ -1827,7 +1827,7 @@ namespace VelsaRa.CapaGestion
                 Completa = false;
                 frmAmpliaTxt miFormA = new frmAmpliaTxt(dgCompa.CurrentRow.Cells["CompaAbreviada"].Value.ToString(), dgCompa.CurrentRow.Cells["TipoParte"].Value.ToString());
                 miFormA.FormClosed += new FormClosedEventHandler(frmAmpliaTxt_FormClosed);
-                miFormA.Show(this);
+                miFormA.ShowDialog(this);
             }
         }
     }

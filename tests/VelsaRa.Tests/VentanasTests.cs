@@ -263,6 +263,29 @@ namespace VelsaRa.Tests
         }
 
         [Fact]
+        public void frmRelaciones_VerComparecenciaGenerada_GuardaLoEditado()
+        {
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, C_NOTARIO, C_JURISDICCION) VALUES (9130, 1, 1)");
+            BaseDatos.Ejecutar("INSERT INTO PARTES (C_ASUNTO, C_PARTE, C_COD_PARTE, APELLIDO, NOMBRES, SEXO) VALUES (9130, 1, 1, 'ALVAREZ', 'ROBERTO', 'M')");
+            string enGrilla = "";
+            using (frmRelaciones form = new frmRelaciones(9130))
+            {
+                DataGridView compa = Control<DataGridView>(form, "dgCompa");
+                Assert.True(Modal(form, () =>
+                {
+                    compa.CurrentCell = compa.Rows[0].Cells["TipoParte"];
+                    Invocar(form, "dgCompa_CellClick", compa, new DataGridViewCellEventArgs(1, 0));
+                    compa.CurrentCell = compa.Rows[0].Cells["VerComparecencia"];
+                    using (Al<frmAmpliaTxt>(a => { Control<TextBox>(a, "textTexto").Text = "ROBERTO ALVAREZ, editado"; Invocar(a, "Confirmar_Click"); }))
+                        Invocar(form, "dgCompa_CellClick", compa, new DataGridViewCellEventArgs(4, 0));
+                    enGrilla = compa.Rows[0].Cells["CompaTexto"].Value.ToString();
+                }));
+            }
+            Assert.Equal("ROBERTO ALVAREZ, editado", enGrilla);
+            Assert.Empty(Application.OpenForms.OfType<frmAmpliaTxt>());
+        }
+
+        [Fact]
         public void frmITI_GAN_ExportacionTrasSuAviso_SeCierra()
         {
             System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\AFIP_PRESENTACIONES\EXPORTACIONES_A_SICORE");
