@@ -54,6 +54,7 @@ namespace VelsaRa.CapaFacturación
 
             foreach (DataGridViewRow dt in dtActo.Rows)
             {
+                if (dt.IsNewRow) break;
                 dt.Selected = true;
 
                 dt.Cells[0].Selected = true;
@@ -105,6 +106,9 @@ namespace VelsaRa.CapaFacturación
 
             dtActo.Columns[0].Visible = false;
             dtActo.Columns[1].Visible = true;
+
+            dtActo.DataSource = null;
+            DataTValor.Rows.Clear();
 
             QQuery = "SELECT C_ACTO, ACTO + LTRIM(RTRIM(' ' + RESUMIDO)) AS ACTO From ACTOS WHERE C_ACTO > 0 ORDER BY ACTO";
             command = new SqlCommand(QQuery, SqlBase_A);
@@ -286,7 +290,6 @@ namespace VelsaRa.CapaFacturación
                     SqlSent.Parameters.Add("@ID_CONCEPTO_FACTURACION", SqlDbType.Int).Value = Convert.ToInt32(dtConc.Rows[e.RowIndex].Cells["ID_CONCEPTO_FACTURACION"].Value.ToString());
                     SqlSent.ExecuteNonQuery();
                     SqlBase_A.Close();
-                    SqlBase_A.Open(); 
                 }
                 else
                 {
@@ -324,7 +327,6 @@ namespace VelsaRa.CapaFacturación
                     SqlSent.Parameters.Add("@C_TRIBUTO", SqlDbType.Int).Value = Convert.ToInt32(dtConcT.Rows[e.RowIndex].Cells["C_TRIBUTO"].Value.ToString());
                     SqlSent.ExecuteNonQuery();
                     SqlBase_A.Close();
-                    SqlBase_A.Open(); 
                 }
                 else
                 {
