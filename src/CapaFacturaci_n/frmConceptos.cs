@@ -105,6 +105,7 @@ namespace VelsaRa.CapaFacturación
                 if (dtDesc.Rows[i].Cells["DESCRIPCION"].Value == null) dtDesc.Rows[i].Cells["DESCRIPCION"].Value = "";
                 if (dtDesc.Rows[i].Cells["Borrado"].Visible && Convert.ToBoolean(dtDesc.Rows[i].Cells["Borrado"].Value))
                 {
+                    if (dtDesc.Rows[i].Cells["C_ID"].Value == null) continue;
                     if (dtDesc.Rows[i].Cells["C_ID"].Value != null)
                         consulta = "DELETE FROM T_CONCEPTOS_FACTURACION WHERE ID_CONCEPTO_FACTURACION = @id";
                     else
