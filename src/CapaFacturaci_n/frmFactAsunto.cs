@@ -91,8 +91,11 @@ namespace VelsaRa.CapaFacturación
             cmd.Parameters.AddWithValue("@C_ASUNTO", WC_Asunto);
             cmd.Parameters.AddWithValue("@ID_PARTE", WID_Parte);
             cnn.Open();
+            SqlTransaction tran = cnn.BeginTransaction();
+            try
+            {
+            cmd.Transaction = tran;
             cmd.ExecuteNonQuery();
-            cnn.Close();
             Program.Variables.WCodigoF = "";
             // Cargo los importes de la base de honorarios en ASUNTOS_A_FACTURAR
             foreach (DataGridViewRow row in dtDescF.Rows)
@@ -100,7 +103,7 @@ namespace VelsaRa.CapaFacturación
                 if (Convert.ToDecimal(row.Cells["IMPORTEF"].Value.ToString()) != 0)
                 {
                     SQL = "INSERT INTO ASUNTOS_A_FACTURAR (C_ASUNTO, ID_PARTE, ID_CONCEPTO_A_FACTURAR, IMPORTE, FECHA_FACTURA) VALUES (@C_ASUNTO, @ID_PARTE, @ID_CONCEPTO_A_FACTURAR, @IMPORTE, @FECHA_FACTURA)";
-                    cmd = new SqlCommand(SQL, cnn);
+                    cmd = new SqlCommand(SQL, cnn, tran);
 
                     cmd.Parameters.Add("@C_ASUNTO", System.Data.SqlDbType.Int);
                     cmd.Parameters.Add("@ID_PARTE", System.Data.SqlDbType.Int);
@@ -114,27 +117,22 @@ namespace VelsaRa.CapaFacturación
                     cmd.Parameters["@IMPORTE"].Value = Convert.ToDecimal(row.Cells["IMPORTEF"].Value);
                     cmd.Parameters["@FECHA_FACTURA"].Value = Convert.ToDateTime("1/" + Convert.ToDateTime(Fecha.Text).ToString("MM/yyyy"));
 
-                    cnn.Open();
                     cmd.ExecuteNonQuery();
-                    cnn.Close();
                 }
             }
             // Borro los datos de la base.
             SQL = "DELETE from ASUNTOS_A_FACTURAR_TRIBUTOS WHERE C_ASUNTO = @C_ASUNTO AND ID_PARTE = @ID_PARTE";
-            cnn = new SqlConnection(Program.Variables.WBaseMG);
-            cmd = new SqlCommand(SQL, cnn);
+            cmd = new SqlCommand(SQL, cnn, tran);
             cmd.Parameters.AddWithValue("@C_ASUNTO", WC_Asunto);
             cmd.Parameters.AddWithValue("@ID_PARTE", WID_Parte);
-            cnn.Open();
             cmd.ExecuteNonQuery();
-            cnn.Close();
             // Cargo los importes de las tasas en ASUNTOS_A_FACTURAR_TRIBUTOS
             foreach (DataGridViewRow row in OTributos.Rows)
             {
                 if (Convert.ToDecimal(row.Cells["IMPORTE"].Value.ToString()) != 0)
                 {
                     SQL = "INSERT INTO ASUNTOS_A_FACTURAR_TRIBUTOS (C_ASUNTO, ID_PARTE, C_TRIBUTO, BASE_IMPONIBLE, ALICUOTA, IMPORTE, FECHA_FACTURA) VALUES (@C_ASUNTO, @ID_PARTE, @C_TRIBUTO, @BASE_IMPONIBLE, @ALICUOTA, @IMPORTE, @FECHA_FACTURA)";
-                    cmd = new SqlCommand(SQL, cnn);
+                    cmd = new SqlCommand(SQL, cnn, tran);
 
                     cmd.Parameters.Add("@C_ASUNTO", System.Data.SqlDbType.Int);
                     cmd.Parameters.Add("@ID_PARTE", System.Data.SqlDbType.Int);
@@ -152,10 +150,19 @@ namespace VelsaRa.CapaFacturación
                     cmd.Parameters["@IMPORTE"].Value = Convert.ToDecimal(row.Cells["IMPORTE"].Value.ToString().Replace(".", "").Replace(".", ","));
                     cmd.Parameters["@FECHA_FACTURA"].Value = Convert.ToDateTime("1/" + Convert.ToDateTime(Fecha.Text).ToString("MM/yyyy"));
 
-                    cnn.Open();
                     cmd.ExecuteNonQuery();
-                    cnn.Close();
                 }
+            }
+            tran.Commit();
+            }
+            catch
+            {
+                tran.Rollback();
+                throw;
+            }
+            finally
+            {
+                cnn.Close();
             }
             Close();
         }
@@ -220,7 +227,7 @@ namespace VelsaRa.CapaFacturación
         {
             dtDescF.Rows[RowI].Cells["IMPORTEF"].Value = Convert.ToDecimal(dtDescF.Rows[RowI].Cells["IMPORTEF"].Value).ToString("N2");
             decimal IM = Convert.ToDecimal(dtDescF.Rows[RowI].Cells["IMPORTEF"].Value);
-            IM = IM / ((Convert.ToDecimal("1") + (Convert.ToDecimal("21") / 100)));
+            IM = IM / ((Convert.ToDecimal("1") + (Convert.ToDecimal(dtDescF.Rows[RowI].Cells["IVA"].Value) / 100)));
             dtDescF.Rows[RowI].Cells["IMPORTE2"].Value = IM.ToString("N2");
         }
         private void dtDescF_CurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -362,7 +369,7 @@ namespace VelsaRa.CapaFacturación
                         if (Convert.ToDecimal(OTributos.Rows[e.RowIndex].Cells["ALICUOTA"].Value.ToString().Replace(".", "")) > 0)
                         {
                             WImporte = ((Convert.ToDecimal(OTributos.Rows[e.RowIndex].Cells["BASE_IMPONIBLE"].Value.ToString().Replace(".", "")) * Convert.ToDecimal(OTributos.Rows[e.RowIndex].Cells["ALICUOTA"].Value.ToString().Replace(".", "")) / 100));
-                            if (WImporte != Convert.ToDecimal(OTributos.Rows[e.RowIndex].Cells["IMPORTE"].Value.ToString().Replace(".", "")))
+                            if (Math.Round(WImporte, 2, MidpointRounding.AwayFromZero) != Convert.ToDecimal(OTributos.Rows[e.RowIndex].Cells["IMPORTE"].Value.ToString().Replace(".", "")))
                             {
                                 OTributos.Rows[e.RowIndex].Cells["BASE_IMPONIBLE"].Value = Convert.ToDecimal("0").ToString("N2");
                                 OTributos.Rows[e.RowIndex].Cells["ALICUOTA"].Value = Convert.ToDecimal("0").ToString("N2");
