@@ -262,7 +262,7 @@ namespace VelsaRa.CapaFacturación
             comboUNIDAD.SelectedValue = WDefault_Unidad;
             Conexion.Close();
 
-            WSQL = "SELECT MAX(FECHA) AS FECHA From FACTURAS WHERE PUNTO_VENTA = " + Convert.ToInt32(WC_DATOS_FACTURACION);
+            WSQL = "SELECT MAX(FECHA) AS FECHA From FACTURAS WHERE C_DATOS_FACTURACION = " + Convert.ToInt32(WC_DATOS_FACTURACION);
             CMD = new SqlCommand(WSQL, Conexion);
             DR = null;
             Conexion.Open();

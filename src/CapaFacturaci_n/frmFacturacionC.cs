@@ -113,7 +113,7 @@ namespace VelsaRa.CapaFacturación
             cnn.Close();
 
             // Cargo quien fue el ultimo
-            queryString = "SELECT MAX(FECHA) AS FECHA From FACTURAS_C WHERE PUNTO_VENTA = " + Convert.ToInt32(WC_DATOS_FACTURACION);
+            queryString = "SELECT MAX(FECHA) AS FECHA From FACTURAS_C WHERE C_DATOS_FACTURACION = " + Convert.ToInt32(WC_DATOS_FACTURACION);
             cmm = new SqlCommand(queryString, cnn);
             dr = null;
             cnn.Open();

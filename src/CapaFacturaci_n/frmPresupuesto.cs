@@ -226,7 +226,7 @@ namespace VelsaRa.CapaFacturación
             comboUNIDAD.SelectedValue = WDefault_Unidad;
             W_Conexion.Close();
 
-            W_Comando = "SELECT MAX(FECHA) AS FECHA From PRESUPUESTOS WHERE PUNTO_VENTA = " + Convert.ToInt32(WC_DATOS_FACTURACION);
+            W_Comando = "SELECT MAX(FECHA) AS FECHA From PRESUPUESTOS WHERE C_DATOS_FACTURACION = " + Convert.ToInt32(WC_DATOS_FACTURACION);
             W_SqlCommand = new SqlCommand(W_Comando, W_Conexion);
             W_Lector = null;
             W_Conexion.Open();
