@@ -283,12 +283,14 @@ namespace VelsaRa.CapaFacturación
 
             SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
             string Query = "DELETE FROM " + WTabla + " WHERE C_JURISDICCION = @C_JURISDICCION";
-            SqlCommand cmd = new SqlCommand(Query, conn);
+            conn.Open();
+            SqlTransaction tran = conn.BeginTransaction();
+            SqlCommand cmd = new SqlCommand(Query, conn, tran);
             cmd.Parameters.Add("@C_JURISDICCION", System.Data.SqlDbType.Int).Value = WC_Jurisdiccion;
 
-            conn.Open();
+            try
+            {
             cmd.ExecuteNonQuery();
-            conn.Close();
 
             foreach (DataGridViewRow r in dtImp.Rows)
             {
@@ -296,7 +298,7 @@ namespace VelsaRa.CapaFacturación
                 Query = "INSERT INTO " + WTabla + " (C_JURISDICCION, FECHA, VALOR_TOPE, VALOR_MINIMO, VALOR_MAXIMO, PORCENTAJE_VU, PORCENTAJE)" +
                        " VALUES (@C_JURISDICCION, @FECHA, @VALOR_TOPE, @VALOR_MINIMO, @VALOR_MAXIMO, @PORCENTAJE_VU, @PORCENTAJE)";
 
-                cmd = new SqlCommand(Query, conn);
+                cmd = new SqlCommand(Query, conn, tran);
                 cmd.Parameters.Add("@C_JURISDICCION", System.Data.SqlDbType.Int);
                 cmd.Parameters.Add("@FECHA", System.Data.SqlDbType.Date);
                 cmd.Parameters.Add("@VALOR_TOPE", System.Data.SqlDbType.Decimal);
@@ -313,10 +315,17 @@ namespace VelsaRa.CapaFacturación
                 cmd.Parameters["@PORCENTAJE_VU"].Value = Convert.ToDecimal(r.Cells["PORCENTAJE_VU"].Value.ToString().Replace(".",""));
                 cmd.Parameters["@PORCENTAJE"].Value = Convert.ToDecimal(r.Cells["PORCENTAJE"].Value.ToString().Replace(".",""));                
  
-                conn.Open();
                 cmd.ExecuteNonQuery();
-                conn.Close();
             }
+            tran.Commit();
+            }
+            catch
+            {
+                tran.Rollback();
+                conn.Close();
+                throw;
+            }
+            conn.Close();
             this.Close();
         }
     }
