@@ -317,7 +317,7 @@ namespace VelsaRa.CapaFacturación
             {
                 if (!(name == "CORREO"))
                 {
-                    if (name == "PDF")
+                    if (name == "PDF" && e.RowIndex >= 0)
                     {
                         if (this.WTipo == "P")
                         {
@@ -376,10 +376,9 @@ namespace VelsaRa.CapaFacturación
 
         private void Abrir_Documento(string Directorio)
         {
-            int num = 0;
-            while (!File.Exists(Directorio))
+            if (!File.Exists(Directorio))
             {
-                num++;
+                return;
             }
             Process process = new Process();
             process.StartInfo.FileName = Directorio;
