@@ -1659,7 +1659,12 @@ namespace VelsaRa.CapaFacturación
                     if (Varias.EsNumero(dtMov.Rows[e.RowIndex].Cells["PRECIO_UNITARIO"].Value.ToString()))
                     {
                         dtMov.Rows[e.RowIndex].Cells["PRECIO_UNITARIO"].Value = Convert.ToDecimal(dtMov.Rows[e.RowIndex].Cells["PRECIO_UNITARIO"].Value.ToString().Replace(".", "").Replace(".", ","));
-                        dtMov.Rows[e.RowIndex].Cells["SUBTOTAL"].Value = Convert.ToDecimal(dtMov.Rows[e.RowIndex].Cells["PRECIO_UNITARIO"].Value.ToString().Replace(".", "").Replace(".", ","));
+                        decimal Wcant_Grilla = Convert.ToDecimal(dtMov.Rows[e.RowIndex].Cells["CANTIDAD"].Value.ToString().Replace(".", ""));
+                        decimal Wbonif_Grilla = Convert.ToDecimal(dtMov.Rows[e.RowIndex].Cells["BONIFICACION"].Value.ToString().Replace(".", ""));
+                        decimal Wsub_Grilla = Convert.ToDecimal(dtMov.Rows[e.RowIndex].Cells["PRECIO_UNITARIO"].Value) * Wcant_Grilla;
+                        decimal Wimp_Bonif_Grilla = (Wsub_Grilla * Wbonif_Grilla) / 100;
+                        dtMov.Rows[e.RowIndex].Cells["IMPORTE_BONIFICACION"].Value = Wimp_Bonif_Grilla;
+                        dtMov.Rows[e.RowIndex].Cells["SUBTOTAL"].Value = Wsub_Grilla - Wimp_Bonif_Grilla;
                     }
                     else
                     {
