@@ -115,17 +115,19 @@ namespace VelsaRa.CapaFacturación
             this.Text = "Otros tributos";
             SqlConnection conn = new SqlConnection(Program.Variables.WBaseMG);
             string str = "DELETE FROM T_TRIBUTOS WHERE C_DATOS_FACTURACION = " + WC_DATOS_FACTURACION;
-            SqlCommand command = new SqlCommand(str, conn);
             conn.Open();
+            SqlTransaction tran = conn.BeginTransaction();
+            SqlCommand command = new SqlCommand(str, conn, tran);
+            try
+            {
             command.ExecuteNonQuery();
-            conn.Close();
             // Los vuelvo a insertar correctos
             for (int i = 0; i < dtDesc.Rows.Count; i++)
             {
                 SqlConnection conn1 = new SqlConnection(Program.Variables.WBaseMG);
                 command = null;
                 str = "INSERT INTO T_TRIBUTOS (C_DATOS_FACTURACION,C_TRIBUTO, DESCRIPCION, C_TRIBUTO_AFIP, ALICUOTA) VALUES (@C_DATOS_FACTURACION, @C_TRIBUTO, @DESCRIPCION, @C_TRIBUTO_AFIP, @ALICUOTA)";
-                command = new SqlCommand(str, conn1);
+                command = new SqlCommand(str, conn, tran);
                 command.Parameters.Add("@C_DATOS_FACTURACION", SqlDbType.Int);
                 command.Parameters.Add("@C_TRIBUTO", SqlDbType.Int);
                 command.Parameters.Add("@DESCRIPCION", SqlDbType.Text);
@@ -140,6 +142,15 @@ namespace VelsaRa.CapaFacturación
                 command.ExecuteNonQuery();
                 conn1.Close();
             }
+            tran.Commit();
+            }
+            catch
+            {
+                tran.Rollback();
+                conn.Close();
+                throw;
+            }
+            conn.Close();
             Close();
         }
         private void dtDesc_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -239,12 +250,12 @@ namespace VelsaRa.CapaFacturación
             dtDesc.Rows[dtDesc.Rows.Count - 1].Cells[2].Style.ForeColor = Color.Blue;
             dtDesc.Rows[dtDesc.Rows.Count - 1].Cells["DESCRIPCION"].Value = "";
             dtDesc.Rows[dtDesc.Rows.Count - 1].Cells["ALICUOTA"].Value = Convert.ToDecimal("0").ToString("N2");
-            dtDesc.Rows[dtDesc.Rows.Count - 1].Cells["C_TRIBUTO"].Value = CMax + 1;
+            dtDesc.Rows[dtDesc.Rows.Count - 1].Cells["C_TRIBUTO"].Value = ++CMax;
             dtDesc.Focus();
             dtDesc.ReadOnly = false;
             dtDesc.Columns[1].ReadOnly = false;
             dtDesc.Columns[2].ReadOnly = false;
-            dtDesc.Columns[3].ReadOnly = false;
+            dtDesc.Columns[0].ReadOnly = false;
         }
         private void MBorrar_Click(object sender, EventArgs e)
         {
@@ -259,7 +270,7 @@ namespace VelsaRa.CapaFacturación
             dtDesc.ReadOnly = false;
             dtDesc.Columns[1].ReadOnly = false;
             dtDesc.Columns[2].ReadOnly = false;
-            dtDesc.Columns[3].ReadOnly = false;
+            dtDesc.Columns[0].ReadOnly = false;
             dtDesc.Focus();
         }
         /// <summary>
