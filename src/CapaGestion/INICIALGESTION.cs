@@ -569,6 +569,8 @@ namespace VelsaRa.CapaGestion
                 }
             }
             cnn.Close();
+            if (WReg == "")
+                WReg = "1 = 0";
 
 
             string[] Cons = {
