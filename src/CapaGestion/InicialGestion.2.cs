@@ -720,13 +720,14 @@ namespace VelsaRa.CapaGestion
 
                 MessageBox.Show(Registro["ACTO"].ToString());
 
-                Sel = "UPDATE MENSAJES_USUARIOS SET ALARMA = 0 WHERE ID_MENSAJE = @id";
+                Sel = "UPDATE MENSAJES_USUARIOS SET ALARMA = 0 WHERE ID_MENSAJE = @id AND C_USUARIO = @usuario";
                 String WIdMensaje = Registro["ID_MENSAJE"].ToString();
 
                 sqlCon.Close();
 
                 sqlCmd = new SqlCommand(Sel, sqlCon);
                 sqlCmd.Parameters.AddWithValue("@id", WIdMensaje);
+                sqlCmd.Parameters.AddWithValue("@usuario", Program.Variables.WC_Usuario);
 
                 sqlCon.Open();
                 sqlCmd.ExecuteNonQuery();
