@@ -18,9 +18,9 @@ namespace VelsaRa.CapaGestion
         private void ConvertirAPDF_Click(object sender, EventArgs e)
         {
             Clases.Varias.Cancelacion_de_Terminales();
+            Word.Application wordApplication = null;
             try
             {
-                Word.Application wordApplication = new Word.Application();
                 openFileDialog1.InitialDirectory = Path.GetDirectoryName(Application.ExecutablePath) + "\\DocAsuntos\\";
                 openFileDialog1.Filter = "Documento  (*.Doc, *.Rtf)|*.doc; *.rtf";
                 openFileDialog1.Title = "Selección de documentos asociados";
@@ -42,8 +42,8 @@ namespace VelsaRa.CapaGestion
                     }
                     if (!System.IO.File.Exists(outputPath))
                     {
-                        Word.Application wordApp = new Word.Application();
-                        Word.Documents docs = wordApp.Documents;
+                        wordApplication = new Word.Application();
+                        Word.Documents docs = wordApplication.Documents;
 
                          Word.Document document = docs.Open(documentPath, Missing.Value, true,
                             Missing.Value, Missing.Value, Missing.Value,
@@ -60,6 +60,7 @@ namespace VelsaRa.CapaGestion
                             Word::WdExportItem.wdExportDocumentContent, false, true,
                             Word::WdExportCreateBookmarks.wdExportCreateNoBookmarks, true,
                         true, false, Missing.Value);
+                        ((Word._Document)document).Close(Word::WdSaveOptions.wdDoNotSaveChanges);
                         MessageBox.Show("El archivo " + documentPath + System.Environment.NewLine + " fué convertido en " + outputPath, "Conversión exitosa");
                     }
                 }
@@ -67,6 +68,11 @@ namespace VelsaRa.CapaGestion
             catch (Exception es)
             {
                 MessageBox.Show(es.ToString());
+            }
+            finally
+            {
+                if (wordApplication != null)
+                    ((Word._Application)wordApplication).Quit(false);
             }
         }
 

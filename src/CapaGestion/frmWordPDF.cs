@@ -89,6 +89,7 @@ namespace VelsaRa.CapaGestion
                         Word.WdExportOptimizeFor.wdExportOptimizeForPrint, Word.WdExportRange.wdExportAllDocument, 1, 1,
                         Word.WdExportItem.wdExportDocumentContent, false, true, Word.WdExportCreateBookmarks.wdExportCreateNoBookmarks,
                         true, true, false, Missing.Value);
+                    ((Word._Document)document).Close(Word.WdSaveOptions.wdDoNotSaveChanges);
                     lDocumentos.Items[i] = WNombre + "   -> " + outputPath;
                     WConvertidos += 1;
                 }
@@ -98,6 +99,7 @@ namespace VelsaRa.CapaGestion
                 }
                 lDocumentos.Refresh();
             }
+            ((Word._Application)wordApp).Quit(false);
             Cursor.Current = Cursors.Default;
             MessageBox.Show(WConvertidos + " documentos de " + tOrigen.Text + " fueron convertidos en " + tDestino.Text, "Conversión a PDF");
         }

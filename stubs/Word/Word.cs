@@ -17,8 +17,12 @@ namespace Microsoft.Office.Interop.Word
     public enum WdExportItem { wdExportDocumentContent = 0 }
     public enum WdExportCreateBookmarks { wdExportCreateNoBookmarks = 0 }
     public enum WdReplace { wdReplaceAll = 2 }
+    public enum WdSaveOptions { wdDoNotSaveChanges = 0 }
 
-    public class Application
+    public interface _Application { void Quit(object SaveChanges); }
+    public interface _Document { void Close(object SaveChanges); }
+
+    public class Application : _Application
     {
         private bool visible;
         internal readonly List<Document> Abiertos = new List<Document>();
@@ -29,6 +33,12 @@ namespace Microsoft.Office.Interop.Word
         }
 
         public Documents Documents { get; }
+
+        // Cierra Word con sus documentos, sin guardarlos.
+        public void Quit(object SaveChanges)
+        {
+            Abiertos.Clear();
+        }
 
         // Como Word: al hacerse visible muestra los documentos ya abiertos.
         public bool Visible
@@ -91,13 +101,15 @@ namespace Microsoft.Office.Interop.Word
         private Document Agregar(Document documento)
         {
             aplicacion.Abiertos.Add(documento);
+            documento.Aplicacion = aplicacion;
             if (aplicacion.Visible) documento.Mostrar();
             return documento;
         }
     }
 
-    public class Document
+    public class Document : _Document
     {
+        internal Application Aplicacion;
         internal string Archivo;
         internal WdProtectionType Proteccion = WdProtectionType.wdNoProtection;
 
@@ -115,6 +127,12 @@ namespace Microsoft.Office.Interop.Word
             string destino = Convert.ToString(FileName);
             File.Copy(Archivo, destino, true);
             Archivo = destino;
+        }
+
+        // Cierra el documento sin guardarlo: deja de estar abierto en Word.
+        public void Close(object SaveChanges)
+        {
+            Aplicacion.Abiertos.Remove(this);
         }
 
         public void Protect(WdProtectionType Type, object NoReset, object Password, object UseIRM, object EnforceStyleLock)
