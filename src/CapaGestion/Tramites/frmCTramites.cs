@@ -364,7 +364,7 @@ namespace VelsaRa.CapaGestion.Tramites
         void dtTramites_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             //Para que no aplique al primer registro
-            if (e.RowIndex == 0)
+            if (e.RowIndex < 1 || e.ColumnIndex < 0)
                 return;
 
             //Para verificar que la cell no se repita
