@@ -149,6 +149,11 @@ namespace VelsaRa.CapaGestion
                 return;
             }
             if (!Varias.EsNumero(textPorcentaje.Text)) textPorcentaje.Text = "0";
+            if (Convert.ToDecimal(textPorcentaje.Text) < 0 || Convert.ToDecimal(textPorcentaje.Text) > 100)
+            {
+                MessageBox.Show("Porcentaje debe ser mayor o igual a 0(Cero) o menor o igual que 100(Cien)");
+                return;
+            }
             Program.Variables.WArray = textApellido.Text.Trim() + "♫" + textNombres.Text.Trim() + "♫" + comboParte.Text + "♫" +
                 Convert.ToDecimal(textPorcentaje.Text).ToString("N2") + "♫" + comboParte.SelectedValue + "♫" + WC_Cliente + "♫" +
                 comboCategoria.SelectedValue + "♫" + comboSexo.Text + "♫" + textDocumento.Text.Trim() + "♫" + WModo;

@@ -174,6 +174,11 @@ namespace VelsaRa.CapaGestion
                     }
                 }
             }
+            if (Varias.EsNumero(textPORC.Text) && (Convert.ToDecimal(textPORC.Text) < 0 || Convert.ToDecimal(textPORC.Text) > 100))
+            {
+                MessageBox.Show("Porcentaje debe ser mayor o igual a 0(Cero) o menor o igual que 100(Cien)");
+                return;
+            }
             int l_TPropiedad = 0;
             if (comboTPropiedad.Visible == true) l_TPropiedad = Convert.ToInt32(comboTPropiedad.SelectedValue);
             Program.Variables.WArray = comboUF_UC.SelectedValue + "♫" + l_TPropiedad + "♫" + comboTipo.SelectedValue + "♫" + textUF.Text + "♫" + textVF.Text + "♫" + textVE.Text + "♫" + textPORC.Text + "♫" +
