@@ -995,6 +995,8 @@ namespace VelsaRa.CapaGestion
                             while (DateTime.Now.Subtract(todaydateTime).Seconds < 10 && !File.Exists(Nme_Archivo)) ;
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
+                            if (File.Exists(path_PDF[i]))
+                                File.Delete(path_PDF[i]);
                             File.Move(Nme_Archivo, path_PDF[i]);
 
 
@@ -1007,9 +1009,10 @@ namespace VelsaRa.CapaGestion
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                    MessageBox.Show(ex.Message, "Descarga de Certificado Catastral");
                 }
                 System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
             }
@@ -1190,6 +1193,8 @@ namespace VelsaRa.CapaGestion
         }
         private void dtCert_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0 || dtCert.CurrentRow == null)
+                return;
 
             if (dtCert.CurrentRow.Cells["NRO_TRAMITE"].Value.ToString().IndexOf("Sin") == 0)
                 WNroTramite = "";
