@@ -704,7 +704,7 @@ namespace VelsaRa.CapaGestion
                             var wt = reader["INSCRIPCION"].ToString().Trim().IndexOf("/",0);
                             if (wt > 0)
                             {
-                                S_Folio = reader["INSCRIPCION"].ToString().Trim().Substring(0, wt - 1);
+                                S_Folio = reader["INSCRIPCION"].ToString().Trim().Substring(0, wt);
                                 if (reader["INSCRIPCION"].ToString().Trim().Substring(wt, reader["INSCRIPCION"].ToString().Trim().Length - wt - 1).Length > 2)
                                     S_Anio = reader["INSCRIPCION"].ToString().Trim().Substring(wt+1, reader["INSCRIPCION"].ToString().Trim().Length - wt - 1);
                                 else

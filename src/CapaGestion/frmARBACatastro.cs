@@ -211,7 +211,7 @@ namespace VelsaRa.CapaGestion
                         WPoslinea = objDR["INSCRIPCION"].ToString().Trim().IndexOf("/", 0);
                         if (WPoslinea > 0)
                         {
-                            wfolio = objDR["INSCRIPCION"].ToString().Trim().Substring(0, WPoslinea - 1);
+                            wfolio = objDR["INSCRIPCION"].ToString().Trim().Substring(0, WPoslinea);
                             if (objDR["INSCRIPCION"].ToString().Trim().Substring(WPoslinea, objDR["INSCRIPCION"].ToString().Trim().Length - WPoslinea - 1).Length > 2)
                                 wanio = objDR["INSCRIPCION"].ToString().Trim().Substring(WPoslinea + 1, objDR["INSCRIPCION"].ToString().Trim().Length - WPoslinea - 1);
                             else
