@@ -460,7 +460,6 @@ namespace VelsaRa.CapaGestion
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Datos generales del asunto";
             this.Load += new System.EventHandler(this.frmAReducido_Load);
-            this.Click += new System.EventHandler(this.Confirmar_Click);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.panel7.ResumeLayout(false);
