@@ -482,6 +482,8 @@ namespace VelsaRa.CapaGestion
                 }
                 dgPartes.Rows[n].Cells["C_CLIENTE"].Value = Convert.ToInt32(dr["C_CLIENTE"].ToString());
             }
+            dr.Close();
+            Conexion.Close();
         }
 
 
@@ -573,7 +575,7 @@ namespace VelsaRa.CapaGestion
                 {
                     this.ContextMenuStrip = PopupMenu;
                     PopupMenu.Show(dgPartes, new Point(e.X, e.Y));
-                    if (Convert.ToInt32 (dgPartes.Rows[dgPartes.CurrentRow.Index].Cells["C_CLIENTE"].Value.ToString()) == 0)
+                    if (Convert.ToInt32 (dgPartes.Rows[currentMouseOverRow].Cells["C_CLIENTE"].Value) == 0)
                     {
                         Agendado.Text = "Ingresar a agenda";
                         Agendado.Visible = true;
@@ -604,7 +606,7 @@ namespace VelsaRa.CapaGestion
 
         private void Agendado_Click(object sender, EventArgs e)
         {
-            frmClientes CF = new frmClientes(Convert.ToInt32(dgPartes.CurrentRow.Cells["C_CLIENTE"].Value.ToString()),"", 1, "");
+            frmClientes CF = new frmClientes(Convert.ToInt32(dgPartes.CurrentRow.Cells["C_CLIENTE"].Value),"", 1, "");
             CF.ShowDialog();
         }
 
