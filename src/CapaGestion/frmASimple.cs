@@ -870,7 +870,7 @@ namespace VelsaRa.CapaGestion
 
         private void dgPartes_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgPartes.Rows.Count == 0) return;
+            if (dgPartes.Rows.Count == 0 || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             WRenglonParte = e.RowIndex;
 
             if (dgPartes.Columns[e.ColumnIndex].Name == "AGENDAR")
