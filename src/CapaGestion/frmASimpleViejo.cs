@@ -195,7 +195,7 @@ namespace VelsaRa.CapaGestion
         private void Confirmar_Click(object sender, EventArgs e)
         {
 
-            if (Convert.ToInt32(TAsunto.Text) == 0 || Convert.ToInt32(TAsunto.Text) >= 10000)
+            if (!Varias.EsEntero(TAsunto.Text) || Convert.ToInt32(TAsunto.Text) == 0 || Convert.ToInt32(TAsunto.Text) >= 10000)
             {
                 MessageBox.Show("Asunto debe ser mayor a 0(cero) y menor a 10000", "Mensaje de Error");
                 TAsunto.Focus();
@@ -273,7 +273,7 @@ namespace VelsaRa.CapaGestion
                 string WActo = "";
                 cnn = new SqlConnection(Program.Variables.WBaseMG);
                 dr = null;
-                mSQL = "SELECT * FROM ACTOS WHERE ACTO = '" + comboActo.Text.Replace("'", "''''") + "' AND RESUMIDO = '" + comboResumido.Text.Replace("'", "''''") + "'";
+                mSQL = "SELECT * FROM ACTOS WHERE ACTO = '" + comboActo.Text.Replace("'", "''") + "' AND RESUMIDO = '" + comboResumido.Text.Replace("'", "''") + "'";
 
                 cmd = new SqlCommand(mSQL, cnn);
                 cnn.Open();
@@ -486,8 +486,8 @@ namespace VelsaRa.CapaGestion
                         cmd = new SqlCommand("InsertarPartes", cnn1);
                         cmd.Parameters.Add("@ID_PARTE", SqlDbType.Int).Direction = ParameterDirection.Output;
                         cmd.Parameters.Add("@C_ASUNTO", SqlDbType.Int).Value = mID_Asunto;
-                        cmd.Parameters.Add("@APELLIDO", SqlDbType.NVarChar).Value = row.Cells["APELLIDO"].Value.ToString().Replace("'", "''''");
-                        cmd.Parameters.Add("@NOMBRES", SqlDbType.NVarChar).Value = row.Cells["NOMBRE"].Value.ToString().Replace("'", "''''");
+                        cmd.Parameters.Add("@APELLIDO", SqlDbType.NVarChar).Value = row.Cells["APELLIDO"].Value.ToString();
+                        cmd.Parameters.Add("@NOMBRES", SqlDbType.NVarChar).Value = row.Cells["NOMBRE"].Value.ToString();
                         cmd.Parameters.Add("@C_PARTE", SqlDbType.Int).Value = row.Cells["C_PARTE"].Value;
                         cmd.Parameters.Add("@C_CLIENTE", SqlDbType.Int).Value = row.Cells["C_CLIENTE"].Value;
                         cmd.Parameters.Add("@PORCENTAJE", SqlDbType.Decimal).Value = Convert.ToDecimal(row.Cells["PORCENTAJE"].Value);
@@ -613,7 +613,7 @@ namespace VelsaRa.CapaGestion
 
         private void comboActo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Varias.Cargo_Combo(comboResumido, "select 0 AS C_ID, RESUMIDO as DESCRIPCION from ACTOS WHERE ACTO = '" + comboActo.Text.Replace("'", "''''") + "' ORDER BY RESUMIDO", "ACTOS");
+            Varias.Cargo_Combo(comboResumido, "select 0 AS C_ID, RESUMIDO as DESCRIPCION from ACTOS WHERE ACTO = '" + comboActo.Text.Replace("'", "''") + "' ORDER BY RESUMIDO", "ACTOS");
         }
 
         private void comboNotario_KeyDown(object sender, KeyEventArgs e)
@@ -994,7 +994,7 @@ namespace VelsaRa.CapaGestion
 
         private void dgPartes_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgPartes.Rows.Count == 0) return;
+            if (dgPartes.Rows.Count == 0 || e.RowIndex < 0 || e.ColumnIndex < 0) return;
 
             WRenglonParte = e.RowIndex;
 
@@ -1085,6 +1085,7 @@ namespace VelsaRa.CapaGestion
             DataGridView.HitTestInfo hit = dgPartes.HitTest(e.X, e.Y);
             dgPartes.ClearSelection();
             if (hit.RowIndex < 0) return;
+            WRenglonParte = hit.RowIndex;
             dgPartes.Rows[hit.RowIndex].Selected = true;
             BParte.Text = "Borrar parte " + dgPartes.Rows[hit.RowIndex].Cells["APYNOM"].Value.ToString() + " " + dgPartes.Rows[hit.RowIndex].Cells["APYNOM"].Value.ToString();
             BParte.Visible = true;
