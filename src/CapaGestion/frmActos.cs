@@ -53,6 +53,7 @@ namespace VelsaRa.CapaGestion
 
         private void Alta_Click(object sender, EventArgs e)
         {
+            frmActos_FormClosed(this, null);
             int n = dgPartes.Rows.Add();
             dgPartes.Rows[n].Cells["C_ACTO"].Value = 0;
             frmActo f = new frmActo();
@@ -94,6 +95,7 @@ namespace VelsaRa.CapaGestion
             cnn.Open();
             myCommand.ExecuteNonQuery();
             cnn.Close();
+            frmActos_FormClosed(this, null);
             Cargo_Resumidos();
         }
 
