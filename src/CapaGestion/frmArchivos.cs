@@ -2185,6 +2185,7 @@ namespace VelsaRa.CapaGestion
         {
             textBox1.Text = "";
             textBox1.Enabled = true;
+            textDesc2.Enabled = true;
             textDesc2.Text = "";
             textDesc3.Text = "";
             Panel1.Text = Alta.Text;
