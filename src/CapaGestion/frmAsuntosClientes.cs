@@ -120,6 +120,8 @@ namespace VelsaRa.CapaGestion
 
         private void dgAsunto_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+                return;
             frmAsuntos ABM_Asunto = new frmAsuntos(Convert.ToInt32(dgAsunto.Rows[e.RowIndex].Cells["C_ASUNTO"].Value.ToString()));
             ABM_Asunto.ShowDialog();
         }
