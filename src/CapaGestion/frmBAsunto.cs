@@ -463,6 +463,7 @@ namespace VelsaRa.CapaGestion
                     Contador += 1;
                 }
             }
+            Conexion.Close();
             if (DataTEncabezamiento.Rows.Count == 1)
             {
                 Buscar_Asunto_Activo();
@@ -557,6 +558,7 @@ namespace VelsaRa.CapaGestion
                     Contador += 1;
                 }
             }
+            Conexion.Close();
             if (DataTEncabezamiento.Rows.Count == 1)
             {
                 Buscar_Asunto_Activo();
@@ -674,6 +676,7 @@ namespace VelsaRa.CapaGestion
                     Contador += 1;
                 }
             }
+            Conexion.Close();
             if (DataTEncabezamiento.Rows.Count == 1)
             {
                 Buscar_Asunto_Activo();
