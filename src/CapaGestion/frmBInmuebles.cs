@@ -284,7 +284,11 @@ namespace VelsaRa.CapaGestion
         {
             double p;
 
-            if ((DataTClientes.Rows.Count % filasPagina) == 0)
+            if (filasPagina == 0)
+            {
+                lblTotalPagina.Text = "1";
+            }
+            else if ((DataTClientes.Rows.Count % filasPagina) == 0)
             {
                 lblTotalPagina.Text = (DataTClientes.Rows.Count / filasPagina).ToString();
             }
@@ -299,7 +303,7 @@ namespace VelsaRa.CapaGestion
         private void paginar()
         {
             nroPagina = Convert.ToInt32(lblPaginaActual.Text);       // PAGINA A MOVERSE 
-            if (DataTClientes.Rows.Count > filasPagina)
+            if (filasPagina > 0 && DataTClientes.Rows.Count > filasPagina)
             {
                 ini = (nroPagina * filasPagina) - filasPagina;
                 fin = (nroPagina * filasPagina);
