@@ -174,7 +174,7 @@ namespace VelsaRa.CapaGestion
         {
             if (CN.Checked) Program.Variables.WArray = textBox1.Text;
             else Program.Variables.WArray = textBox2.Text;
-            Clipboard.SetText(Program.Variables.WArray);
+            if (!string.IsNullOrEmpty(Program.Variables.WArray)) Clipboard.SetText(Program.Variables.WArray);
             Close();
         }
 
@@ -314,6 +314,7 @@ namespace VelsaRa.CapaGestion
 
                 Copiar.Visible = true;
             }
+            else { textBox1.Text = ""; textBox2.Text = ""; Copiar.Visible = false; }
             cnn.Close();
 
             Cursor.Current = Cursors.Default;
