@@ -81,6 +81,7 @@ namespace VelsaRa.CapaGestion
                     dgInmueble.Columns[i].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
                 }
                 dgInmueble.Rows.Clear();
+                if (xc == 0) return;
 
 
                 dgInmueble.Rows.Add();
@@ -217,7 +218,7 @@ namespace VelsaRa.CapaGestion
 
         private void Copiar_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(Program.Variables.WArray);
+            if (!string.IsNullOrEmpty(Program.Variables.WArray)) Clipboard.SetText(Program.Variables.WArray);
             this.Close();
         }
 
