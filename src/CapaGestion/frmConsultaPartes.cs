@@ -62,6 +62,7 @@ public partial class frmConsultaPartes : Form
         wCon.Close();
 
         dgPartes.ColumnCount = J;
+        if (J == 0) return;
 
         for (int m = 0; m < J; m++)
         {
@@ -221,7 +222,8 @@ public partial class frmConsultaPartes : Form
 
     private void Copiar_Click(object sender, System.EventArgs e)
     {
-        Clipboard.SetText(Program.Variables.WArray);
+        if (!string.IsNullOrEmpty(Program.Variables.WArray))
+            Clipboard.SetText(Program.Variables.WArray);
         Close();
     }
 
