@@ -131,6 +131,7 @@ namespace VelsaRa.CapaGestion
                     oDr2.Read();
                     WFECHA_DOMINIO = Convert.ToDateTime(oDr2["FECHA_REGISTRO"].ToString());
                 }
+                oCnn2.Close();
 
                 if (Convert.ToInt32(oDr["C_JURISDICCION"].ToString()) == 1)
                 {
