@@ -73,6 +73,8 @@ namespace VelsaRa.CapaGestion
                 }
             }
             Conexion.Close();
+            if (WSql == "")
+                WSql = "1 = 0";
 
             string StrSql = "";
 
