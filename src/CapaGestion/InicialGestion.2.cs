@@ -612,6 +612,7 @@ namespace VelsaRa.CapaGestion
 
         private void dtAsuntos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dtAsuntos.CurrentRow == null) return;
             Int32 WAsunto = Convert.ToInt32(dtAsuntos.CurrentRow.Cells["ID_ASUNTO"].Value.ToString());
 
             if (WAsunto != 0)

@@ -144,6 +144,12 @@ namespace VelsaRa.CapaGestion
         private void frmEtiqueta_FormClosed(Object sender, FormClosedEventArgs e)
         {
             Traer_Etiquetas();
+            if (Clases.Varias.Control_Asunto_Usuario(WC_Asunto) != 0)
+            {
+                Agregar.Visible = false;
+                Borrar.Visible = false;
+                Modificar.Visible = false;
+            }
         }
 
         private void Borrar_Click(object sender, EventArgs e)
@@ -155,6 +161,7 @@ namespace VelsaRa.CapaGestion
 
         private void dgEtiqueta_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (dgEtiqueta.CurrentRow == null) return;
             WID_Etiqueta = Convert.ToInt32(dgEtiqueta.CurrentRow.Cells["ID_ETIQUETA"].Value.ToString());
         }
 
