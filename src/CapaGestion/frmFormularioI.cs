@@ -291,7 +291,7 @@ namespace VelsaRa.CapaGestion
                                             dtFormulario.Rows[I].Cells["DESCRIPCION"].Value = 
                                                 reg["DESCRIPCION"].ToString().Trim() + " " + i.ToString();
 
-                                            dtFormulario.Rows[I].Cells["TEXTO"].Value = s;
+                                            dtFormulario.Rows[I].Cells["TEXTO"].Value = Convert.ToBoolean(reg["MAYUSCULA"].ToString()) ? s.ToUpper() : s;
 
                                             primero = false;
 
@@ -320,7 +320,7 @@ namespace VelsaRa.CapaGestion
                                             dtFormulario.Rows[I].Cells["JUSTIFICADO"].Value = reg["JUSTIFICADO"].ToString();
                                             dtFormulario.Rows[I].Cells["MAYUSCULA"].Value = reg["MAYUSCULA"].ToString();
 
-                                            dtFormulario.Rows[I].Cells["TEXTO"].Value =  s.Trim();
+                                            dtFormulario.Rows[I].Cells["TEXTO"].Value = Convert.ToBoolean(reg["MAYUSCULA"].ToString()) ? s.Trim().ToUpper() : s.Trim();
 
                                             dtFormulario.Rows[I].Cells["YAUX"].Value = i.ToString();
 
