@@ -74,14 +74,17 @@ namespace VelsaRa.CapaGestion
 
             SqlConnection con = new SqlConnection(Program.Variables.WBaseMG);
             con.Open();
-            SqlCommand cmd = new SqlCommand("DELETE FROM T_FORMULARIOS_PRINT WHERE C_FORMULARIO = @C_FORMULARIO", con);
+            SqlTransaction tran = con.BeginTransaction();
+            try
+            {
+            SqlCommand cmd = new SqlCommand("DELETE FROM T_FORMULARIOS_PRINT WHERE C_FORMULARIO = @C_FORMULARIO", con, tran);
             cmd.Parameters.AddWithValue("@C_FORMULARIO", WC_formulario);
             cmd.ExecuteNonQuery();
             foreach (DataGridViewRow row in dtFormulario.Rows)
             {
                 if (row.IsNewRow) continue;
                 cmd = new SqlCommand("INSERT INTO T_FORMULARIOS_PRINT (C_FORMULARIO, C_CAMPO, DESCRIPCION, CAMPO, ARCHIVO, X, Y, ANCHO1, ANCHO2, RELLENO, SALTO, MEMO, JUSTIFICADO, MAYUSCULA) " +
-                                     "VALUES (@C_FORMULARIO, @C_CAMPO, @DESCRIPCION, @CAMPO, @ARCHIVO, @X, @Y, @ANCHO1, @ANCHO2, @RELLENO, @SALTO, @MEMO, @JUSTIFICADO, @MAYUSCULA)", con);
+                                     "VALUES (@C_FORMULARIO, @C_CAMPO, @DESCRIPCION, @CAMPO, @ARCHIVO, @X, @Y, @ANCHO1, @ANCHO2, @RELLENO, @SALTO, @MEMO, @JUSTIFICADO, @MAYUSCULA)", con, tran);
                 cmd.Parameters.AddWithValue("@C_FORMULARIO", WC_formulario);
                 cmd.Parameters.AddWithValue("@C_CAMPO", Convert.ToString(row.Cells["C_CAMPO"].Value).Trim());
                 cmd.Parameters.AddWithValue("@DESCRIPCION", Convert.ToString(row.Cells["DESCRIPCION"].Value).Trim());
@@ -97,6 +100,14 @@ namespace VelsaRa.CapaGestion
                 cmd.Parameters.AddWithValue("@JUSTIFICADO", Convert.ToBoolean(row.Cells["JUSTIFICADO"].Value));
                 cmd.Parameters.AddWithValue("@MAYUSCULA", Convert.ToBoolean(row.Cells["MAYUSCULA"].Value));
                 cmd.ExecuteNonQuery();
+            }
+            tran.Commit();
+            }
+            catch
+            {
+                tran.Rollback();
+                con.Close();
+                throw;
             }
             con.Close();
             MessageBox.Show("Se grabó el diseño del formulario");
