@@ -296,6 +296,7 @@ namespace VelsaRa.CapaGestion
                 if (sLinea.Length > 0) e.Graphics.DrawString(sLinea, this.MATRICULA.Font, Brushes.Black, new Point(Ancho1, Ancho2));
             }
             dr.Close();
+            Conexion.Close();
         }
         private void Guardar_Click(object sender, EventArgs e)
         {
@@ -312,6 +313,8 @@ namespace VelsaRa.CapaGestion
             {
                 sArchivo = dlCarpeta.SelectedPath + "\\" + sNombreArchivo;
             }
+            else
+                return;
             DialogResult respuesta = MessageBox.Show("Se va a generear el archivo " + sNombreArchivo + Environment.NewLine
                                                             + "en el directorio seleccionado " + dlCarpeta.SelectedPath + Environment.NewLine + "¿Confirma la exportación?",
                                                                "Exportación de archivo PHB", MessageBoxButtons.YesNo);
