@@ -119,6 +119,8 @@ namespace VelsaRa.CapaGestion
                     break;
                 default:
                     Grabar_Glosario();
+                    if (this.textGlosario.Text.Trim() == "" || this.textContenido.Text.Trim() == "")
+                        return;
                     break;
             }
             this.Close();
