@@ -251,7 +251,7 @@ namespace VelsaRa.CapaGestion
 
             foreach (DataGridViewRow row in dtIMP.Rows)
             {
-                row.Cells["SELECCION"].Value = "1";
+                row.Cells["SELECCION"].Value = true;
             }
         }
 
@@ -262,7 +262,7 @@ namespace VelsaRa.CapaGestion
 
             foreach (DataGridViewRow row in dtIMP.Rows)
             {
-                row.Cells["SELECCION"].Value = "0";
+                row.Cells["SELECCION"].Value = false;
             }
         }
 
