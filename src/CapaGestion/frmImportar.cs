@@ -46,7 +46,8 @@ namespace VelsaRa.CapaGestion
             try
             {
                 Conexion.Open();
-                new SqlCommand("DELETE FROM ESCRIBANOS", Conexion).ExecuteNonQuery();
+                SqlTransaction WTransaccion = Conexion.BeginTransaction();
+                new SqlCommand("DELETE FROM ESCRIBANOS", Conexion, WTransaccion).ExecuteNonQuery();
                 for (int i = 1; i < WLineas.Length; i++)
                 {
                     PB.Value = i;
@@ -59,7 +60,7 @@ namespace VelsaRa.CapaGestion
                         continue;
                     }
                     SqlCommand Comando = new SqlCommand("INSERT INTO ESCRIBANOS (APELLIDO, NOMBRES, REGISTRO, PARTIDO, CARACTER, DIRECCION, LOCALIDAD, TELEFONO, EMAIL) " +
-                                                        "VALUES (@APELLIDO, @NOMBRES, @REGISTRO, @PARTIDO, @CARACTER, @DIRECCION, @LOCALIDAD, @TELEFONO, @EMAIL)", Conexion);
+                                                        "VALUES (@APELLIDO, @NOMBRES, @REGISTRO, @PARTIDO, @CARACTER, @DIRECCION, @LOCALIDAD, @TELEFONO, @EMAIL)", Conexion, WTransaccion);
                     Comando.Parameters.AddWithValue("@APELLIDO", WCampos[0].Trim());
                     Comando.Parameters.AddWithValue("@NOMBRES", WCampos[1].Trim());
                     Comando.Parameters.AddWithValue("@REGISTRO", WRegistro);
@@ -72,6 +73,7 @@ namespace VelsaRa.CapaGestion
                     Comando.ExecuteNonQuery();
                     WImportados++;
                 }
+                WTransaccion.Commit();
             }
             finally
             {
