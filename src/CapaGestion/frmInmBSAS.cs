@@ -232,7 +232,7 @@ namespace VelsaRa.CapaGestion
                 textSuperficie.Focus();
                 return;
             }
-            textSuperficie.Text = Convert.ToDecimal(textSuperficie.Text.Replace(".", ",")).ToString("N4");
+            textSuperficie.Text = Convert.ToDecimal(textSuperficie.Text.Contains(",") ? textSuperficie.Text : textSuperficie.Text.Replace(".", ",")).ToString("N4");
         }
 
         private void Confirmar_Click(object sender, EventArgs e)
