@@ -148,7 +148,7 @@ namespace VelsaRa.CapaGestion
                 dgInmueble.CurrentCell = dgInmueble.Rows[0].Cells[1];
                 WC_Inmueble = System.Convert.ToInt32(dgInmueble.CurrentRow.Cells["C_INMUEBLE"].Value.ToString());
 
-                CopiaMismoInmueble.Visible = true;
+                CopiaMismoInmueble.Visible = !WBloqueado;
                 Traer_Seleccion();
             }
 
@@ -251,7 +251,7 @@ namespace VelsaRa.CapaGestion
             CopiaMismoInmueble.Visible = false;
             if (dgInmueble.RowCount > 0)
             {
-                CopiaMismoInmueble.Visible = true;
+                CopiaMismoInmueble.Visible = !WBloqueado;
                 WC_Inmueble = System.Convert.ToInt32(dgInmueble.CurrentRow.Cells["C_INMUEBLE"].Value.ToString());
                 Traer_Seleccion();
             }
@@ -314,6 +314,7 @@ namespace VelsaRa.CapaGestion
                 Modificar.Visible = false;
                 Borrar.Visible = false;
                 CopiaInmueble.Visible = false;
+                CopiaMismoInmueble.Visible = false;
             }
         }
 
