@@ -649,14 +649,16 @@ namespace VelsaRa.CapaGestion
         {
             SqlConnection conecta = new SqlConnection(Program.Variables.WBaseMG);
             string WStrSql = "DELETE FROM ASUNTOS_RELACIONES WHERE C_ASUNTO = " + WC_Asunto;
-            SqlCommand comando = new SqlCommand(WStrSql, conecta);
             conecta.Open();
+            SqlTransaction trans = conecta.BeginTransaction();
+            SqlCommand comando = new SqlCommand(WStrSql, conecta, trans);
+            try
+            {
             comando.ExecuteNonQuery();
-            conecta.Close();
 
             WStrSql = "INSERT INTO ASUNTOS_RELACIONES (C_ASUNTO, NUMERO, C_PARTE, CODIGO,C_COD_PARTE, ID_PARTE, C_CLIENTE, TIPO, APELLIDO, NOMBRES, SEXO, CASADO_CON, C_NUPCIAS, C_REGIMEN,C_ESTADO_CIVIL ) " +
                                           "VALUES (@C_ASUNTO, @NUMERO, @C_PARTE, @CODIGO,@C_COD_PARTE, @ID_PARTE, @C_CLIENTE, @TIPO, @APELLIDO, @NOMBRES, @SEXO, @CASADO_CON, @C_NUPCIAS, @C_REGIMEN, @C_ESTADO_CIVIL)";
-            comando = new SqlCommand(WStrSql, conecta);
+            comando = new SqlCommand(WStrSql, conecta, trans);
 
             comando.Parameters.Add("@C_ASUNTO", SqlDbType.Int);
             comando.Parameters.Add("@NUMERO", SqlDbType.Int);
@@ -691,9 +693,7 @@ namespace VelsaRa.CapaGestion
                 comando.Parameters["@C_REGIMEN"].Value = Convert.ToInt32(Fila.Cells["REGIMEN1"].Value);
                 comando.Parameters["@C_ESTADO_CIVIL"].Value = Convert.ToInt32(Fila.Cells["ESTADO_CIVIL1"].Value);
 
-                conecta.Open();
                 comando.ExecuteNonQuery();
-                conecta.Close();
 
                 comando.Parameters["@C_ASUNTO"].Value = WC_Asunto;
                 comando.Parameters["@NUMERO"].Value = Convert.ToInt32(Fila.Cells["NUMEROV"].Value);
@@ -711,9 +711,7 @@ namespace VelsaRa.CapaGestion
                 comando.Parameters["@C_REGIMEN"].Value = Convert.ToInt32(Fila.Cells["REGIMEN2"].Value);
                 comando.Parameters["@C_ESTADO_CIVIL"].Value = Convert.ToInt32(Fila.Cells["ESTADO_CIVIL2"].Value);
 
-                conecta.Open();
                 comando.ExecuteNonQuery();
-                conecta.Close();
 
             }
             foreach (DataGridViewRow Fila in dtPartesC.Rows)
@@ -722,7 +720,7 @@ namespace VelsaRa.CapaGestion
                 {
                     WStrSql = "INSERT INTO ASUNTOS_RELACIONES (C_ASUNTO, NUMERO, C_PARTE, CODIGO,C_COD_PARTE, ID_PARTE, C_CLIENTE, TIPO, APELLIDO, NOMBRES, SEXO, CASADO_CON, C_NUPCIAS, C_REGIMEN,C_ESTADO_CIVIL ) " +
                                               "VALUES (@C_ASUNTO, @NUMERO, @C_PARTE, @CODIGO,@C_COD_PARTE, @ID_PARTE, @C_CLIENTE, @TIPO, @APELLIDO, @NOMBRES, @SEXO, @CASADO_CON, @C_NUPCIAS, @C_REGIMEN,@C_ESTADO_CIVIL)";
-                    comando = new SqlCommand(WStrSql, conecta);
+                    comando = new SqlCommand(WStrSql, conecta, trans);
 
                     comando.Parameters.Add("@C_ASUNTO", SqlDbType.Int);
                     comando.Parameters.Add("@NUMERO", SqlDbType.Int);
@@ -756,25 +754,20 @@ namespace VelsaRa.CapaGestion
                     comando.Parameters["@C_REGIMEN"].Value = Convert.ToInt32(Fila.Cells["REGIMEN"].Value);
                     comando.Parameters["@C_ESTADO_CIVIL"].Value = Convert.ToInt32(Fila.Cells["ESTADO_CIVIL"].Value);
 
-                    conecta.Open();
                     comando.ExecuteNonQuery();
-                    conecta.Close();
 
                 }
             }
 
 
-            conecta = new SqlConnection(Program.Variables.WBaseMG);
             WStrSql = "DELETE FROM ASUNTOS_COMPARECENCIA WHERE C_ASUNTO = " + WC_Asunto;
-            comando = new SqlCommand(WStrSql, conecta);
-            conecta.Open();
+            comando = new SqlCommand(WStrSql, conecta, trans);
             comando.ExecuteNonQuery();
-            conecta.Close();
             foreach (DataGridViewRow Fila in dgCompa.Rows)
             {
                 WStrSql = "INSERT INTO ASUNTOS_COMPARECENCIA (C_ASUNTO,  CODIGO, C_PARTE,  COMPARECENCIA,COMPARECENCIA_ABREVIADA) " +
                                            "VALUES (@C_ASUNTO, @CODIGO,@C_PARTE, @COMPARECENCIA,@COMPARECENCIA_ABREVIADA)";
-                comando = new SqlCommand(WStrSql, conecta);
+                comando = new SqlCommand(WStrSql, conecta, trans);
 
                 comando.Parameters.Add("@C_ASUNTO", SqlDbType.Int);
                 comando.Parameters.Add("@CODIGO", SqlDbType.Int);
@@ -789,12 +782,19 @@ namespace VelsaRa.CapaGestion
                 comando.Parameters["@COMPARECENCIA"].Value = Fila.Cells["CompaTexto"].Value;
                 comando.Parameters["@COMPARECENCIA_ABREVIADA"].Value = Fila.Cells["CompaAbreviada"].Value.ToString();
 
-                conecta.Open();
                 comando.ExecuteNonQuery();
-                conecta.Close();
 
             }
 
+            trans.Commit();
+            }
+            catch
+            {
+                trans.Rollback();
+                conecta.Close();
+                throw;
+            }
+            conecta.Close();
             this.Close();
 
         }
