@@ -178,6 +178,7 @@ namespace VelsaRa.CapaGestion
         void SuppressScriptErrorsOnly(WebBrowser browser)
         {
             browser.ScriptErrorsSuppressed = true;
+            browser.DocumentCompleted -= new WebBrowserDocumentCompletedEventHandler(browser_DocumentCompleted);
             browser.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(browser_DocumentCompleted);
         }
 
@@ -985,7 +986,7 @@ namespace VelsaRa.CapaGestion
         private void wB_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             bool isBusy = true;
-            while (isBusy)
+            if (isBusy)
             {
                 if (wB.ReadyState == WebBrowserReadyState.Complete)
                     isBusy = false;
