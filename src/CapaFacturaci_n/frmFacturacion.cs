@@ -1309,9 +1309,9 @@ namespace VelsaRa.CapaFacturación
             CMD_Enca.Parameters.Add("@C_CONCEPTO_AFIP", SqlDbType.NVarChar).Value = WC_CONCEPTO_AFIP;
             CMD_Enca.Parameters.Add("@PUNTO_VENTA", SqlDbType.Int).Value = Convert.ToInt32(lPuntoVenta.Text);
             CMD_Enca.Parameters.Add("@C_CLIENTE", SqlDbType.Int).Value = WC_CLIENTE;
-            CMD_Enca.Parameters.Add("@RAZON_SOCIAL", SqlDbType.NVarChar).Value = textRAZON_SOCIAL.Text.Replace("'", "''");
-            CMD_Enca.Parameters.Add("@DIRECCION", SqlDbType.NVarChar).Value = textDIRECCION.Text.Replace("'", "''");
-            CMD_Enca.Parameters.Add("@LOCALIDAD", SqlDbType.NVarChar).Value = textLOCALIDAD.Text.Replace("'", "''");
+            CMD_Enca.Parameters.Add("@RAZON_SOCIAL", SqlDbType.NVarChar).Value = textRAZON_SOCIAL.Text;
+            CMD_Enca.Parameters.Add("@DIRECCION", SqlDbType.NVarChar).Value = textDIRECCION.Text;
+            CMD_Enca.Parameters.Add("@LOCALIDAD", SqlDbType.NVarChar).Value = textLOCALIDAD.Text;
             CMD_Enca.Parameters.Add("@C_PROVINCIA", SqlDbType.Int).Value = Convert.ToInt32(comboPcia.SelectedValue);
             CMD_Enca.Parameters.Add("@C_DOCUMENTO", SqlDbType.Int).Value = Convert.ToInt32(comboDocumento.SelectedValue);
             CMD_Enca.Parameters.Add("@NRO_DOCUMENTO", SqlDbType.NVarChar).Value = textDOCUMENTO.Text.Replace("-", ""); 
@@ -1363,7 +1363,7 @@ namespace VelsaRa.CapaFacturación
                 CMD_Enca = new SqlCommand("InsertarFactura_Detalle", Conexion_Enca);
                 CMD_Enca.Parameters.Add("@C_FACTURA", SqlDbType.Int).Value = WID_FACTURA;
                 CMD_Enca.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = row_Linea.Cells["CODIGO"].Value.ToString();
-                CMD_Enca.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = row_Linea.Cells["DESCRIPCION"].Value.ToString().Replace("'", "''");
+                CMD_Enca.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = row_Linea.Cells["DESCRIPCION"].Value.ToString();
                 CMD_Enca.Parameters.Add("@C_UNIDAD_MEDIDA", SqlDbType.Int).Value = row_Linea.Cells["C_UNIDAD_MEDIDA"].Value.ToString();
                 CMD_Enca.Parameters.Add("@CANTIDAD", SqlDbType.Float).Value = row_Linea.Cells["CANTIDAD"].Value;
                 CMD_Enca.Parameters.Add("@PRECIO_UNITARIO", SqlDbType.Money).Value = row_Linea.Cells["PRECIO_UNITARIO"].Value;

@@ -1407,9 +1407,9 @@ namespace VelsaRa.CapaFacturación
             cmm.Parameters.Add("@C_CONCEPTO_AFIP", SqlDbType.NVarChar).Value = WC_CONCEPTO_AFIP;
             cmm.Parameters.Add("@PUNTO_VENTA", SqlDbType.Int).Value = Convert.ToInt32(lPuntoVenta.Text);
             cmm.Parameters.Add("@C_CLIENTE", SqlDbType.Int).Value = WC_CLIENTE;
-            cmm.Parameters.Add("@RAZON_SOCIAL", SqlDbType.NVarChar).Value = textRAZON_SOCIAL.Text.Replace("'", "''");
-            cmm.Parameters.Add("@DIRECCION", SqlDbType.NVarChar).Value = textDIRECCION.Text.Replace("'", "''");
-            cmm.Parameters.Add("@LOCALIDAD", SqlDbType.NVarChar).Value = textLOCALIDAD.Text.Replace("'", "''");
+            cmm.Parameters.Add("@RAZON_SOCIAL", SqlDbType.NVarChar).Value = textRAZON_SOCIAL.Text;
+            cmm.Parameters.Add("@DIRECCION", SqlDbType.NVarChar).Value = textDIRECCION.Text;
+            cmm.Parameters.Add("@LOCALIDAD", SqlDbType.NVarChar).Value = textLOCALIDAD.Text;
             cmm.Parameters.Add("@C_PROVINCIA", SqlDbType.Int).Value = Convert.ToInt32(comboPcia.SelectedValue);
             cmm.Parameters.Add("@C_DOCUMENTO", SqlDbType.Int).Value = Convert.ToInt32(comboDocumento.SelectedValue);
             cmm.Parameters.Add("@NRO_DOCUMENTO", SqlDbType.NVarChar).Value = textDOCUMENTO.Text.Replace("-", "");
@@ -1474,7 +1474,7 @@ namespace VelsaRa.CapaFacturación
                     cmm = new SqlCommand("InsertarFactura_DetalleC", cnn);
                     cmm.Parameters.Add("@C_FACTURA", SqlDbType.Int).Value = WID_FACTURA;
                     cmm.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = row.Cells["CODIGO"].Value.ToString();
-                    cmm.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = row.Cells["DESCRIPCION"].Value.ToString().Replace("'", "''");
+                    cmm.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = row.Cells["DESCRIPCION"].Value.ToString();
                     cmm.Parameters.Add("@C_UNIDAD_MEDIDA", SqlDbType.Int).Value = row.Cells["C_UNIDAD_MEDIDA"].Value.ToString();
                     cmm.Parameters.Add("@CANTIDAD", SqlDbType.Float).Value = row.Cells["CANTIDAD"].Value;
                     cmm.Parameters.Add("@PRECIO_UNITARIO", SqlDbType.Money).Value = row.Cells["PRECIO_UNITARIO"].Value;

@@ -229,12 +229,12 @@ namespace VelsaRa.CapaFacturación
             WFecha = Convert.ToDateTime(textFECHA_VTO.Text);
             myCommand.Parameters.Add("@C_DOCUMENTO", SqlDbType.Int).Value = Convert.ToInt32(comboDocumento.SelectedValue);
             myCommand.Parameters.Add("@CUIT", SqlDbType.NVarChar).Value = WCuit;
-            myCommand.Parameters.Add("@DIRECCION", SqlDbType.NVarChar).Value = textDIRECCION.Text.Trim().Replace("'", "''");
-            myCommand.Parameters.Add("@RAZON_SOCIAL", SqlDbType.NVarChar).Value = textRAZON_SOCIAL.Text.Trim().Replace("'", "''"); 
-            myCommand.Parameters.Add("@LOCALIDAD", SqlDbType.NVarChar).Value = textLOCALIDAD.Text.Trim().Replace("'", "''");
-            myCommand.Parameters.Add("@PARTIDO", SqlDbType.NVarChar).Value = textPARTIDO.Text.Trim().Replace("'", "''");
+            myCommand.Parameters.Add("@DIRECCION", SqlDbType.NVarChar).Value = textDIRECCION.Text.Trim();
+            myCommand.Parameters.Add("@RAZON_SOCIAL", SqlDbType.NVarChar).Value = textRAZON_SOCIAL.Text.Trim(); 
+            myCommand.Parameters.Add("@LOCALIDAD", SqlDbType.NVarChar).Value = textLOCALIDAD.Text.Trim();
+            myCommand.Parameters.Add("@PARTIDO", SqlDbType.NVarChar).Value = textPARTIDO.Text.Trim();
             myCommand.Parameters.Add("@C_PROVINCIA", SqlDbType.Int).Value = Convert.ToInt32(comboBox1.SelectedValue);
-            myCommand.Parameters.Add("@C_POSTAL", SqlDbType.NVarChar).Value = textPOSTAL.Text.Trim().Replace("'", "''");
+            myCommand.Parameters.Add("@C_POSTAL", SqlDbType.NVarChar).Value = textPOSTAL.Text.Trim();
             myCommand.Parameters.Add("@CODIGO", SqlDbType.Bit).Value = checkCodigo.Checked;
             myCommand.Parameters.Add("@UNIDAD_MEDIDA", SqlDbType.Bit).Value = checkUnidadMedida.Checked;
             myCommand.Parameters.Add("@CANTIDAD", SqlDbType.Bit).Value = checkCantidad.Checked;
@@ -249,7 +249,7 @@ namespace VelsaRa.CapaFacturación
             myCommand.Parameters.Add("@PFX", SqlDbType.NVarChar).Value = textPFX.Text.Replace("'", "''");
             WFecha = Convert.ToDateTime(textFECHA_INICIO.Text);
             myCommand.Parameters.Add("@FECHA_INICIO", SqlDbType.DateTime).Value = WFecha;
-            myCommand.Parameters.Add("@TELEFONOS", SqlDbType.NVarChar).Value = textTELEFONOS.Text.Trim().Replace("'", "''");
+            myCommand.Parameters.Add("@TELEFONOS", SqlDbType.NVarChar).Value = textTELEFONOS.Text.Trim();
 
             MemoryStream stream = new MemoryStream();
             Cabecera_Izquierda.Image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
@@ -271,7 +271,7 @@ namespace VelsaRa.CapaFacturación
                 Comando = new SqlCommand(SQL, Conexion);
                 Comando.Parameters.Add("@CUIT", SqlDbType.NVarChar).Value = WCuit;
                 Comando.Parameters.Add("@PUNTO_VENTA", SqlDbType.NVarChar).Value = textPUNTO.Text;
-                Comando.Parameters.Add("@RAZON_SOCIAL", SqlDbType.NVarChar).Value = textRAZON_SOCIAL.Text.Trim().Replace("'", "''");
+                Comando.Parameters.Add("@RAZON_SOCIAL", SqlDbType.NVarChar).Value = textRAZON_SOCIAL.Text.Trim();
                 myReader = null;
                 Conexion.Open();
                 myReader = Comando.ExecuteReader();

@@ -1441,9 +1441,9 @@ namespace VelsaRa.CapaFacturación
                     Wcmd.Parameters.Add("@C_CONCEPTO_AFIP", SqlDbType.NVarChar).Value = WC_CONCEPTO_AFIP;
                     Wcmd.Parameters.Add("@PUNTO_VENTA", SqlDbType.Int).Value = Convert.ToInt32(lPuntoVenta.Text);
                     Wcmd.Parameters.Add("@C_CLIENTE", SqlDbType.Int).Value = WC_CLIENTE;
-                    Wcmd.Parameters.Add("@RAZON_SOCIAL", SqlDbType.NVarChar).Value = textRAZON_SOCIAL.Text.Replace("'", "''");
-                    Wcmd.Parameters.Add("@DIRECCION", SqlDbType.NVarChar).Value = textDIRECCION.Text.Replace("'", "''");
-                    Wcmd.Parameters.Add("@LOCALIDAD", SqlDbType.NVarChar).Value = textLOCALIDAD.Text.Replace("'", "''");
+                    Wcmd.Parameters.Add("@RAZON_SOCIAL", SqlDbType.NVarChar).Value = textRAZON_SOCIAL.Text;
+                    Wcmd.Parameters.Add("@DIRECCION", SqlDbType.NVarChar).Value = textDIRECCION.Text;
+                    Wcmd.Parameters.Add("@LOCALIDAD", SqlDbType.NVarChar).Value = textLOCALIDAD.Text;
                     Wcmd.Parameters.Add("@C_PROVINCIA", SqlDbType.Int).Value = Convert.ToInt32(comboPcia.SelectedValue);
                     Wcmd.Parameters.Add("@C_DOCUMENTO", SqlDbType.Int).Value = Convert.ToInt32(comboDocumento.SelectedValue);
                     Wcmd.Parameters.Add("@NRO_DOCUMENTO", SqlDbType.NVarChar).Value = textDOCUMENTO.Text.Replace("-", "");
@@ -1492,7 +1492,7 @@ namespace VelsaRa.CapaFacturación
                             Wcmd = new SqlCommand("InsertarPresupuesto_Detalle", Wcnn);
                             Wcmd.Parameters.Add("@C_PRESUPUESTO", SqlDbType.Int).Value = WID_PRESUPUESTO;
                             Wcmd.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = Wfila.Cells["CODIGO"].Value.ToString();
-                            Wcmd.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = Wfila.Cells["DESCRIPCION"].Value.ToString().Replace("'", "''");
+                            Wcmd.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = Wfila.Cells["DESCRIPCION"].Value.ToString();
                             Wcmd.Parameters.Add("@C_UNIDAD_MEDIDA", SqlDbType.Int).Value = Wfila.Cells["C_UNIDAD_MEDIDA"].Value.ToString(); ;
                             Wcmd.Parameters.Add("@CANTIDAD", SqlDbType.Float).Value = Wfila.Cells["CANTIDAD"].Value;
                             Wcmd.Parameters.Add("@PRECIO_UNITARIO", SqlDbType.Money).Value = Wfila.Cells["PRECIO_UNITARIO"].Value;

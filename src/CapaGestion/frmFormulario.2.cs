@@ -272,8 +272,8 @@ namespace VelsaRa.CapaGestion
                             {
                                 case 1:
                                     cmdP.Parameters["@ORDEN1"].Value = "1";
-                                    cmdP.Parameters["@APELLIDO1"].Value = rs4["APELLIDO"].ToString().Trim().Replace("'", "''");
-                                    cmdP.Parameters["@NOMBRES1"].Value = rs4["NOMBRES"].ToString().Trim().Replace("'", "''");
+                                    cmdP.Parameters["@APELLIDO1"].Value = rs4["APELLIDO"].ToString().Trim();
+                                    cmdP.Parameters["@NOMBRES1"].Value = rs4["NOMBRES"].ToString().Trim();
 
                                     cmdP.Parameters["@PARTES_TODAS"].Value = rs4["APELLIDO"].ToString().Trim() + " " + rs4["NOMBRES"].ToString().Trim();
 

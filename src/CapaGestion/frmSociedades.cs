@@ -558,11 +558,11 @@ namespace VelsaRa.CapaGestion
 
                     comando.Parameters["@C_CLIENTE"].Value = WC_Cliente;
                     comando.Parameters["@C_T_SOCIEDAD"].Value = Convert.ToInt32(comboT_SOCIEDAD.SelectedValue);
-                    comando.Parameters["@NOMBRE_FANTASIA"].Value = textBox3.Text.Trim().Replace("'", "''");                  
+                    comando.Parameters["@NOMBRE_FANTASIA"].Value = textBox3.Text.Trim();                  
                     DateTime Fec = Convert.ToDateTime(FechaINICIO.Text);
                     comando.Parameters["@INICIO_ACTIVIDAD"].Value = Fec;
                     comando.Parameters["@C_PROVINCIA_INSCRIPCION"].Value = Convert.ToInt32(comboIncripcion.SelectedValue);
-                    comando.Parameters["@INSCRIPCION"].Value = textBox2.Text.Trim().Replace("'", "''");
+                    comando.Parameters["@INSCRIPCION"].Value = textBox2.Text.Trim();
                     comando.Parameters["@C_SOCIEDAD_RPI"].Value = Convert.ToInt32(comboRPI.SelectedValue);
                     conexión.Close();
                     conexión.Open();
@@ -809,7 +809,7 @@ namespace VelsaRa.CapaGestion
 
                 SqlCommand comando = new SqlCommand("InsertarClientes", conector);
                 comando.Parameters.Add("@ID_CLIENTE", SqlDbType.Int).Direction = ParameterDirection.Output;
-                comando.Parameters.Add("@APELLIDO", SqlDbType.NVarChar).Value = textBox1.Text.Trim().Replace("'", "''");
+                comando.Parameters.Add("@APELLIDO", SqlDbType.NVarChar).Value = textBox1.Text.Trim();
                 comando.Parameters.Add("@NOMBRES", SqlDbType.NVarChar).Value = "";
                 comando.Parameters.Add("@FEC_NAC", SqlDbType.DateTime).Value = Convert.ToDateTime("1800-01-01");
                 comando.Parameters.Add("@SEXO", SqlDbType.NVarChar).Value = "M";
@@ -828,8 +828,8 @@ namespace VelsaRa.CapaGestion
                 comando.Parameters.Add("@NOMBRES_CONYUGE", SqlDbType.NVarChar).Value = "";
                 comando.Parameters.Add("@C_ESTADO_CIVIL", SqlDbType.Int).Value = 1;
                 comando.Parameters.Add("@C_NUPCIAS", SqlDbType.Int).Value = 0;
-                comando.Parameters.Add("@EMPRESA", SqlDbType.NVarChar).Value = textBox3.Text.Trim().Replace("'", "''");
-                comando.Parameters.Add("@PREFIJO", SqlDbType.NVarChar).Value = textBox1.Text.Trim().Replace("'", "''");
+                comando.Parameters.Add("@EMPRESA", SqlDbType.NVarChar).Value = textBox3.Text.Trim();
+                comando.Parameters.Add("@PREFIJO", SqlDbType.NVarChar).Value = textBox1.Text.Trim();
                 comando.Parameters.Add("@REDACCION", SqlDbType.NVarChar).Value = "";
                 comando.Parameters.Add("@POLITICO", SqlDbType.Bit).Value = 0;
                 comando.Parameters.Add("@SUJETO_OBLIGADO", SqlDbType.Bit).Value = 0;
@@ -872,11 +872,11 @@ namespace VelsaRa.CapaGestion
 
                 comando.Parameters["@C_CLIENTE"].Value = WC_Cliente;
                 comando.Parameters["@C_T_SOCIEDAD"].Value = Convert.ToInt32(comboT_SOCIEDAD.SelectedValue);
-                comando.Parameters["@NOMBRE_FANTASIA"].Value = textBox3.Text.Trim().Replace("'", "''");
+                comando.Parameters["@NOMBRE_FANTASIA"].Value = textBox3.Text.Trim();
                 DateTime Fec = Convert.ToDateTime(FechaINICIO.Text);
                 comando.Parameters["@INICIO_ACTIVIDAD"].Value = Fec;
                 comando.Parameters["@C_PROVINCIA_INSCRIPCION"].Value = Convert.ToInt32(comboIncripcion.SelectedValue);
-                comando.Parameters["@INSCRIPCION"].Value = textBox2.Text.Trim().Replace("'", "''");
+                comando.Parameters["@INSCRIPCION"].Value = textBox2.Text.Trim();
                 comando.Parameters.Add("@C_SOCIEDAD_RPI", SqlDbType.Int).Value = Convert.ToInt32(comboRPI.SelectedValue);
 
                 conector.Close();
@@ -962,7 +962,7 @@ namespace VelsaRa.CapaGestion
 
                 SqlCommand comando = new SqlCommand("UpdateClientes", SqlConection);
                 comando.Parameters.Add("@C_CLIENTE", SqlDbType.Int).Value = WC_Cliente;
-                comando.Parameters.Add("@APELLIDO", SqlDbType.NVarChar).Value = textBox1.Text.Trim().Replace("'", "''");
+                comando.Parameters.Add("@APELLIDO", SqlDbType.NVarChar).Value = textBox1.Text.Trim();
                 comando.Parameters.Add("@NOMBRES", SqlDbType.NVarChar).Value = "";
                 comando.Parameters.Add("@FEC_NAC", SqlDbType.DateTime).Value = Fecha;
                 comando.Parameters.Add("@SEXO", SqlDbType.NVarChar).Value = "M";
@@ -981,8 +981,8 @@ namespace VelsaRa.CapaGestion
                 comando.Parameters.Add("@NOMBRES_CONYUGE", SqlDbType.NVarChar).Value = "";
                 comando.Parameters.Add("@C_ESTADO_CIVIL", SqlDbType.Int).Value = 1;
                 comando.Parameters.Add("@C_NUPCIAS", SqlDbType.Int).Value = 0;
-                comando.Parameters.Add("@EMPRESA", SqlDbType.NVarChar).Value = textBox3.Text.Trim().Replace("'", "''");
-                comando.Parameters.Add("@PREFIJO", SqlDbType.NVarChar).Value = textBox1.Text.Trim().Replace("'", "''");
+                comando.Parameters.Add("@EMPRESA", SqlDbType.NVarChar).Value = textBox3.Text.Trim();
+                comando.Parameters.Add("@PREFIJO", SqlDbType.NVarChar).Value = textBox1.Text.Trim();
                 comando.Parameters.Add("@POLITICO", SqlDbType.Bit).Value = 0;
                 comando.Parameters.Add("@SUJETO_OBLIGADO", SqlDbType.Bit).Value = 0;
                 comando.Parameters.Add("@C_MATRIMONIAL", SqlDbType.Int).Value = 0;
@@ -1008,11 +1008,11 @@ namespace VelsaRa.CapaGestion
 
                 comando.Parameters["@C_CLIENTE"].Value = WC_Cliente;
                 comando.Parameters["@C_T_SOCIEDAD"].Value = comboT_SOCIEDAD.SelectedValue;
-                comando.Parameters["@NOMBRE_FANTASIA"].Value = textBox3.Text.Trim().Replace("'", "''");
+                comando.Parameters["@NOMBRE_FANTASIA"].Value = textBox3.Text.Trim();
                 comando.Parameters["@C_PROVINCIA_INSCRIPCION"].Value = comboIncripcion.SelectedValue;
                 DateTime Fec = Convert.ToDateTime(FechaINICIO.Text);
                 comando.Parameters["@INICIO_ACTIVIDAD"].Value = Fec;
-                comando.Parameters["@INSCRIPCION"].Value = textBox2.Text.Trim().Replace("'", "''");
+                comando.Parameters["@INSCRIPCION"].Value = textBox2.Text.Trim();
                 comando.Parameters["@C_SOCIEDAD_RPI"].Value = comboRPI.SelectedValue;
 
                 SqlConection.Open();
@@ -1053,7 +1053,7 @@ namespace VelsaRa.CapaGestion
                     comando.Parameters.Add("@NOMBRES", SqlDbType.NVarChar).Value = dtPartes.Rows[J].Cells["NOMBRES"].Value.ToString().Trim();
                     comando.Parameters.Add("@SEXO", SqlDbType.NVarChar).Value = dtPartes.Rows[J].Cells["SEXO"].Value.ToString().Trim();
                     comando.Parameters.Add("@C_CLIENTE_PARTE", SqlDbType.NVarChar).Value = dtPartes.Rows[J].Cells["C_CLIENTE_PARTE"].Value.ToString().Trim();
-                    comando.Parameters.Add("@NOTA", SqlDbType.NVarChar).Value = dtPartes.Rows[J].Cells["TNOTAS"].Value.ToString().Trim().Replace("'", "''");
+                    comando.Parameters.Add("@NOTA", SqlDbType.NVarChar).Value = dtPartes.Rows[J].Cells["TNOTAS"].Value.ToString().Trim();
                     conector.Open();
 
                     comando.CommandType = CommandType.StoredProcedure;
@@ -1174,7 +1174,7 @@ namespace VelsaRa.CapaGestion
             {
                 try
                 {
-                    if (dtEMAIL.Rows[J].Cells["DESCRIPCIONE"].Value.ToString().Trim() != null)
+                    if (dtEMAIL.Rows[J].Cells["DESCRIPCIONE"].Value != null)
                     {
                         if (dtEMAIL.Rows[J].Cells["DESCRIPCIONE"].Value.ToString().Trim() != "")
                         {
