@@ -254,7 +254,7 @@ namespace VelsaRa.CapaGestion
                 }
                 else
                 {
-                    l_SUP = Convert.ToDecimal(textSUP.Text.Replace(".", ","));
+                    l_SUP = Convert.ToDecimal(textSUP.Text);
                     textSUP.Text = Convert.ToString(l_SUP.ToString("N2"));
                 }
             }
@@ -306,7 +306,7 @@ namespace VelsaRa.CapaGestion
                 }
                 else
                 {
-                    l_VF = Convert.ToDecimal(textVF.Text.Replace(".", ","));
+                    l_VF = Convert.ToDecimal(textVF.Text);
                     textVF.Text = Convert.ToString(l_VF.ToString("N2"));
                 }
             }
@@ -359,7 +359,7 @@ namespace VelsaRa.CapaGestion
                 }
                 else
                 {
-                    l_VF = Convert.ToDecimal(textVE.Text.Replace(".", ","));
+                    l_VF = Convert.ToDecimal(textVE.Text);
                     textVE.Text = Convert.ToString(l_VF.ToString("N2"));
                 }
             }
