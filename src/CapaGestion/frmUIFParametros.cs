@@ -175,6 +175,9 @@ namespace VelsaRa.CapaGestion
         /// <param name="e">no usa</param>
         private void Agregar_Click(object sender, EventArgs e)
         {
+            // monto a registrar
+            decimal Monto = Convert.ToDecimal(textMonto.Text.Replace(".", ""));
+
             // Conexion a la base
             SqlConnection Portero = new SqlConnection(Program.Variables.WBaseMG);
 
@@ -209,7 +212,7 @@ namespace VelsaRa.CapaGestion
             Comando.Parameters.Add("@MONTO_MINIMO", SqlDbType.Money);
 
             Comando.Parameters["@FECHA_VIGENCIA"].Value = Convert.ToDateTime(FECHA_VIGENCIA.Text);
-            Comando.Parameters["@MONTO_MINIMO"].Value = Convert.ToDecimal(textMonto.Text.Replace(".", ""));
+            Comando.Parameters["@MONTO_MINIMO"].Value = Monto;
 
             // abrimos la conexion con la base
             Portero.Open();
