@@ -125,7 +125,7 @@ namespace VelsaRa.CapaMenu
                         if (dra.HasRows == true)
                         {
                             BDConnectionSQL.Close();
-                            Sql = "UPDATE CLIENTES_EMAIL SET DESCRIPCION = @DESCRIPCION WHERE C_CLIENTE = " + WC_Cliente;
+                            Sql = "UPDATE CLIENTES_EMAIL SET DESCRIPCION = @DESCRIPCION WHERE C_CLIENTE = " + WC_Cliente + " AND DESCRIPCION = @DESCRIPCION";
                             cmd = new SqlCommand(Sql, BDConnectionSQL);
                             cmd.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = textReceptor.Text.Trim();
                             BDConnectionSQL.Open();
