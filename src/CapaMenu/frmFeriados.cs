@@ -183,8 +183,11 @@ namespace VelsaRa.CapaMenu
 
         private void dFeriado_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if(e.RowIndex>0)
+            if (e.RowIndex >= 0 && dFeriado.Rows[e.RowIndex].Cells["Fec"].Value != null)
+            {
+                Fecha.SetDate(Convert.ToDateTime(dFeriado.Rows[e.RowIndex].Cells["Fec"].Value));
                 Borrar.Visible = true;
+            }
         }
     }
 }
