@@ -56,7 +56,7 @@ namespace VelsaRa.Clases
             }
 
             SqlConnection ConexionSQL = new SqlConnection(Variables.WBaseMG);
-            string strSQL = "SELECT * From FACTURAS where (CAE = '' OR CAE IS NULL) AND NRO_COMPROBANTE > 0";
+            string strSQL = "SELECT * From FACTURAS where (CAE = '' OR CAE IS NULL) AND NRO_COMPROBANTE > 0 AND C_DATOS_FACTURACION = " + C_DATOS_FACTURACION;
             SqlCommand cmdSQL = new SqlCommand(strSQL, ConexionSQL);
             ConexionSQL.Open();
             SqlDataReader dtrReader = cmdSQL.ExecuteReader();
@@ -96,7 +96,7 @@ namespace VelsaRa.Clases
             }
             else
             {
-                objFactura.F1CabeceraCantReg = Convert.ToInt16(dtrReader["CANTIDAD"].ToString());
+                objFactura.F1CabeceraCantReg = Convert.ToInt16(Math.Min(Convert.ToInt32(dtrReader["CANTIDAD"].ToString()), X));
                 cbteTipo = Convert.ToInt32(dtrReader["C_TIPO_AFIP"].ToString());
                 ConexionSQL.Close();
                 int i = 0;
@@ -235,7 +235,7 @@ namespace VelsaRa.Clases
                             string strFECHA = objFactura.F1RespuestaDetalleCAEFchVto;
                             string strFECHA_VTO_T = strFECHA.Substring(6, 2) + "/" + strFECHA.Substring(4, 2) + "/" + strFECHA.Substring(0, 4);
 
-                            strSQL = "UPDATE FACTURAS SET CAE = @CAE, OBSERVACION = @OBSERVACION, FECHA_VTO = @FECHA_VTO WHERE NRO_COMPROBANTE = @NRO_COMPROBANTE";
+                            strSQL = "UPDATE FACTURAS SET CAE = @CAE, OBSERVACION = @OBSERVACION, FECHA_VTO = @FECHA_VTO WHERE NRO_COMPROBANTE = @NRO_COMPROBANTE AND C_TIPO_AFIP = " + cbteTipo + " AND C_DATOS_FACTURACION = " + C_DATOS_FACTURACION;
                             cmdSQL = new SqlCommand(strSQL, ConexionSQL);
                             cmdSQL.Parameters.Add("@CAE", System.Data.SqlDbType.NVarChar).Value = objFactura.F1RespuestaDetalleCae;
                             cmdSQL.Parameters.Add("@OBSERVACION", System.Data.SqlDbType.NVarChar).Value = strMensaje1.Trim();
