@@ -220,6 +220,8 @@ namespace VelsaRa.Clases
                         Comando2.ExecuteNonQuery();
                         ConexionP.Close();
                     } // cierro while (ReaderPartidas.Read())
+                    ReaderPartidas.Close();
+                    ConexionIU.Close();
                 } // cierro while (ReaderImpuestos.Read())
                 Conexion.Close();
             }
@@ -396,6 +398,11 @@ namespace VelsaRa.Clases
 
                                 case ",":
                                 case ".":
+                                    if (Coma != "" && i + 1 < Campo.Length && char.IsDigit(Campo[i + 1]))
+                                    {
+                                        Enteros = Enteros + Decimales;
+                                        Decimales = "";
+                                    }
                                     Coma = Campo.Substring(i, 1);
                                     break;
 
@@ -564,7 +571,8 @@ namespace VelsaRa.Clases
                     else
                     {
                         if (Varias.EsNumero(Enteros))
-                            Salida = Salida + " " + Numalet.ToCardinal(Convert.ToInt32(Enteros));
+                            Salida = Salida + " " + Numalet.ToCardinal(Convert.ToInt32(Enteros)) +
+                                " con " + Numalet.ToCardinal(Convert.ToInt32(Decimales));
                     }
                 }
             }
