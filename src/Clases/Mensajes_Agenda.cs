@@ -96,10 +96,11 @@ namespace VelsaRa.Clases
                             EnviarCorreo.Enviar_Mail(id, dtr2["EMAIL"].ToString(), "Hoy a las " + Hora_Cadena, dtr["ACTO"].ToString(), "");
                         }
                         dbcm.Close();
-                        sql = "UPDATE MENSAJES_USUARIOS SET EMAIL = @email WHERE ID_MENSAJE = @id_mensaje";
+                        sql = "UPDATE MENSAJES_USUARIOS SET EMAIL = @email WHERE ID_MENSAJE = @id_mensaje AND C_USUARIO = @usuario";
                         sqlm2 = new SqlCommand(sql, dbcm);
                         sqlm2.Parameters.AddWithValue("@email", 0);
                         sqlm2.Parameters.AddWithValue("@id_mensaje", dtr["ID_MENSAJE"]);
+                        sqlm2.Parameters.AddWithValue("@usuario", Program.Variables.WC_Usuario);
                         dbcm.Open();
                         sqlm2.ExecuteNonQuery();
                         dbcm.Close();
@@ -268,8 +269,9 @@ namespace VelsaRa.Clases
                     dbc.Close();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
