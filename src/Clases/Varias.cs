@@ -581,11 +581,11 @@ namespace VelsaRa.Clases
             {
                 add = add - 2;
             } // si le agregue un fin de semana, Urto uno más en caso que caiga sábado la fecha
-            int Libres = LibresEntre(FechaInicial, FechaInicial.AddDays(add));
+            int Libres = LibresEntre(FechaInicial.AddDays(add), FechaInicial.AddDays(add < 0 ? -1 : 0));
 
             if (Libres > 0)
             {
-                return (DateRestarLaborales(0, (FechaInicial.AddDays(Libres - add))));
+                return (DateRestarLaborales(0, (FechaInicial.AddDays(add - Libres))));
             }
             else
                 return (FechaInicial.AddDays(add));
@@ -734,12 +734,12 @@ namespace VelsaRa.Clases
                     {
                         if (EsFeriado(FechaInicial.AddDays(-1)))
                         {
-                            if (FechaInicial.DayOfWeek == DayOfWeek.Monday)
+                            if (FechaInicial.DayOfWeek == DayOfWeek.Tuesday)
                             {
-                                if (EsFeriado(FechaInicial.AddDays(-3)))
-                                    return FechaInicial.AddDays(-4);
+                                if (EsFeriado(FechaInicial.AddDays(-4)))
+                                    return FechaInicial.AddDays(-5);
                                 else
-                                    return FechaInicial.AddDays(-3);
+                                    return FechaInicial.AddDays(-4);
                             }
                             else
                                 return FechaInicial.AddDays(-2);
@@ -1475,6 +1475,8 @@ namespace VelsaRa.Clases
 		int i = 1;
 		while( Ancho_Texto < Ancho) {
 		        if (Texto.IndexOf(" ", i) == -1) {
+				if (Texto.IndexOf(" ", 1) == -1)
+					break;
 				i = 0;
 			} else {			
 				i = Texto.IndexOf(" ", i);
@@ -1631,9 +1633,9 @@ namespace VelsaRa.Clases
 		oConnection.Close();	
 
                 if (Asunto == 0) {		
-			WSqlTexto = "SELECT C_ASUNTO, FECHA, NUMERO, FOLIO FROM ASUNTOS WHERE BAJA = 0 AND YEAR(FECHA) = " + Fecha.Year + " AND NUMERO > " + Numero + " ORDER BY NUMERO DESC, FOLIO DESC"; 
+			WSqlTexto = "SELECT C_ASUNTO, FECHA, NUMERO, FOLIO FROM ASUNTOS WHERE BAJA = 0 AND YEAR(FECHA) = " + Fecha.Year + " AND NUMERO > " + Numero + " ORDER BY NUMERO, FOLIO"; 
 		} else {
-			WSqlTexto = "SELECT C_ASUNTO, FECHA, NUMERO, FOLIO FROM ASUNTOS WHERE BAJA = 0 AND YEAR(FECHA) = " + Fecha.Year + " AND NUMERO > " + Numero + "  AND C_ASUNTO <> " + Asunto + " ORDER BY NUMERO DESC, FOLIO DESC";
+			WSqlTexto = "SELECT C_ASUNTO, FECHA, NUMERO, FOLIO FROM ASUNTOS WHERE BAJA = 0 AND YEAR(FECHA) = " + Fecha.Year + " AND NUMERO > " + Numero + "  AND C_ASUNTO <> " + Asunto + " ORDER BY NUMERO, FOLIO";
 		}
 
 		oConnection = new SqlConnection( Program.Variables.WBaseMG );
@@ -1748,9 +1750,9 @@ namespace VelsaRa.Clases
 
     public static String Arabigo_a_Romano( String Campo)
 	{
-		int n = Convert.ToInt32(Campo);
-        if (n.ToString().Trim().Length == 0)
+        if (Campo != null && Campo.Trim().Length == 0)
 			return Campo;
+		int n = Convert.ToInt32(Campo);
 		if (n >= 4000)
 			return Campo;
 		//							    M    CM   D    CD   C    XC   L    XL   X    IX   V    IV   I
