@@ -50,6 +50,9 @@ namespace VelsaRa.Tests
             BaseDatos.Ejecutar("INSERT INTO FERIADOS (FECHA, DESCRIPCION) VALUES ('20320705', 'Prueba laborables')");
             Assert.Equal(new DateTime(2032, 7, 6), Varias.DateAgregarLaborales(1, new DateTime(2032, 7, 2)));
             Assert.Equal(new DateTime(2032, 7, 2), Varias.DateRestarLaborales(-1, new DateTime(2032, 7, 5)));
+            // Martes feriado tras el lunes feriado (como carnaval): el día hábil anterior es el viernes
+            BaseDatos.Ejecutar("INSERT INTO FERIADOS (FECHA, DESCRIPCION) VALUES ('20320706', 'Prueba laborables')");
+            Assert.Equal(new DateTime(2032, 7, 2), Varias.DateRestarSabadosDomingosyFeriados(new DateTime(2032, 7, 6)));
         }
 
         [Fact]

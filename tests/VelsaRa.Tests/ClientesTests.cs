@@ -87,6 +87,20 @@ namespace VelsaRa.Tests
                 Assert.Contains(dialogos.Textos, t => t.Contains("Validación Cliente"));
             }
             Assert.Equal(0, Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM CLIENTES WHERE PREFIJO = 'BETA S.R.L.'")));
+
+            // Un apóstrofo en el nombre se guarda tal cual
+            using (frmSociedades form = new frmSociedades(0, "", 1))
+            using (new Dialogos(form))
+            {
+                form.Show();
+                Texto(form, "textBox1", "D'AGOSTINO S.A.");
+                Texto(form, "textBox3", "D'AGOSTINO");
+                Texto(form, "textNumero", "30-70000002-4");
+                Ejecuto(form, "Confirmar_Sociedad");
+            }
+            cliente = BaseDatos.Valor("SELECT C_CLIENTE FROM CLIENTES WHERE PREFIJO = 'D''AGOSTINO S.A.'");
+            Assert.NotNull(cliente);
+            Assert.Equal("D'AGOSTINO", BaseDatos.Valor("SELECT NOMBRE_FANTASIA FROM CLIENTES_SOCIEDAD WHERE C_CLIENTE = " + cliente));
         }
 
         [Fact]
@@ -167,6 +181,18 @@ namespace VelsaRa.Tests
                 Assert.Contains("Lo esperamos el lunes.", mensaje);
                 Assert.Contains("Constancia.txt", mensaje);
                 Assert.Contains(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("Constancia de prueba")), mensaje);
+
+                // A un cliente con dos direcciones: escribirle a una no cambia la otra
+                BaseDatos.Ejecutar("INSERT INTO CLIENTES_EMAIL (C_CLIENTE, DESCRIPCION) VALUES (9813, 'uno@example.com'), (9813, 'dos@example.com')");
+                using (CapaMenu.frmEMail form = new CapaMenu.frmEMail("uno@example.com", adjunto, 9813))
+                    Assert.True(VentanasTests.Modal(form, () =>
+                    {
+                        ((ComboBox)form.Controls.Find("comboBox1", true)[0]).SelectedValue = cuenta;
+                        Texto(form, "textAsunto", "Escritura");
+                        Ejecuto(form, "Enviar_Click", null, EventArgs.Empty);
+                    }));
+                Assert.Equal(2, Directory.GetFiles(Path.Combine(carpeta, "new")).Length);
+                Assert.Equal(1, Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM CLIENTES_EMAIL WHERE C_CLIENTE = 9813 AND DESCRIPCION = 'dos@example.com'")));
             }
             finally
             {

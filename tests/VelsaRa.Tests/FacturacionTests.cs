@@ -106,6 +106,17 @@ namespace VelsaRa.Tests
             Assert.Equal(1, Convert.ToInt32(BaseDatos.Valor("SELECT NRO_COMPROBANTE FROM FACTURAS_C WHERE ID_FACTURA = " + id)));
         }
 
+        // Datos a pedir Factura, modal como lo abre InicialFacturacion: cada acto una vez
+        [Fact]
+        public void ActosFact_ListaCadaActoUnaVez()
+        {
+            int actos = Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM ACTOS WHERE C_ACTO > 0"));
+            int filas = -1;
+            using (frmActosFact form = new frmActosFact(0))
+                Assert.True(VentanasTests.Modal(form, () => filas = Campo<DataGridView>(form, "dtActo").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)));
+            Assert.Equal(actos, filas);
+        }
+
         [Fact]
         public void LibroIVA_TXTConElDisenoDeAFIP()
         {

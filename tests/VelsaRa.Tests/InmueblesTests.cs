@@ -39,6 +39,11 @@ namespace VelsaRa.Tests
                     if (fila.Cells["DESCRIPCION"].Value.ToString() == "ARBA") fila.Cells["NUMERO"].Value = "055-000111-2";
                     if (fila.Cells["DESCRIPCION"].Value.ToString() == "Municipal") fila.Cells["NUMERO"].Value = "4455";
                 }
+                // Superficie de mil o más: ya con su punto de miles, se valida de nuevo al volver a salir del campo
+                alta.Controls.Find("textSuperficie", true)[0].Text = "1500";
+                Invocar(alta, "textSuperficie_Validated");
+                Invocar(alta, "textSuperficie_Validated");
+                Assert.Equal("1.500,0000", alta.Controls.Find("textSuperficie", true)[0].Text);
                 Invocar(alta, "Confirmar_Click");
             }
             using (frmInmuebles lista = new frmInmuebles(9101, 1))
@@ -98,6 +103,11 @@ namespace VelsaRa.Tests
                 TextBox numero = (TextBox)unidad.Controls.Find("textUF", true)[0];
                 Assert.True(numero.Visible);
                 numero.Text = "7";
+                TextBox fiscal = (TextBox)unidad.Controls.Find("textVF", true)[0];
+                fiscal.Text = "1500";
+                Invocar(unidad, "textVF_Validated");
+                Invocar(unidad, "textVF_Validated");
+                Assert.Equal("1.500,00", fiscal.Text);
                 Invocar(unidad, "Confirmar_Click");
             }
             string[] valores = VelsaRa.Program.Variables.WArray.Split('♫');
