@@ -822,13 +822,13 @@ namespace VelsaRa.CapaGestion
         private void WordNormal_Click(object sender, EventArgs e)
         {
             VelsaRa.Clases.ControlGlosario.Apertura_Glosario();
-            VelsaRa.Clases.ControlWrod.WordNormal(); ;
+            VelsaRa.Clases.ControlWord.WordNormal(); ;
         }
 
         private void WordProtocolo_Click(object sender, EventArgs e)
         {
             VelsaRa.Clases.ControlGlosario.Apertura_Glosario();
-            VelsaRa.Clases.ControlWrod.WordProtocolo();
+            VelsaRa.Clases.ControlWord.WordProtocolo();
         }
     }
 }

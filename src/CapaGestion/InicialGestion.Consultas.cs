@@ -125,13 +125,13 @@ namespace VelsaRa.CapaGestion
         private void WNProtocolo_Click(object sender, EventArgs e)
         {
             Clases.ControlGlosario.Apertura_Glosario();
-            Clases.ControlWrod.WordProtocolo();
+            Clases.ControlWord.WordProtocolo();
         }
 
         private void WNNormal_Click(object sender, EventArgs e)
         {
             Clases.ControlGlosario.Apertura_Glosario();
-            Clases.ControlWrod.WordNormal();
+            Clases.ControlWord.WordNormal();
         }
 
         private void mTramites_Click(object sender, EventArgs e)

@@ -5,7 +5,7 @@ using Word = Microsoft.Office.Interop.Word;
 namespace VelsaRa.Clases
 {
     // Documento nuevo de Word a partir de las plantillas de la carpeta DocMG (NORMAL.DOC, PROTOCOLO.DOC).
-    public static class ControlWrod
+    public static class ControlWord
     {
         public static void WordNormal()
         {
