@@ -124,7 +124,6 @@ namespace VelsaRa.CapaFacturación
             // Los vuelvo a insertar correctos
             for (int i = 0; i < dtDesc.Rows.Count; i++)
             {
-                SqlConnection conn1 = new SqlConnection(Program.Variables.WBaseMG);
                 command = null;
                 str = "INSERT INTO T_TRIBUTOS (C_DATOS_FACTURACION,C_TRIBUTO, DESCRIPCION, C_TRIBUTO_AFIP, ALICUOTA) VALUES (@C_DATOS_FACTURACION, @C_TRIBUTO, @DESCRIPCION, @C_TRIBUTO_AFIP, @ALICUOTA)";
                 command = new SqlCommand(str, conn, tran);
@@ -138,9 +137,7 @@ namespace VelsaRa.CapaFacturación
                 command.Parameters["@DESCRIPCION"].Value = dtDesc.Rows[i].Cells["DESCRIPCION"].Value.ToString();
                 command.Parameters["@C_TRIBUTO_AFIP"].Value = Convert.ToInt32(dtDesc.Rows[i].Cells["C_TRIBUTO_AFIP"].Value);
                 command.Parameters["@ALICUOTA"].Value = Convert.ToDecimal(dtDesc.Rows[i].Cells["ALICUOTA"].Value);
-                conn1.Open();
                 command.ExecuteNonQuery();
-                conn1.Close();
             }
             tran.Commit();
             }
