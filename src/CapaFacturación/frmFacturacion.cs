@@ -1242,62 +1242,47 @@ namespace VelsaRa.CapaFacturación
 
 
             // GRABAR COMPROBANTE
+            SqlConnection Conexion_Enca;
+            Conexion_Enca = new SqlConnection(Program.Variables.WBaseMG);
+            Conexion_Enca.Open();
+            SqlTransaction Transaccion = Conexion_Enca.BeginTransaction();
+            try
+            {
             if (WTipo == "INGRESO")
             {
                 WID_FACTURA = WNumero;
-                SqlConnection Conexion;
                 SqlCommand CMD;
                 string WSQL;
 
                 WSQL = "DELETE FROM FACTURAS_DETALLE WHERE C_FACTURA = " + WID_FACTURA;
-                Conexion = new SqlConnection(Program.Variables.WBaseMG);
-                CMD = new SqlCommand(WSQL, Conexion);
-                Conexion.Open();
+                CMD = new SqlCommand(WSQL, Conexion_Enca, Transaccion);
                 CMD.ExecuteNonQuery();
-                Conexion.Close();
 
                 WSQL = "DELETE FROM FACTURAS WHERE ID_FACTURA = " + WID_FACTURA;
-                Conexion = new SqlConnection(Program.Variables.WBaseMG);
-                CMD = new SqlCommand(WSQL, Conexion);
-                Conexion.Open();
+                CMD = new SqlCommand(WSQL, Conexion_Enca, Transaccion);
                 CMD.ExecuteNonQuery();
-                Conexion.Close();
 
                 WSQL = "DELETE FROM FACTURAS_ALICUOTA WHERE C_FACTURA = " + WID_FACTURA;
-                Conexion = new SqlConnection(Program.Variables.WBaseMG);
-                CMD = new SqlCommand(WSQL, Conexion);
-                Conexion.Open();
+                CMD = new SqlCommand(WSQL, Conexion_Enca, Transaccion);
                 CMD.ExecuteNonQuery();
-                Conexion.Close();
 
                 WSQL = "DELETE FROM FACTURAS_OTROS_TRIBUTOS WHERE C_FACTURA = " + WID_FACTURA;
-                Conexion = new SqlConnection(Program.Variables.WBaseMG);
-                CMD = new SqlCommand(WSQL, Conexion);
-                Conexion.Open();
+                CMD = new SqlCommand(WSQL, Conexion_Enca, Transaccion);
                 CMD.ExecuteNonQuery();
-                Conexion.Close();
 
                 WSQL = "DELETE FROM FACTURAS_ERROR WHERE C_FACTURA = " + WID_FACTURA;
-                Conexion = new SqlConnection(Program.Variables.WBaseMG);
-                CMD = new SqlCommand(WSQL, Conexion);
-                Conexion.Open();
+                CMD = new SqlCommand(WSQL, Conexion_Enca, Transaccion);
                 CMD.ExecuteNonQuery();
-                Conexion.Close();
 
                 
                 WSQL = "DELETE FROM ASUNTOS_FACTURA WHERE ID_FACTURA = " + WID_FACTURA +" AND (TIPO = 'A' OR TIPO = 'B')";
-                Conexion = new SqlConnection(Program.Variables.WBaseMG);
-                CMD = new SqlCommand(WSQL, Conexion);
-                Conexion.Open();
+                CMD = new SqlCommand(WSQL, Conexion_Enca, Transaccion);
                 CMD.ExecuteNonQuery();
-                Conexion.Close();
                 
             }
 
-            SqlConnection Conexion_Enca;
-            Conexion_Enca = new SqlConnection(Program.Variables.WBaseMG);
             SqlCommand CMD_Enca;
-            CMD_Enca = new SqlCommand("InsertarFactura", Conexion_Enca);
+            CMD_Enca = new SqlCommand("InsertarFactura", Conexion_Enca, Transaccion);
 
             CMD_Enca.Parameters.Add("@ID_FACTURA", SqlDbType.Int).Direction = ParameterDirection.Output;
             DateTime WFECHA = Convert.ToDateTime(FComprobante.Text);
@@ -1351,16 +1336,14 @@ namespace VelsaRa.CapaFacturación
             CMD_Enca.Parameters.Add("@OBSERVACION", SqlDbType.NVarChar).Value = textOBSERVACION.Text.Trim();
 
 
-            Conexion_Enca.Open();
             CMD_Enca.CommandType = CommandType.StoredProcedure;
             CMD_Enca.ExecuteNonQuery();
             WID_FACTURA = Convert.ToInt32(CMD_Enca.Parameters["@ID_FACTURA"].Value);
-            Conexion_Enca.Close();
 
             
             foreach (DataGridViewRow row_Linea in dtMov.Rows)
             {
-                CMD_Enca = new SqlCommand("InsertarFactura_Detalle", Conexion_Enca);
+                CMD_Enca = new SqlCommand("InsertarFactura_Detalle", Conexion_Enca, Transaccion);
                 CMD_Enca.Parameters.Add("@C_FACTURA", SqlDbType.Int).Value = WID_FACTURA;
                 CMD_Enca.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = row_Linea.Cells["CODIGO"].Value.ToString();
                 CMD_Enca.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = row_Linea.Cells["DESCRIPCION"].Value.ToString();
@@ -1376,17 +1359,15 @@ namespace VelsaRa.CapaFacturación
                 CMD_Enca.Parameters.Add("@SUBTOTAL_CON_IVA", SqlDbType.Money).Value = row_Linea.Cells["SUBTOTAL_IVA"].Value;
                 CMD_Enca.Parameters.Add("@C_CONDICION_AFIP", SqlDbType.Int).Value = row_Linea.Cells["C_CONDICION_AFIP"].Value;
 
-                Conexion_Enca.Open();
                 CMD_Enca.CommandType = CommandType.StoredProcedure;
                 CMD_Enca.ExecuteNonQuery();
-                Conexion_Enca.Close();                
             }
 
             foreach (DataGridViewRow rotro in dtOtros.Rows)
             {
                 String WOSql;
                 WOSql = "INSERT INTO FACTURAS_OTROS_TRIBUTOS (C_FACTURA, C_TRIBUTO_AFIP, C_TRIBUTO, DETALLE, ALICUOTA, BASE_IMPONIBLE, IMPORTE) VALUES (@C_FACTURA, @C_TRIBUTO_AFIP, @C_TRIBUTO, @DETALLE, @ALICUOTA, @BASE_IMPONIBLE, @IMPORTE)";
-                CMD_Enca = new SqlCommand(WOSql, Conexion_Enca);
+                CMD_Enca = new SqlCommand(WOSql, Conexion_Enca, Transaccion);
                 CMD_Enca.Parameters.Add("@C_FACTURA", SqlDbType.Decimal);
                 CMD_Enca.Parameters.Add("@C_TRIBUTO_AFIP", SqlDbType.Int);
                 CMD_Enca.Parameters.Add("@C_TRIBUTO", SqlDbType.Int);
@@ -1403,9 +1384,7 @@ namespace VelsaRa.CapaFacturación
                 CMD_Enca.Parameters["@BASE_IMPONIBLE"].Value = rotro.Cells["OBASE_IMPONIBLE"].Value;
                 CMD_Enca.Parameters["@IMPORTE"].Value = rotro.Cells["OIMPORTE"].Value;
 
-                Conexion_Enca.Open();
                 CMD_Enca.ExecuteNonQuery();
-                Conexion_Enca.Close();
             }
 
             foreach (DataGridViewRow rotot in dtTotales.Rows)
@@ -1414,7 +1393,7 @@ namespace VelsaRa.CapaFacturación
                 {
                     String WOSql;
                     WOSql = "INSERT INTO FACTURAS_ALICUOTA (C_FACTURA, C_CONDICION_AFIP, PORCENTAJE, BASE_IMPONIBLE, IMPORTE) VALUES (@C_FACTURA, @C_CONDICION_AFIP, @PORCENTAJE, @BASE_IMPONIBLE, @IMPORTE)";
-                    CMD_Enca = new SqlCommand(WOSql, Conexion_Enca);
+                    CMD_Enca = new SqlCommand(WOSql, Conexion_Enca, Transaccion);
                     CMD_Enca.Parameters.Add("@C_FACTURA", SqlDbType.Decimal);
                     CMD_Enca.Parameters.Add("@C_CONDICION_AFIP", SqlDbType.Int);
                     CMD_Enca.Parameters.Add("@PORCENTAJE", SqlDbType.Float);
@@ -1427,9 +1406,7 @@ namespace VelsaRa.CapaFacturación
                     CMD_Enca.Parameters["@BASE_IMPONIBLE"].Value = rotot.Cells["BASE_IMPONIBLE"].Value;
                     CMD_Enca.Parameters["@IMPORTE"].Value = rotot.Cells["TTOTAL"].Value;
 
-                    Conexion_Enca.Open();
                     CMD_Enca.ExecuteNonQuery();
-                    Conexion_Enca.Close();
                 }                
             }
 
@@ -1437,7 +1414,7 @@ namespace VelsaRa.CapaFacturación
                 {
                     String WOSql;
                     WOSql = "INSERT INTO ASUNTOS_FACTURA (C_ASUNTO, TIPO, ID_FACTURA) VALUES (@C_ASUNTO, @TIPO, @ID_FACTURA)";
-                    CMD_Enca = new SqlCommand(WOSql, Conexion_Enca);
+                    CMD_Enca = new SqlCommand(WOSql, Conexion_Enca, Transaccion);
                     CMD_Enca.Parameters.Add("@C_ASUNTO", SqlDbType.Int);
                     CMD_Enca.Parameters.Add("@TIPO", SqlDbType.NVarChar);
                     CMD_Enca.Parameters.Add("@ID_FACTURA", SqlDbType.Int);
@@ -1446,10 +1423,17 @@ namespace VelsaRa.CapaFacturación
                     CMD_Enca.Parameters["@TIPO"].Value = "I";
                     CMD_Enca.Parameters["@ID_FACTURA"].Value = WID_FACTURA;
 
-                    Conexion_Enca.Open();
                     CMD_Enca.ExecuteNonQuery();
-                    Conexion_Enca.Close();
                 }
+            Transaccion.Commit();
+            }
+            catch
+            {
+                Transaccion.Rollback();
+                Conexion_Enca.Close();
+                throw;
+            }
+            Conexion_Enca.Close();
 
                 if (WPIDE_CAE)
                 {

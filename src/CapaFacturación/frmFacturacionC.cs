@@ -1391,7 +1391,11 @@ namespace VelsaRa.CapaFacturación
             }
             // inserto los datos en la base
             SqlConnection cnn = new SqlConnection(Program.Variables.WBaseMG);
-            SqlCommand cmm = new SqlCommand("InsertarFacturaC", cnn);
+            cnn.Open();
+            SqlTransaction Transaccion = cnn.BeginTransaction();
+            try
+            {
+            SqlCommand cmm = new SqlCommand("InsertarFacturaC", cnn, Transaccion);
             cmm.Parameters.Add("@ID_FACTURA", SqlDbType.Int).Direction = ParameterDirection.Output;
 
             if (WTipo == "INGRESO")
@@ -1420,48 +1424,35 @@ namespace VelsaRa.CapaFacturación
             cmm.Parameters.Add("@C_CONDICION_DGI", SqlDbType.Int).Value = Convert.ToInt32(comboCondicionDGI.SelectedValue);
             cmm.Parameters.Add("@OBSERVACION", SqlDbType.NVarChar).Value = textOBSERVACION.Text.Trim();
 
-            cnn.Open();
             cmm.CommandType = CommandType.StoredProcedure;
             cmm.ExecuteNonQuery();
             if (WTipo != "INGRESO")
                 WID_FACTURA = Convert.ToInt32(cmm.Parameters["@ID_FACTURA"].Value);
 
-            cnn.Close();
             // modificación
             if (WTipo == "INGRESO")
             {
                 WID_FACTURA = WNumero;
-                SqlConnection cnnx = new SqlConnection(Program.Variables.WBaseMG);
 
                 string queryStringx = "DELETE FROM FACTURAS_DETALLE_C WHERE C_FACTURA = " + WID_FACTURA;
-                SqlCommand cmmx = new SqlCommand(queryStringx, cnnx);
-                cnnx.Open();
+                SqlCommand cmmx = new SqlCommand(queryStringx, cnn, Transaccion);
                 cmmx.ExecuteNonQuery();
-                cnnx.Close();
 
                 queryStringx = "DELETE FROM FACTURAS_ALICUOTA_C WHERE C_FACTURA = " + WID_FACTURA;
-                cmmx = new SqlCommand(queryStringx, cnnx);
-                cnnx.Open();
+                cmmx = new SqlCommand(queryStringx, cnn, Transaccion);
                 cmmx.ExecuteNonQuery();
-                cnnx.Close();
 
                 queryStringx = "DELETE FROM FACTURAS_OTROS_TRIBUTOS_C WHERE C_FACTURA = " + WID_FACTURA;
-                cmmx = new SqlCommand(queryStringx, cnnx);
-                cnnx.Open();
+                cmmx = new SqlCommand(queryStringx, cnn, Transaccion);
                 cmmx.ExecuteNonQuery();
-                cnnx.Close();
                 
                 queryStringx = "DELETE FROM FACTURAS_ERROR_C WHERE C_FACTURA = " + WID_FACTURA;
-                cmmx = new SqlCommand(queryStringx, cnnx);
-                cnnx.Open();
+                cmmx = new SqlCommand(queryStringx, cnn, Transaccion);
                 cmmx.ExecuteNonQuery();
-                cnnx.Close();
 
                 queryStringx = "DELETE FROM ASUNTOS_FACTURA WHERE ID_FACTURA = " + WID_FACTURA + " AND TIPO = 'C'";
-                cmmx = new SqlCommand(queryStringx, cnnx);
-                cnnx.Open();
+                cmmx = new SqlCommand(queryStringx, cnn, Transaccion);
                 cmmx.ExecuteNonQuery();
-                cnnx.Close();
 
             }
 
@@ -1471,7 +1462,7 @@ namespace VelsaRa.CapaFacturación
             {
                 if (Convert.ToDecimal(row.Cells["SUBTOTAL"].Value.ToString()) != 0 || Convert.ToDecimal(row.Cells["IMPORTE_BONIFICACION"].Value.ToString()) != 0)
                 {
-                    cmm = new SqlCommand("InsertarFactura_DetalleC", cnn);
+                    cmm = new SqlCommand("InsertarFactura_DetalleC", cnn, Transaccion);
                     cmm.Parameters.Add("@C_FACTURA", SqlDbType.Int).Value = WID_FACTURA;
                     cmm.Parameters.Add("@CODIGO", SqlDbType.NVarChar).Value = row.Cells["CODIGO"].Value.ToString();
                     cmm.Parameters.Add("@DESCRIPCION", SqlDbType.NVarChar).Value = row.Cells["DESCRIPCION"].Value.ToString();
@@ -1481,10 +1472,8 @@ namespace VelsaRa.CapaFacturación
                     cmm.Parameters.Add("@BONIFICACION", SqlDbType.Float).Value = row.Cells["BONIFICACION"].Value;
                     cmm.Parameters.Add("@IMPORTE_BONIFICACION", SqlDbType.Money).Value = row.Cells["IMPORTE_BONIFICACION"].Value;
                     cmm.Parameters.Add("@SUBTOTAL", SqlDbType.Money).Value = row.Cells["SUBTOTAL"].Value;
-                    cnn.Open();
                     cmm.CommandType = CommandType.StoredProcedure;
                     cmm.ExecuteNonQuery();
-                    cnn.Close();
                 }
             }
 
@@ -1492,7 +1481,7 @@ namespace VelsaRa.CapaFacturación
             foreach (DataGridViewRow row in dtOtros.Rows)
             {
                 string queryString = "INSERT INTO FACTURAS_OTROS_TRIBUTOS_C (C_FACTURA, C_TRIBUTO_AFIP, C_TRIBUTO, DETALLE, ALICUOTA, BASE_IMPONIBLE, IMPORTE) VALUES (@C_FACTURA, @C_TRIBUTO_AFIP, @C_TRIBUTO, @DETALLE, @ALICUOTA, @BASE_IMPONIBLE, @IMPORTE)";
-                cmm = new SqlCommand(queryString, cnn);
+                cmm = new SqlCommand(queryString, cnn, Transaccion);
                 cmm.Parameters.Add("@C_FACTURA", SqlDbType.Int);
                 cmm.Parameters.Add("@C_TRIBUTO_AFIP", SqlDbType.Int);
                 cmm.Parameters.Add("@C_TRIBUTO", SqlDbType.Int);
@@ -1507,9 +1496,7 @@ namespace VelsaRa.CapaFacturación
                 cmm.Parameters["@ALICUOTA"].Value = row.Cells["OALICUOTA"].Value;
                 cmm.Parameters["@BASE_IMPONIBLE"].Value = row.Cells["OBASE_IMPONIBLE"].Value;
                 cmm.Parameters["@IMPORTE"].Value = row.Cells["OIMPORTE"].Value;
-                cnn.Open();
                 cmm.ExecuteNonQuery();
-                cnn.Close();
             }
 
             // actualizo asunto_factura
@@ -1519,17 +1506,24 @@ namespace VelsaRa.CapaFacturación
 
                 string queryString = "INSERT INTO ASUNTOS_FACTURA (C_ASUNTO, TIPO, ID_FACTURA) VALUES " +
                 "(@C_ASUNTO, @TIPO, @ID_FACTURA)";
-                cmm = new SqlCommand(queryString, cnn);
+                cmm = new SqlCommand(queryString, cnn, Transaccion);
                 cmm.Parameters.Add("@C_ASUNTO", SqlDbType.Int);
                 cmm.Parameters.Add("@TIPO", SqlDbType.NVarChar);
                 cmm.Parameters.Add("@ID_FACTURA", SqlDbType.Int);
                 cmm.Parameters["@C_ASUNTO"].Value = WC_ASUNTO;
                 cmm.Parameters["@TIPO"].Value = "C";
                 cmm.Parameters["@ID_FACTURA"].Value = WID_FACTURA;
-                cnn.Open();
                 cmm.ExecuteNonQuery();
-                cnn.Close();
             }
+            Transaccion.Commit();
+            }
+            catch
+            {
+                Transaccion.Rollback();
+                cnn.Close();
+                throw;
+            }
+            cnn.Close();
             // VALIDACIÓN CON AFIP SI LA SOCIEDAD CORRESPONDIENTE TIENE DEFINIDA QUE LO PIDA
             if (WPIDE_CAE)
             {

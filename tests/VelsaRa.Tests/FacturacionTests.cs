@@ -106,6 +106,49 @@ namespace VelsaRa.Tests
             Assert.Equal(1, Convert.ToInt32(BaseDatos.Valor("SELECT NRO_COMPROBANTE FROM FACTURAS_C WHERE ID_FACTURA = " + id)));
         }
 
+        // Comprobante sin CAE modificado, como lo abre frmGrilla: si el servidor rechaza un renglón, el comprobante queda como estaba.
+        [Fact]
+        public void ComprobanteModificado_SiFallaLaGrabacionQuedaElOriginal()
+        {
+            string hoy = DateTime.Today.ToString("yyyyMMdd");
+            string raiz = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(raiz, "db", "VelsaRa.sql"))) raiz = Path.GetDirectoryName(raiz);
+            string esquema = File.ReadAllText(Path.Combine(raiz, "db", "VelsaRa.sql"));
+            foreach (string tabla in new[] { "FACTURAS", "FACTURAS_C" })
+            {
+                bool c = tabla == "FACTURAS_C";
+                BaseDatos.Ejecutar("INSERT INTO " + tabla + " (C_DATOS_FACTURACION, FECHA, C_NOTARIO, C_TIPO_AFIP, C_CONCEPTO_AFIP, PUNTO_VENTA, C_CLIENTE, RAZON_SOCIAL, DIRECCION, LOCALIDAD, C_PROVINCIA, C_DOCUMENTO, NRO_DOCUMENTO, C_CONDICION_DGI, TOTAL, CAE, OBSERVACION) " +
+                    "VALUES (" + (c ? "1, '" + hoy + "', 1, 11" : "2, '" + hoy + "', 1, 1") + ", 2, " + (c ? 1 : 2) + ", 0, 'RUIZ JUAN', '', '', 1, 80, '20123456786', 1, 100, '', '')");
+                int id = Convert.ToInt32(BaseDatos.Valor("SELECT MAX(ID_FACTURA) FROM " + tabla + " WHERE RAZON_SOCIAL = 'RUIZ JUAN'"));
+                string detalle = c ? "FACTURAS_DETALLE_C" : "FACTURAS_DETALLE";
+                BaseDatos.Ejecutar("INSERT INTO " + detalle + " (C_FACTURA, CODIGO, DESCRIPCION, C_UNIDAD_MEDIDA, CANTIDAD, PRECIO_UNITARIO, BONIFICACION, IMPORTE_BONIFICACION, SUBTOTAL" +
+                    (c ? "" : ", PRECIO_UNITARIO_SIVA, ALICUOTA_IVA, IMPORTE_IVA, SUBTOTAL_CON_IVA, C_CONDICION_AFIP") + ") VALUES (" + id + ", 'HON', 'Honorarios', 7, 1, 100, 0, 0, 100" + (c ? "" : ", 100, 0, 0, 100, 3") + ")");
+                string procedimiento = c ? "InsertarFactura_DetalleC" : "InsertarFactura_Detalle";
+                int inicio = esquema.IndexOf("CREATE PROCEDURE " + procedimiento + " ");
+                string original = esquema.Substring(inicio, esquema.IndexOf("\nGO", inicio) - inicio);
+                BaseDatos.Ejecutar("ALTER" + original.Substring(6, original.IndexOf(" AS\n") - 6) + " AS RAISERROR('Sin espacio en la base', 16, 1)");
+                try
+                {
+                    Form form = c ? (Form)new frmFacturacionC(1, 11, id, 0, 0, "INGRESO", 0, 0) : new frmFacturacion(2, 1, id, 0, 0, "INGRESO", 0, 0);
+                    using (form)
+                    using (new Dialogos(form))
+                    {
+                        form.Show();
+                        Assert.Equal(1, Campo<DataGridView>(form, "dtMov").Rows.Count);
+                        Assert.Throws<TargetInvocationException>(() => Llamar(form, "ConfirmarF_Click"));
+                    }
+                }
+                finally
+                {
+                    BaseDatos.Ejecutar("ALTER" + original.Substring(6));
+                }
+                Assert.Equal(1, Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM " + tabla + " WHERE RAZON_SOCIAL = 'RUIZ JUAN' AND ID_FACTURA = " + id)));
+                Assert.Equal("Honorarios", BaseDatos.Valor("SELECT DESCRIPCION FROM " + detalle + " WHERE C_FACTURA = " + id));
+                BaseDatos.Ejecutar("DELETE FROM " + detalle + " WHERE C_FACTURA = " + id);
+                BaseDatos.Ejecutar("DELETE FROM " + tabla + " WHERE ID_FACTURA = " + id);   // sin CAE: no queda para las otras pruebas
+            }
+        }
+
         // Datos a pedir Factura, modal como lo abre InicialFacturacion: cada acto una vez
         [Fact]
         public void ActosFact_ListaCadaActoUnaVez()
