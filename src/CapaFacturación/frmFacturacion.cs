@@ -20,7 +20,8 @@ namespace VelsaRa.CapaFacturación
         private int WDefault_Unidad = 0;
         private string WTipo = "";
         private int WID_FACTURA = 0;
-        private int WRenglon_Index = 0;
+        private int WRenglon_Index = -1;
+        private int WRenglon_IndexOT = -1;
         private int WTipoComprobante = 0;
         private int WNumero = 0;
         private int WParte = 0;
@@ -944,6 +945,7 @@ namespace VelsaRa.CapaFacturación
             {
                 MessageBox.Show("Bonificación no debe superar el 100(Cien) porciento");
                 textBONIFICACION.Focus();
+                textSUBTOTAL_IVA.Text = "0";
                 return;
             }
 
@@ -1823,6 +1825,7 @@ namespace VelsaRa.CapaFacturación
             textSUBTOTAL_IVA.Text = dtMov.Rows[WRenglon_Index].Cells["SUBTOTAL_IVA"].Value.ToString();
 
             dtMov.Rows.RemoveAt(WRenglon_Index);
+            WRenglon_Index = -1;
             Control_Total();
         }
 
@@ -1832,6 +1835,7 @@ namespace VelsaRa.CapaFacturación
                 return;
 
             dtMov.Rows.RemoveAt(WRenglon_Index);
+            WRenglon_Index = -1;
             Control_Total();
         }
 
@@ -1851,7 +1855,7 @@ namespace VelsaRa.CapaFacturación
                     return;
 
                 dtOtros.Rows[hitTestInfo.RowIndex].Selected = true;
-                WRenglon_Index = hitTestInfo.RowIndex;
+                WRenglon_IndexOT = hitTestInfo.RowIndex;
                 ModificarOT.Visible = true;
                 BorrarOT.Visible = true;
             }
@@ -1859,23 +1863,28 @@ namespace VelsaRa.CapaFacturación
 
         private void ModificarOT_Click(object sender, EventArgs e)
         {
-            if (WRenglon_Index < 0)
+            if (WRenglon_IndexOT < 0)
                 return;
 
-            comboTRIBUTO.SelectedValue = dtOtros.Rows[WRenglon_Index].Cells["C_TRIBUTO_AFIP"].Value;
-            textODETALLE.Text = dtOtros.Rows[WRenglon_Index].Cells["ODETALLE"].Value.ToString();
-            textOBASE_IMPONIBLE.Text = dtOtros.Rows[WRenglon_Index].Cells["OBASE_IMPONIBLE"].Value.ToString();
-            textOALICUOTA.Text = dtOtros.Rows[WRenglon_Index].Cells["OALICUOTA"].Value.ToString();
-            textOIMPORTE.Text = dtOtros.Rows[WRenglon_Index].Cells["OIMPORTE"].Value.ToString();
-            WC_TRIBUTO = Convert.ToInt32(dtOtros.Rows[WRenglon_Index].Cells["C_TRIBUTO"].Value);
+            comboTRIBUTO.SelectedValue = dtOtros.Rows[WRenglon_IndexOT].Cells["C_TRIBUTO_AFIP"].Value;
+            textODETALLE.Text = dtOtros.Rows[WRenglon_IndexOT].Cells["ODETALLE"].Value.ToString();
+            textOBASE_IMPONIBLE.Text = dtOtros.Rows[WRenglon_IndexOT].Cells["OBASE_IMPONIBLE"].Value.ToString();
+            textOALICUOTA.Text = dtOtros.Rows[WRenglon_IndexOT].Cells["OALICUOTA"].Value.ToString();
+            textOIMPORTE.Text = dtOtros.Rows[WRenglon_IndexOT].Cells["OIMPORTE"].Value.ToString();
+            WC_TRIBUTO = Convert.ToInt32(dtOtros.Rows[WRenglon_IndexOT].Cells["C_TRIBUTO"].Value);
 
-            dtOtros.Rows.RemoveAt(WRenglon_Index);
+            dtOtros.Rows.RemoveAt(WRenglon_IndexOT);
+            WRenglon_IndexOT = -1;
             Control_Total();
         }
 
         private void BorrarOT_Click(object sender, EventArgs e)
         {
-            dtOtros.Rows.RemoveAt(WRenglon_Index);
+            if (WRenglon_IndexOT < 0)
+                return;
+
+            dtOtros.Rows.RemoveAt(WRenglon_IndexOT);
+            WRenglon_IndexOT = -1;
             Control_Total();
         }
 

@@ -13,7 +13,8 @@ namespace VelsaRa.CapaFacturación
         private int WDefault_Cantidad = 0;
         private int WDefault_Unidad = 0;
         private int WTipoComprobante = 0;
-        private int WRenglon_Index = 0;
+        private int WRenglon_Index = -1;
+        private int WRenglon_IndexOT = -1;
         private int WID_FACTURA = 0;
         private int WC_CONCEPTO_AFIP = 0;
         private int WNumero = 0;

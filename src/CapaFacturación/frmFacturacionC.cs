@@ -589,6 +589,7 @@ namespace VelsaRa.CapaFacturación
             {
                 MessageBox.Show("Bonificación no debe superar el 100(Cien) porciento");
                 textBONIFICACION.Focus();
+                textSUBTOTAL_IVA.Text = "0";
                 return;
             }
 
@@ -1251,6 +1252,7 @@ namespace VelsaRa.CapaFacturación
             textSUBTOTAL_IVA.Text = dtMov.Rows[WRenglon_Index].Cells["SUBTOTAL"].Value.ToString();
 
             dtMov.Rows.RemoveAt(WRenglon_Index);
+            WRenglon_Index = -1;
             Control_Total();
         }
 
@@ -1258,6 +1260,7 @@ namespace VelsaRa.CapaFacturación
         {
             if (WRenglon_Index < 0) return;
             dtMov.Rows.RemoveAt(WRenglon_Index);
+            WRenglon_Index = -1;
             Control_Total();
         }
 
@@ -1272,7 +1275,7 @@ namespace VelsaRa.CapaFacturación
                 dtOtros.ClearSelection();
                 if (hit.RowIndex < 0) return;
                 dtOtros.Rows[hit.RowIndex].Selected = true;
-                WRenglon_Index = hit.RowIndex;
+                WRenglon_IndexOT = hit.RowIndex;
                 ModificarOT.Visible = true;
                 BorrarOT.Visible = true;
             }
@@ -1281,21 +1284,24 @@ namespace VelsaRa.CapaFacturación
 
         private void ModificarOT_Click(object sender, EventArgs e)
         {
-            if (WRenglon_Index < 0) return;
+            if (WRenglon_IndexOT < 0) return;
 
-            comboTRIBUTO.SelectedValue = dtOtros.Rows[WRenglon_Index].Cells["C_TRIBUTO_AFIP"].Value;
-            textODETALLE.Text = dtOtros.Rows[WRenglon_Index].Cells["ODETALLE"].Value.ToString();
-            textOBASE_IMPONIBLE.Text = dtOtros.Rows[WRenglon_Index].Cells["OBASE_IMPONIBLE"].Value.ToString();
-            textOALICUOTA.Text = dtOtros.Rows[WRenglon_Index].Cells["OALICUOTA"].Value.ToString();
-            textOIMPORTE.Text = dtOtros.Rows[WRenglon_Index].Cells["OIMPORTE"].Value.ToString();
-            WC_TRIBUTO = Convert.ToInt32(dtOtros.Rows[WRenglon_Index].Cells["C_TRIBUTO"].Value);
-            dtOtros.Rows.RemoveAt(WRenglon_Index);
+            comboTRIBUTO.SelectedValue = dtOtros.Rows[WRenglon_IndexOT].Cells["C_TRIBUTO_AFIP"].Value;
+            textODETALLE.Text = dtOtros.Rows[WRenglon_IndexOT].Cells["ODETALLE"].Value.ToString();
+            textOBASE_IMPONIBLE.Text = dtOtros.Rows[WRenglon_IndexOT].Cells["OBASE_IMPONIBLE"].Value.ToString();
+            textOALICUOTA.Text = dtOtros.Rows[WRenglon_IndexOT].Cells["OALICUOTA"].Value.ToString();
+            textOIMPORTE.Text = dtOtros.Rows[WRenglon_IndexOT].Cells["OIMPORTE"].Value.ToString();
+            WC_TRIBUTO = Convert.ToInt32(dtOtros.Rows[WRenglon_IndexOT].Cells["C_TRIBUTO"].Value);
+            dtOtros.Rows.RemoveAt(WRenglon_IndexOT);
+            WRenglon_IndexOT = -1;
             Control_Total();
         }
 
         private void BorrarOT_Click(object sender, EventArgs e)
         {
-            dtOtros.Rows.RemoveAt(WRenglon_Index);
+            if (WRenglon_IndexOT < 0) return;
+            dtOtros.Rows.RemoveAt(WRenglon_IndexOT);
+            WRenglon_IndexOT = -1;
             Control_Total();
         }
 

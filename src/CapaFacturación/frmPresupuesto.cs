@@ -112,7 +112,8 @@ namespace VelsaRa.CapaFacturación
         int WDefault_Cantidad = 0;
         int WDefault_Unidad=0;
         int WTipoComprobante=0;
-        int WRenglon_Index = 0;
+        int WRenglon_Index = -1;
+        int WRenglon_IndexOT = -1;
 
         int WID_PRESUPUESTO = 0;
         int WC_CONCEPTO_AFIP = 0;
@@ -704,6 +705,7 @@ namespace VelsaRa.CapaFacturación
             {
                 MessageBox.Show("Bonificación no debe superar el 100(Cien) porciento");
                 textBONIFICACION.Focus();
+                textSUBTOTAL_IVA.Text = "0";
             }
             else
             {
@@ -1336,6 +1338,7 @@ namespace VelsaRa.CapaFacturación
             textIMPORTE_BONIFICACION.Text = dtMov.Rows[WRenglon_Index].Cells["IMPORTE_BONIFICACION"].Value.ToString();
             textSUBTOTAL_IVA.Text = dtMov.Rows[WRenglon_Index].Cells["SUBTOTAL"].Value.ToString();
             dtMov.Rows.RemoveAt(WRenglon_Index);
+            WRenglon_Index = -1;
             Control_Total();
         }
 
@@ -1343,6 +1346,7 @@ namespace VelsaRa.CapaFacturación
         {
             if (WRenglon_Index < 0) return;
             dtMov.Rows.RemoveAt(WRenglon_Index);
+            WRenglon_Index = -1;
             Control_Total();
         }
 
@@ -1356,7 +1360,7 @@ namespace VelsaRa.CapaFacturación
                 dtOtros.ClearSelection();
                 if (hit.RowIndex < 0) return;
                 dtOtros.Rows[hit.RowIndex].Selected = true;
-                WRenglon_Index = hit.RowIndex;
+                WRenglon_IndexOT = hit.RowIndex;
                 ModificarOT.Visible = true;
                 BorrarOT.Visible = true;
             }
@@ -1364,20 +1368,23 @@ namespace VelsaRa.CapaFacturación
         
         private void ModificarOT_Click(object sender, EventArgs e)
         {
-            if (WRenglon_Index < 0) return;
-            comboTRIBUTO.SelectedValue = dtOtros.Rows[WRenglon_Index].Cells["C_TRIBUTO_AFIP"].Value;
-            textODETALLE.Text = dtOtros.Rows[WRenglon_Index].Cells["ODETALLE"].Value.ToString();
-            textOBASE_IMPONIBLE.Text = dtOtros.Rows[WRenglon_Index].Cells["OBASE_IMPONIBLE"].Value.ToString();
-            textOALICUOTA.Text = dtOtros.Rows[WRenglon_Index].Cells["OALICUOTA"].Value.ToString();
-            textOIMPORTE.Text = dtOtros.Rows[WRenglon_Index].Cells["OIMPORTE"].Value.ToString();
-            WC_TRIBUTO=Convert.ToInt32(dtOtros.Rows[WRenglon_Index].Cells["C_TRIBUTO"].Value);
-            dtOtros.Rows.RemoveAt(WRenglon_Index);
+            if (WRenglon_IndexOT < 0) return;
+            comboTRIBUTO.SelectedValue = dtOtros.Rows[WRenglon_IndexOT].Cells["C_TRIBUTO_AFIP"].Value;
+            textODETALLE.Text = dtOtros.Rows[WRenglon_IndexOT].Cells["ODETALLE"].Value.ToString();
+            textOBASE_IMPONIBLE.Text = dtOtros.Rows[WRenglon_IndexOT].Cells["OBASE_IMPONIBLE"].Value.ToString();
+            textOALICUOTA.Text = dtOtros.Rows[WRenglon_IndexOT].Cells["OALICUOTA"].Value.ToString();
+            textOIMPORTE.Text = dtOtros.Rows[WRenglon_IndexOT].Cells["OIMPORTE"].Value.ToString();
+            WC_TRIBUTO=Convert.ToInt32(dtOtros.Rows[WRenglon_IndexOT].Cells["C_TRIBUTO"].Value);
+            dtOtros.Rows.RemoveAt(WRenglon_IndexOT);
+            WRenglon_IndexOT = -1;
             Control_Total();
         }
 
         private void BorrarOT_Click(object sender, EventArgs e)
         {
-            dtOtros.Rows.RemoveAt(WRenglon_Index);
+            if (WRenglon_IndexOT < 0) return;
+            dtOtros.Rows.RemoveAt(WRenglon_IndexOT);
+            WRenglon_IndexOT = -1;
             Control_Total();
         }
 

@@ -50,6 +50,9 @@ namespace VelsaRa.Tests
                     Campo<ComboBox>(form, "comboIVA").SelectedValue = iva;
                     Llamar(form, "Agregar_Click");
                 }
+                Campo<TextBox>(form, "textBONIFICACION").Text = "150";
+                Llamar(form, "Agregar_Click");
+                Assert.Equal(2, Campo<DataGridView>(form, "dtMov").Rows.Count);
                 Campo<ComboBox>(form, "comboTRIBUTO").SelectedValue = 2;
                 Campo<TextBox>(form, "textODETALLE").Text = "Ingresos Brutos";
                 Campo<TextBox>(form, "textOBASE_IMPONIBLE").Text = "1000";
@@ -104,6 +107,49 @@ namespace VelsaRa.Tests
             }
             Assert.Matches("^[0-9]{14}$", BaseDatos.Valor("SELECT CAE FROM FACTURAS_C WHERE ID_FACTURA = " + id).ToString());
             Assert.Equal(1, Convert.ToInt32(BaseDatos.Valor("SELECT NRO_COMPROBANTE FROM FACTURAS_C WHERE ID_FACTURA = " + id)));
+        }
+
+        // Renglones de una factura C: la bonificación de más de 100 no agrega el renglón; cada grilla borra con su menú el renglón marcado.
+        [Fact]
+        public void FacturaC_RenglonesYTributosDeLaGrilla()
+        {
+            using (frmFacturacionC form = new frmFacturacionC(1, 11, 0, 0, 2, "", 0, 0))
+            using (Dialogos dialogos = new Dialogos(form))
+            {
+                form.Show();
+                DataGridView renglones = Campo<DataGridView>(form, "dtMov"), tributos = Campo<DataGridView>(form, "dtOtros");
+                foreach (var (codigo, bonificacion) in new[] { ("HON", ""), ("COP", ""), ("HON", "150") })
+                {
+                    Campo<TextBox>(form, "textCODIGO").Text = codigo;
+                    Campo<TextBox>(form, "textDESCRIPCION").Text = codigo;
+                    Campo<TextBox>(form, "textCANTIDAD").Text = "1";
+                    Campo<TextBox>(form, "textPRECIO_UNITARIO").Text = "100";
+                    Campo<TextBox>(form, "textBONIFICACION").Text = bonificacion;
+                    Llamar(form, "Agregar_Click");
+                }
+                Assert.Equal(2, renglones.Rows.Count);
+                Assert.Contains(dialogos.Textos, t => t.Contains("no debe superar el 100"));
+                Campo<TextBox>(form, "textODETALLE").Text = "Tasa";
+                Campo<TextBox>(form, "textOIMPORTE").Text = "35";
+                Llamar(form, "AgregarOtros_Click");
+                Action<DataGridView, int> marcar = (grilla, fila) =>
+                {
+                    System.Drawing.Rectangle celda = grilla.GetCellDisplayRectangle(0, fila, false);
+                    form.GetType().GetMethod(grilla.Name + "_MouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { grilla, new MouseEventArgs(MouseButtons.Right, 1, celda.X + 2, celda.Y + 2, 0) });
+                };
+                marcar(tributos, 0);
+                Campo<ToolStripMenuItem>(form, "Borrar").PerformClick();
+                Assert.Equal(2, renglones.Rows.Count);
+                marcar(renglones, 1);
+                Campo<ToolStripMenuItem>(form, "Borrar").PerformClick();
+                Campo<ToolStripMenuItem>(form, "Borrar").PerformClick();
+                Assert.Equal("HON", renglones.Rows.Cast<DataGridViewRow>().Single().Cells["CODIGO"].Value);
+                marcar(tributos, 0);
+                Campo<ToolStripMenuItem>(form, "BorrarOT").PerformClick();
+                Campo<ToolStripMenuItem>(form, "BorrarOT").PerformClick();
+                Assert.Equal(0, tributos.Rows.Count);
+            }
         }
 
         // Comprobante sin CAE modificado, como lo abre frmGrilla: si el servidor rechaza un renglón, el comprobante queda como estaba.
