@@ -1717,7 +1717,7 @@ namespace VelsaRa.CapaGestion
                     break;
 
                 case "T_SOCIEDADES":
-                    WQ = "SELECT * from T_SOCIEDADES WHERE C_T_SOCIEDAD = " + WID;
+                    WQ = "SELECT * from CLIENTES_SOCIEDAD WHERE C_T_SOCIEDAD = " + WID;
 
                     command = new SqlCommand(WQ, SQLConn);
                     dr = null;

@@ -37,6 +37,27 @@ namespace VelsaRa.Tests
             Assert.Equal("departamento", BaseDatos.Valor("SELECT PALABRA FROM DICCIONARIO WHERE CLAVE = 'Dto.'"));
         }
 
+        [Fact]
+        public void frmArchivos_BorraElTipoDeSociedadQueNingunaSociedadUsa()
+        {
+            BaseDatos.Ejecutar("INSERT INTO T_SOCIEDADES (C_T_SOCIEDAD, DESCRIPCION, DESCRIPCION_CORTA, DESC_UIF) VALUES (901, 'Sociedad Colectiva', 'S.C.', 'SOCIEDAD COLECTIVA'), (902, 'Sociedad de Hecho', 'S.H.', 'SOCIEDAD DE HECHO')");
+            BaseDatos.Ejecutar("INSERT INTO CLIENTES_SOCIEDAD (C_CLIENTE, C_T_SOCIEDAD) VALUES (901, 902)");
+            foreach (int tipo in new[] { 901, 902 })
+            {
+                using (frmArchivos form = new frmArchivos("T_SOCIEDADES"))
+                using (ResponderSi(form))
+                {
+                    form.Show();
+                    DataGridView lista = Campo<DataGridView>(form, "dtDesc");
+                    lista.CurrentCell = lista.Rows.Cast<DataGridViewRow>().First(r => r.Cells["C_ID"].Value.ToString() == tipo.ToString()).Cells["DESCRIPCION"];
+                    Campo<ToolStripButton>(form, "Baja").PerformClick();
+                    Campo<Button>(form, "Agregar").PerformClick();
+                }
+            }
+            Assert.Equal(0, Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM T_SOCIEDADES WHERE C_T_SOCIEDAD = 901")));
+            Assert.Equal(1, Convert.ToInt32(BaseDatos.Valor("SELECT COUNT(*) FROM T_SOCIEDADES WHERE C_T_SOCIEDAD = 902")));
+        }
+
         // Responde "Sí" a los cuadros de pregunta que abra el programa.
         private static Timer ResponderSi(Form propio)
         {
