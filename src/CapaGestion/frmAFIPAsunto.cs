@@ -57,6 +57,8 @@ namespace VelsaRa.CapaGestion
             }
             conexionSQL.Close();
 
+            try
+            {
             driver.Manage().Window.Maximize();
             driver.Manage().Timeouts().ImplicitWait = TimeSpan.FromMinutes(10);
 
@@ -94,6 +96,11 @@ namespace VelsaRa.CapaGestion
                     IWebElement link = cel.FindElement(By.TagName("a"));
                     Console.WriteLine("HREF: " + link.GetAttribute("href"));
                 }
+            }
+            }
+            catch (WebDriverException ex)
+            {
+                MessageBox.Show(ex.Message, "R.S. 2371 AFIP");
             }
         }
         private void Cerrar_Driver()

@@ -70,6 +70,41 @@ namespace VelsaRa.Tests
             }
         }
 
+        // R.S. 2371 AFIP desde el asunto: con la clave del notario entra a los servicios; con la clave vacía AFIP
+        // vuelve a pedirla y la ventana lo avisa en vez de caerse.
+        [SkippableFact]
+        public void frmAFIPAsunto_IngresaConLaClaveDelNotarioYAvisaSiNoEntra()
+        {
+            Skip.IfNot(File.Exists("/usr/bin/chromedriver"), "Falta Chromium (chromium-driver)");
+            BaseDatos.Ejecutar("INSERT INTO NOTARIOS_CLAVES_WEB (C_NOTARIO, C_CLAVE_WEB, USUARIO, CLAVE) VALUES (903, 'AFIP', '20123456786', '')");
+            BaseDatos.Ejecutar("INSERT INTO ASUNTOS (C_ASUNTO, ENCAB, C_NOTARIO, C_JURISDICCION) VALUES (9603, 'Prueba AFIP', 1, 1), (9604, 'Prueba AFIP sin clave', 903, 1)");
+            Process sitios = Sitios();
+            try
+            {
+                foreach (int asunto in new[] { 9603, 9604 })
+                {
+                    using (frmAFIPAsunto form = new frmAFIPAsunto(asunto))
+                    using (Dialogos dialogos = new Dialogos(form))
+                    {
+                        form.Show();
+                        typeof(frmAFIPAsunto).GetMethod("Ingreso_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, System.EventArgs.Empty });
+                        ChromeDriver driver = (ChromeDriver)typeof(frmAFIPAsunto).GetField("driver", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        if (asunto == 9603)
+                            Assert.Contains("servicios.xhtml", driver.Url);
+                        else
+                            Assert.Contains(dialogos.Textos, t => t.Contains("R.S. 2371 AFIP"));
+                        driver.Quit();
+                        form.Close();
+                    }
+                }
+            }
+            finally
+            {
+                sitios.Kill();
+                sitios.WaitForExit();
+            }
+        }
+
         private static Process Sitios()
         {
             string raiz = System.AppDomain.CurrentDomain.BaseDirectory;
