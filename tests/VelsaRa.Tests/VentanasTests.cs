@@ -56,14 +56,15 @@ namespace VelsaRa.Tests
             return aTiempo;
         }
 
-        // Hace 'accion' con la primera ventana T que se muestre.
+        // Hace 'accion' con la primera ventana T que se muestre, ya activa: Mono no cierra una ventana
+        // mientras otra ventana modal es la activa.
         internal static Timer Al<T>(Action<T> accion) where T : Form
         {
             Timer reloj = new Timer { Interval = 100 };
             bool hecho = false;
             reloj.Tick += (s, e) =>
             {
-                T ventana = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T ventana = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && Form.ActiveForm == f);
                 if (ventana == null || hecho) return;
                 hecho = true;
                 accion(ventana);
